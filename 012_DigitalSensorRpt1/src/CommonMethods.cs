@@ -1,0 +1,91 @@
+using System;
+using System.Data;
+using System.IO;
+
+public class CommonMethods
+{
+    public static System.Globalization.CultureInfo GetDefaultCultureInfo()
+    {
+        System.Globalization.CultureInfo myCI = new System.Globalization.CultureInfo("bg-BG");
+        // Dots replace the bg-BG separators so parsed and printed numbers and dates use "."
+        // throughout.
+        myCI.NumberFormat.CurrencyDecimalSeparator = ".";
+        myCI.NumberFormat.NumberDecimalSeparator = ".";
+        myCI.NumberFormat.PercentDecimalSeparator = ".";
+        myCI.DateTimeFormat.DateSeparator = ".";
+        myCI.DateTimeFormat.ShortDatePattern = "dd.MM.yyyy";
+        myCI.DateTimeFormat.ShortTimePattern = "HH:mm:ss";
+        return myCI;
+    }
+
+    #region Бизнес Методи/Функции
+
+    /// <summary>
+    /// Fills the report params.
+    /// </summary>
+    /// <param name="dt">The dt.</param>
+    /// <param name="dsDestination">The ds destination.</param>
+    public static void FillGenericReportParams(ref DataTable dt,
+                                              ref DataSet dsDestination)
+    {
+        DataRow dr;
+        UInt32 iCount = 0;
+
+        foreach (DataRow dataRow in dt.Rows)
+        {
+            #region dataRow
+            iCount++;
+            dr = dsDestination.Tables[dt.TableName].NewRow();
+            #region Define Fields
+
+            // Row n of the source copies only column "p" + n into its own new destination row, so
+            // the first source row fills p1, the second p2, and so on. The source needs at least
+            // as many "p" columns as rows, and the destination needs a table with the same name.
+            dr["p" + iCount.ToString()] = dataRow["p" + iCount.ToString()];
+
+            #endregion
+
+            dsDestination.Tables[dt.TableName].Rows.Add(dr);
+            #endregion dataRow
+        }
+    }
+
+    /// <summary>
+    /// Exports the report.
+    /// </summary>
+    /// <param name="objReport">The obj report.</param>
+    /// <param name="strFileName">Name of the STR file.</param>
+    /// <param name="ExportFormat">The export format.</param>
+    internal static void ExportReport(ref CrystalDecisions.CrystalReports.Engine.ReportClass objReport,
+                                      string strFileName,
+                                      STmodConstants.ICOMExportFormatType ExportFormat)
+    {
+        try
+        {
+            if (objReport != null)
+            {
+                objReport.ExportToDisk(ExportFormat, strFileName);
+            }
+            else
+            {
+                throw new FileNotFoundException("No report to export");
+            }
+
+            // Checked after export so that a call that returns without writing the file still
+            // fails.
+            if (!File.Exists(strFileName))
+            {
+                throw new FileNotFoundException("No report has been exported");
+            }
+
+        }
+        catch (Exception ex)
+        {
+            // Only the message is carried over, so the original exception type, stack trace and
+            // inner exception are lost to callers.
+            throw new Exception(ex.Message);
+        }
+
+    }
+    #endregion
+}

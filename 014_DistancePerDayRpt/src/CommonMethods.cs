@@ -1,0 +1,37 @@
+using System;
+using System.IO;
+using CrystalDecisions.CrystalReports.Engine;
+using STmodConstants;
+
+
+namespace DistancePerDayRpt
+{
+    internal partial class CommonMethods
+    {
+        public static void ExportReport(ref ReportClass objReport, string strFileName, ICOMExportFormatType ExportFormat)
+        {
+            try
+            {
+                if (objReport != null)
+                {
+                    objReport.ExportToDisk(ExportFormat, strFileName);
+                }
+                else
+                {
+                    throw new FileNotFoundException("No report to export");
+                }
+
+                // A missing file after ExportToDisk is treated as a failed export.
+                if (!File.Exists(strFileName))
+                {
+                    throw new FileNotFoundException("No report has been exported");
+                }
+            }
+            catch (Exception oEx)
+            {
+                // Every failure reaches the caller as a plain Exception carrying only the message.
+                throw new Exception(oEx.Message);
+            }
+        }
+    }
+}

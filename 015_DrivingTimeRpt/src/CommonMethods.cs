@@ -1,0 +1,83 @@
+using DataAnalysatorTestN;
+using STmodConstants;
+using System;
+using System.IO;
+using CrystalDecisions.CrystalReports.Engine;
+using System.Data;
+using System.Globalization;
+
+public class CommonMethods
+{
+	public class Totals
+	{
+		public int nTotalHours;
+
+		public long nTotalDistance;
+
+		public Totals()
+		{
+			nTotalHours = 0;
+			nTotalDistance = 0L;
+		}
+	}
+
+	/// <summary>
+	/// Based on bg-BG, with "." as the decimal and date separator, dd.MM.yyyy dates and 24-hour
+	/// HH:mm:ss times.
+	/// </summary>
+	public static CultureInfo GetDefaultCultureInfo()
+	{
+		CultureInfo cultureInfo = new CultureInfo("bg-BG");
+		cultureInfo.NumberFormat.CurrencyDecimalSeparator = ".";
+		cultureInfo.NumberFormat.NumberDecimalSeparator = ".";
+		cultureInfo.NumberFormat.PercentDecimalSeparator = ".";
+		cultureInfo.DateTimeFormat.DateSeparator = ".";
+		cultureInfo.DateTimeFormat.ShortDatePattern = "dd.MM.yyyy";
+		cultureInfo.DateTimeFormat.ShortTimePattern = "HH:mm:ss";
+		return cultureInfo;
+	}
+
+	/// <summary>
+	/// Row n copies only column "p" + n, e.g. three rows fill p1, p2 and p3, each in its own new
+	/// row. The destination needs a table of the same name with those columns.
+	/// </summary>
+	public static void FillGenericReportParams(ref DataTable dt, ref DataSet dsDestination)
+	{
+		DataRow dataRow = null;
+		long num = 0L;
+		foreach (DataRow row in dt.Rows)
+		{
+			num++;
+			dataRow = dsDestination.Tables[dt.TableName].NewRow();
+			dataRow["p" + num.ToString()] = row["p" + num.ToString()];
+			dsDestination.Tables[dt.TableName].Rows.Add(dataRow);
+		}
+	}
+
+	/// <summary>
+	/// Errors are rethrown keeping only the message.
+	/// </summary>
+	public static void ExportReport(ref ReportClass objReport, string strFileName, ICOMExportFormatType ExportFormat)
+	{
+		try
+		{
+			if (objReport != null)
+			{
+				objReport.ExportToDisk(ExportFormat, strFileName);
+			}
+			else
+			{
+				throw new FileNotFoundException("No report to export");
+			}
+			// Checks that the export actually wrote the output file.
+			if (!File.Exists(strFileName))
+			{
+				throw new FileNotFoundException("No report has been exported");
+			}
+		}
+		catch (Exception ex)
+		{
+			throw new Exception(ex.Message);
+		}
+	}
+}

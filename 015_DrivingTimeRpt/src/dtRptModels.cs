@@ -1,0 +1,3 @@
+using System.CodeDom.Compiler;
+using System.Xml.Schema;
+using System.Xml.Serialization;

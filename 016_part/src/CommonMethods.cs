@@ -1,0 +1,68 @@
+using System;
+using System.Data;
+using System.IO;
+using STmodConstants;
+using CrystalDecisions.CrystalReports.Engine;
+using CrystalDecisions.Shared;
+
+public class CommonMethods
+{
+
+    public static System.Globalization.CultureInfo GetDefaultCultureInfo()
+    {
+        System.Globalization.CultureInfo culture = new System.Globalization.CultureInfo("bg-BG");
+
+        culture.NumberFormat.CurrencyDecimalSeparator = ".";
+        culture.NumberFormat.NumberDecimalSeparator = ".";
+        culture.NumberFormat.PercentDecimalSeparator = ".";
+
+        culture.DateTimeFormat.DateSeparator = ".";
+        culture.DateTimeFormat.ShortDatePattern = "dd.MM.yyyy";
+        culture.DateTimeFormat.ShortTimePattern = "HH:mm:ss";
+
+        return culture;
+    }
+
+    public static void FillGenericReportParams(ref System.Data.DataTable dt, ref System.Data.DataSet dsDestination)
+    {
+        System.Data.DataRow dr;
+        long count = 0;
+
+        foreach (System.Data.DataRow dr2 in dt.Rows)
+        {
+            count++;
+            dr = dsDestination.Tables[dt.TableName].NewRow();
+            // The nth source row supplies only column "p" + n, so each added row has one parameter
+            // set and the rest left at their defaults. For example, three rows give p1, p2 and p3
+            // on three separate rows. The destination must have a table with dt's name and those
+            // columns.
+            dr["p" + count.ToString()] = dr2["p" + count.ToString()];
+            dsDestination.Tables[dt.TableName].Rows.Add(dr);
+        }
+    }
+
+    internal static void ExportReport(ref ReportClass objReport, string strFileName, ICOMExportFormatType ExportFormat)
+    {
+        try
+        {
+            if (objReport != null)
+                objReport.ExportToDisk(ExportFormat, strFileName);
+            else
+                throw new FileNotFoundException("No report to export");
+
+            // This catches an export that returned without producing a file.
+            if (!System.IO.File.Exists(strFileName))
+                throw new FileNotFoundException("No report has been exported");
+
+        }
+        catch (Exception ex)
+        {
+            // Callers get a plain Exception carrying only the message, including for both
+            // FileNotFoundException cases.
+            throw new Exception(ex.Message);
+
+        }
+    }
+    
+
+}

@@ -1,0 +1,60 @@
+using System;
+using CrystalDecisions.CrystalReports.Engine;
+using System.IO;
+using STmodConstants;
+using System.Data;
+using System.Globalization;
+public class CommonMethods
+{
+	public static CultureInfo GetDefaultCultureInfo()
+	{
+		CultureInfo f = new CultureInfo("bg-BG");
+		f.NumberFormat.CurrencyDecimalSeparator = ".";
+		f.NumberFormat.NumberDecimalSeparator = ".";
+		f.NumberFormat.PercentDecimalSeparator = ".";
+		f.DateTimeFormat.DateSeparator = ".";
+		f.DateTimeFormat.ShortDatePattern = "dd.MM.yyyy";
+		f.DateTimeFormat.ShortTimePattern = "HH:mm:ss";
+		return f;
+	}
+
+	public static void FillGenericReportParams(ref DataTable dt, ref DataSet dsDestination)
+	{
+		DataRow dr;
+		long intCount = 0;
+		foreach (DataRow dr1 in dt.Rows)
+		{
+			intCount += 1;
+			dr = dsDestination.Tables[dt.TableName].NewRow();
+			// Row N receives only column "pN" from source row N, so every other column in it stays
+			// unset. For three source rows this gives three rows, filled at p1, p2 and p3 in turn.
+			dr["p" + intCount] = dr1["p" + intCount];
+			dsDestination.Tables[dt.TableName].Rows.Add(dr);
+		}
+	}
+	//Експортиране на отчета
+	public static void ExportReport(ref ReportClass objReport, string strFileName, ICOMExportFormatType ExportFormat)
+	{ 
+		try
+		{
+			if (objReport != null)
+			{
+				objReport.ExportToDisk(ExportFormat, strFileName);
+			}
+			else
+			{
+				throw new FileNotFoundException("No report to export");
+			}
+			// ExportToDisk returning is not taken as proof; the file must exist afterwards.
+			if (!File.Exists(strFileName))
+			{
+				throw new FileNotFoundException("No report has been exported");
+			}
+		}
+		catch (Exception ex)
+		{
+			// Only the message carries over; the original exception type and stack trace are lost.
+			throw new Exception(ex.Message);
+		}
+	}
+}

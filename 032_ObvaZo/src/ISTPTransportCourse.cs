@@ -1,0 +1,16 @@
+using System;
+using System.Runtime.CompilerServices;
+using System.Runtime.InteropServices;
+namespace ObvaZo
+{
+	[Guid("5F195A0B-AB50-4124-A9C0-5ED2252F35A6")]
+	[TypeLibType(TypeLibTypeFlags.FOleAutomation | TypeLibTypeFlags.FDual | TypeLibTypeFlags.FDispatchable)]
+	[ComImport]
+	public interface ISTPTransportCourse
+	{
+		[MethodImpl(MethodImplOptions.InternalCall, MethodCodeType = MethodCodeType.Runtime)]
+		[DispId(6)]
+		[return: MarshalAs(UnmanagedType.Interface)]
+		STPTransportBusStop GetBusStop(int nBusStop);
+	}
+}

@@ -1,0 +1,30 @@
+using System;
+using System.Runtime.CompilerServices;
+using System.Runtime.InteropServices;
+
+namespace ObvaZo
+{
+    /// <summary>
+    /// COM coclass wrapper for a single fuel tank and its sensors.
+    /// </summary>
+    [Guid("ECCD1D3E-05DC-4492-B093-B45FFE83AA78")]
+    [ComImport]
+    [TypeLibType(TypeLibTypeFlags.FCanCreate)]
+    [ClassInterface(ClassInterfaceType.None)]
+    public class STTankClass : ISTTank, STTank
+    {
+        /// <summary>
+        /// Upper bound for the index passed to GetSensor.
+        /// </summary>
+        [DispId(7)]
+        [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)]
+        public virtual extern int GetSensorsCount();
+        /// <summary>
+        /// at is expected to lie in 0 to GetSensorsCount() minus one.
+        /// </summary>
+        [return: MarshalAs(UnmanagedType.Interface)]
+        [DispId(8)]
+        [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)]
+        public virtual extern STTankSensor GetSensor(int at);
+    }
+}

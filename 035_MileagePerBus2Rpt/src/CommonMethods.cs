@@ -1,0 +1,43 @@
+using System;
+
+using STmodConstants;
+
+namespace MileagePerBus2Rpt
+{
+    public class CommonMethods
+    {
+       public static  void ExportReport(ref CrystalDecisions.CrystalReports.Engine.ReportClass objReport, string strFileName, ICOMExportFormatType ExportFormat)
+        {
+
+            //1. Exporting the report to the path of file created
+            //2. Checking whether the task has been done or not
+
+            try
+            {
+                if (objReport != null)
+                {
+                    objReport.ExportToDisk(ExportFormat, strFileName);
+                }
+                else
+                {
+                    throw new System.IO.FileNotFoundException("No report to export");
+                }
+
+                // ExportToDisk returning does not prove that a file was written, so a missing file
+                // is reported as an error.
+                if (System.IO.File.Exists(strFileName) == false)
+                {
+                    throw new System.IO.FileNotFoundException("No report has been exported");
+                }
+
+
+
+            }
+            catch (Exception e)
+            {
+                // Callers always receive a plain Exception that holds only the original message.
+                throw new Exception(e.Message);
+            }
+        }
+    }
+}

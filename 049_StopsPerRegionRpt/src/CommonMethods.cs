@@ -1,0 +1,68 @@
+using System;
+using System.Data;
+using System.Runtime.InteropServices.ComTypes;
+using CrystalDecisions.Shared;
+using CrystalDecisions.CrystalReports;
+using CrystalDecisions.CrystalReports.Engine;
+using STmodConstants;
+using System.IO;
+using CrystalDecisions.ReportSource;
+
+public class CommonMethods
+{
+    public static System.Globalization.CultureInfo GetDefaultCultureInfo()
+    {
+        // Starts from bg-BG and forces "." as the separator, so 1234.5 on 5 March 2024 formats as
+        // "1234.5" and "05.03.2024".
+        System.Globalization.CultureInfo newCulture = new System.Globalization.CultureInfo("bg-BG");
+        newCulture.NumberFormat.CurrencyDecimalSeparator = ".";
+        newCulture.NumberFormat.NumberDecimalSeparator = ".";
+        newCulture.NumberFormat.PercentDecimalSeparator = ".";
+        newCulture.DateTimeFormat.DateSeparator = ".";
+        newCulture.DateTimeFormat.ShortDatePattern = "dd.MM.yyyy";
+        newCulture.DateTimeFormat.ShortTimePattern = "HH:mm:ss";
+
+        return newCulture;
+    }
+
+    public static void FillGenericReportParams(ref DataTable dt, ref DataSet dsDestination)
+    {
+        DataRow insRow;
+        long lCounter = 0;
+
+        foreach (DataRow row in dt.Rows)
+        {
+            lCounter += 1;
+            insRow = dsDestination.Tables[dt.TableName].NewRow();
+            // Row n copies only column "p" + n: row 1 fills p1, row 2 fills p2, and so on. Both
+            // tables need matching names and these columns.
+            insRow["p" + lCounter.ToString()] = row["p" + lCounter.ToString()];
+
+            dsDestination.Tables[dt.TableName].Rows.Add(insRow);
+        }
+    }
+
+    public static void ExportReport(ref ReportClass objReport, string strFileName, ICOMExportFormatType ExportFormat)
+    {
+        try
+        {
+            if (objReport != null)
+            {
+                // A null report throws FileNotFoundException.
+                objReport.ExportToDisk(ExportFormat, strFileName);
+            }
+            else
+                throw new FileNotFoundException("No report to export");
+
+
+            // Checks that a file actually exists after the export, in case ExportToDisk returned
+            // without writing one.
+            if (!File.Exists(strFileName))
+                throw new FileNotFoundException("No report has been exported");
+        }
+        catch (Exception ex)
+        {
+            throw new Exception(ex.Message);
+        }
+    }
+}
