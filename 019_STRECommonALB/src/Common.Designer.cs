@@ -6409,6 +6409,48 @@ namespace STRECommon_ALB {
                 return ResourceManager.GetString("XportFileBrowserDesc", resourceCulture);
             }
         }
+        
+        internal static string ERR_LOGIN_PARAM_MISSING_VELMELIA {
+            get {
+                return ResourceManager.GetString("ERR_LOGIN_PARAM_MISSING_VELMELIA", resourceCulture);
+            }
+        }
+        
+        internal static string ERR_LOGIN_PARAM_MISSING_TMBL {
+            get {
+                return ResourceManager.GetString("ERR_LOGIN_PARAM_MISSING_TMBL", resourceCulture);
+            }
+        }
+        
+        internal static string NoWorkDaysDefinedMsg_VELMELIA {
+            get {
+                return ResourceManager.GetString("NoWorkDaysDefinedMsg_VELMELIA", resourceCulture);
+            }
+        }
+        
+        internal static string dieselfuel {
+            get {
+                return ResourceManager.GetString("dieselfuel", resourceCulture);
+            }
+        }
+        
+        internal static string msg_smarttracker_not_found {
+            get {
+                return ResourceManager.GetString("msg_smarttracker_not_found", resourceCulture);
+            }
+        }
+        
+        internal static string frmWizard_FailedNoteSav {
+            get {
+                return ResourceManager.GetString("frmWizard_FailedNoteSav", resourceCulture);
+            }
+        }
+        
+        internal static string ID_STR_MACEDONIAN {
+            get {
+                return ResourceManager.GetString("ID_STR_MACEDONIAN", resourceCulture);
+            }
+        }
     }
 }
 #pragma warning restore 1591

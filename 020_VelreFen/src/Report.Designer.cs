@@ -13349,5 +13349,53 @@ namespace VelreFen {
                 return ResourceManager.GetString("yes", resourceCulture);            
             }
         }
+        
+        internal static string rptGeneralOvertime_tranCaption {
+            get {
+                return ResourceManager.GetString("rptGeneralOvertime_tranCaption", resourceCulture);
+            }
+        }
+        
+        internal static string rptGeneralSummary_tranCaption {
+            get {
+                return ResourceManager.GetString("rptGeneralSummary_tranCaption", resourceCulture);
+            }
+        }
+        
+        internal static string rptGeneralSummaryCourses_tranCaption {
+            get {
+                return ResourceManager.GetString("rptGeneralSummaryCourses_tranCaption", resourceCulture);
+            }
+        }
+        
+        internal static string rptGeneralSummaryCoursesPerLine_tranCaption {
+            get {
+                return ResourceManager.GetString("rptGeneralSummaryCoursesPerLine_tranCaption", resourceCulture);
+            }
+        }
+        
+        internal static string rptForfeit_tranCaption {
+            get {
+                return ResourceManager.GetString("rptForfeit_tranCaption", resourceCulture);
+            }
+        }
+        
+        internal static string ctranCopyrightElvitro {
+            get {
+                return ResourceManager.GetString("ctranCopyrightElvitro", resourceCulture);
+            }
+        }
+        
+        internal static string ctranCopyrightVT {
+            get {
+                return ResourceManager.GetString("ctranCopyrightVT", resourceCulture);
+            }
+        }
+        
+        internal static string FrmAccelerometer_noRegionSelectedError {
+            get {
+                return ResourceManager.GetString("FrmAccelerometer_noRegionSelectedError", resourceCulture);
+            }
+        }
     }
 }
