@@ -7,6 +7,30 @@ namespace ObvaZo
     [ComImport, Guid("7A0F267D-AFE5-43DE-A1AF-F1211CF4ECCC"), ClassInterface(ClassInterfaceType.None), ComSourceInterfaces("ObvaZo._ISTMapDeviceConstructorEvents\0\0"), TypeLibType((short) 2)]
     public class STMapDeviceConstructorClass : ISTMapDeviceConstructor, STMapDeviceConstructor, _ISTMapDeviceConstructorEvents_Event
     {
+        public virtual extern event _ISTMapDeviceConstructorEvents_OnActionBeginEventHandler OnActionBegin;
+        public virtual extern event _ISTMapDeviceConstructorEvents_OnActionEndEventHandler OnActionEnd;
+        public virtual extern event _ISTMapDeviceConstructorEvents_OnActionStopEventHandler OnActionStop;
+        public virtual extern event _ISTMapDeviceConstructorEvents_OnActionBreakEventHandler OnActionBreak;
+        public virtual extern event _ISTMapDeviceConstructorEvents_OnActionManeuverEventHandler OnActionManeuver;
+        public virtual extern event _ISTMapDeviceConstructorEvents_OnActionLogIntervalEventHandler OnActionLogInterval;
+        public virtual extern event _ISTMapDeviceConstructorEvents_OnActionDriverChangeEventHandler OnActionDriverChange;
+        public virtual extern event _ISTMapDeviceConstructorEvents_OnActionTimeChangeEventHandler OnActionTimeChange;
+        public virtual extern event _ISTMapDeviceConstructorEvents_OnActionEnterGeoEventHandler OnActionEnterGeo;
+        public virtual extern event _ISTMapDeviceConstructorEvents_OnRefuelEventHandler OnRefuel;
+        public virtual extern event _ISTMapDeviceConstructorEvents_OnSensorDefinitionEventHandler OnSensorDefinition;
+        public virtual extern event _ISTMapDeviceConstructorEvents_OnSensorChangeEventHandler OnSensorChange;
+        public virtual extern event _ISTMapDeviceConstructorEvents_OnAlertRegionEventHandler OnAlertRegion;
+        public virtual extern event _ISTMapDeviceConstructorEvents_OnAlertMaxSpeedEventHandler OnAlertMaxSpeed;
+        public virtual extern event _ISTMapDeviceConstructorEvents_OnAlertWorkTimeEventHandler OnAlertWorkTime;
+        public virtual extern event _ISTMapDeviceConstructorEvents_OnAlertSensorEventHandler OnAlertSensor;
+        public virtual extern event _ISTMapDeviceConstructorEvents_OnRegionEventHandler OnRegion;
+        public virtual extern event _ISTMapDeviceConstructorEvents_OnRegionGroupEventHandler OnRegionGroup;
+        public virtual extern event _ISTMapDeviceConstructorEvents_OnIgnoredRefuelEventHandler OnIgnoredRefuel;
+        public virtual extern event _ISTMapDeviceConstructorEvents_OnActionMovementTagEventHandler OnActionMovementTag;
+        public virtual extern event _ISTMapDeviceConstructorEvents_OnCombinedAlertEventHandler OnCombinedAlert;
+        public virtual extern event _ISTMapDeviceConstructorEvents_OnCombinedAlertInfoEventHandler OnCombinedAlertInfo;
+        public virtual extern event _ISTMapDeviceConstructorEvents_OnActionFakeIntervalEventHandler OnActionFakeInterval;
+        public virtual extern event _ISTMapDeviceConstructorEvents_OnFleetNotificationTypeEventHandler OnFleetNotificationType;
         [DispId(1), MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)]
         public virtual extern int DefaultAnalyse([MarshalAs(UnmanagedType.Interface)] STDeviceManager pBoxManager, int nBoxID, int TimeBegin, int TimeEnd, int nDefuelVal);
         [DispId(2), MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)]
@@ -131,12 +155,22 @@ namespace ObvaZo
         public virtual extern void LoadData(int nTimeBegin, int nTimeEnd);
         [DispId(2), MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)]
         [return: MarshalAs(UnmanagedType.Interface)]
-        public virtual extern STDeviceOldData GetDeviceData(int nDeviceId, int nMonth, int nYear, out bool bValidKilometers, out bool bValidFuel);
+        public virtual extern STDeviceOldData GetDeviceData(int nDeviceId, int nMonth, int nYear, ref bool bValidKilometers, ref bool bValidFuel);
     }
 
     [ComImport, Guid("BE8F868F-355D-4516-A597-7A391B918267"), ClassInterface(ClassInterfaceType.None), TypeLibType((short) 2)]
     public class STPTransportCourseClass : ISTPTransportCourse, STPTransportCourse
     {
+        [DispId(1)]
+        public virtual extern int DeviceID { [MethodImpl(MethodImplOptions.InternalCall)] get; }
+        [DispId(2)]
+        public virtual extern int DriverID { [MethodImpl(MethodImplOptions.InternalCall)] get; }
+        [DispId(3)]
+        public virtual extern int RouteID { [MethodImpl(MethodImplOptions.InternalCall)] get; }
+        [DispId(4)]
+        public virtual extern int TimeBegin { [MethodImpl(MethodImplOptions.InternalCall)] get; }
+        [DispId(5)]
+        public virtual extern int NumBusStops { [MethodImpl(MethodImplOptions.InternalCall)] get; }
         [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime), DispId(6)]
         [return: MarshalAs(UnmanagedType.Interface)]
         public virtual extern STPTransportBusStop GetBusStop(int nBusStop);
@@ -162,6 +196,8 @@ namespace ObvaZo
     {
         [DispId(1), MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)]
         public virtual extern int Load(int tBegin, int tEnd, bool bLoadEnterLeaves, bool bOverrideCacheEnterLeave, bool bLoadBasicLineInfoOnly, bool bUseOldAnalysis);
+        [DispId(2)]
+        public virtual extern int NumRoutes { [MethodImpl(MethodImplOptions.InternalCall)] get; }
         [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime), DispId(3)]
         [return: MarshalAs(UnmanagedType.Interface)]
         public virtual extern STPTransportRoute GetRoute(int nRoute);
@@ -179,6 +215,8 @@ namespace ObvaZo
         public virtual extern object GetAllRouteCourseHack();
         [DispId(10), MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)]
         public virtual extern int GetDeviceNumberPerDay(int nDeviceId, int nLineID, int nYear, int nMonth, int nDay);
+        [DispId(11)]
+        public virtual extern int NumOwners { [MethodImpl(MethodImplOptions.InternalCall)] get; }
         [DispId(12), MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)]
         public virtual extern void GetOwner(int nIndex, out int nOwnerId, [MarshalAs(UnmanagedType.BStr)] out string strOwnerName);
         [DispId(13), MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)]
@@ -202,6 +240,8 @@ namespace ObvaZo
         public virtual extern object TimetableCoursePerDayPerBox(int tBegin, int nBoxID);
         [DispId(0x15), MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)]
         public virtual extern int GetDayType(int nDay, int nMonth, int nYear, int nLineID);
+        [DispId(22)]
+        public virtual extern int NumNomenclatureDays { [MethodImpl(MethodImplOptions.InternalCall)] get; }
         [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime), DispId(0x17)]
         public virtual extern void GetNomenclatureDay(int nIndex, out int nId, [MarshalAs(UnmanagedType.BStr)] out string strName);
         [DispId(0x18), MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)]
@@ -209,6 +249,8 @@ namespace ObvaZo
         [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime), DispId(0x19)]
         [return: MarshalAs(UnmanagedType.Struct)]
         public virtual extern object GetNalogNumber(int nIndex, [MarshalAs(UnmanagedType.BStr)] out string strNalogNumber);
+        [DispId(26)]
+        public virtual extern int NalogNumbersCount { [MethodImpl(MethodImplOptions.InternalCall)] get; }
         [DispId(0x1b), MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)]
         public virtual extern void LoadAllBusStops();
         [DispId(0x1c), MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)]

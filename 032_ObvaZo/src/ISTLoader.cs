@@ -148,4 +148,7 @@ namespace ObvaZo
         [DispId(0x2f), MethodImpl(MethodImplOptions.InternalCall)]
         STAutopoolManager GetAutopoolManager();
     }
+
+    [ComImport, Guid("1685DBCD-12F2-4B01-9D3E-EEF0C25F04A7"), CoClass(typeof(STLoaderClass))]
+    public interface STLoader : ISTLoader { }
 }

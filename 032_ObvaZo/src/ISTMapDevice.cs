@@ -12,6 +12,20 @@ namespace ObvaZo
     [Guid("04318C9D-515B-483F-8EC4-08862FC8FCC7"), TypeLibType((short) 0x1040), ComImport]
     public interface ISTMapDevice
     {
+        [DispId(1)]
+        double FuelBegin { get; }
+        [DispId(2)]
+        double FuelEnd { get; }
+        [DispId(3)]
+        double FuelNormal { get; }
+        [DispId(4)]
+        double FuelTank { get; }
+        [DispId(5)]
+        string FuelName { get; }
+        [DispId(6)]
+        uint MileageBeginInMeters { get; }
+        [DispId(7)]
+        uint MileageEndInMeters { get; }
         [DispId(8), MethodImpl(MethodImplOptions.InternalCall)]
         int GetNumSensors();
         /// <summary>
@@ -19,7 +33,7 @@ namespace ObvaZo
         /// The sensor's real id and its sensor id come back as two separate values.
         /// </summary>
         [MethodImpl(MethodImplOptions.InternalCall), DispId(9)]
-        void GetSensor(int nNumSensor, out int nRealID, out int nSensorID);
+        void GetSensor(int nNumSensor, ref int nRealID, ref int nSensorID);
         [MethodImpl(MethodImplOptions.InternalCall), DispId(14)]
         void LoadEExp(int TimeBegin, int TimeEnd, [MarshalAs(UnmanagedType.BStr)] string filter);
         [MethodImpl(MethodImplOptions.InternalCall), DispId(17)]
@@ -28,9 +42,12 @@ namespace ObvaZo
         void GetFuelNorma(out float from_mileage_100, out float to_mileage_100, out float from_l_motohours, out float to_l_motohours, out float urban, out float inter_urban, out int priority);
         /// <summary>
         /// Extends GetFuelNorma with seasonal norms, season bounds and two bool flags. Each bool
-        /// out parameter is marshalled with the default bool marshalling.
+        /// parameter is marshalled with the default bool marshalling.
         /// </summary>
         [DispId(0x13), MethodImpl(MethodImplOptions.InternalCall)]
-        void GetFuelNormaExt(out float from_mileage_100, out float to_mileage_100, out float from_l_motohours, out float to_l_motohours, out float urban, out float inter_urban, out int priority, out float summer_mix, out float winter_urban, out float winter_interurban, out float winter_mix, out int summer_from, out int summer_to, out int winter_from, out int winter_to, out bool use_one_norm, out bool use_urban_consumation);
+        void GetFuelNormaExt(ref float from_mileage_100, ref float to_mileage_100, ref float from_l_motohours, ref float to_l_motohours, ref float urban, ref float inter_urban, ref int priority, ref float summer_mix, ref float winter_urban, ref float winter_interurban, ref float winter_mix, ref int summer_from, ref int summer_to, ref int winter_from, ref int winter_to, ref bool use_one_norm, ref bool use_urban_consumation);
     }
+
+    [ComImport, Guid("04318C9D-515B-483F-8EC4-08862FC8FCC7"), CoClass(typeof(STMapDeviceClass))]
+    public interface STMapDevice : ISTMapDevice { }
 }

@@ -211,4 +211,7 @@ namespace ObvaZo
 		[return: MarshalAs(UnmanagedType.BStr)]
 		string GetGasStationByID(int nGasStationID);
 	}
+
+	[ComImport, Guid("F4B47B52-F08E-4AFC-A1DA-6B6375EE4458"), CoClass(typeof(STMapDeviceConstructorClass))]
+	public interface STMapDeviceConstructor : ISTMapDeviceConstructor, _ISTMapDeviceConstructorEvents_Event { }
 }

@@ -19,4 +19,7 @@ namespace ObvaZo
 		[DispId(2)]
 		void SetSmtpSettings([MarshalAs(UnmanagedType.BStr)] string szServer, [MarshalAs(UnmanagedType.BStr)] string szAccount, [MarshalAs(UnmanagedType.BStr)] string szPassword, bool bUseAuth);
 	}
+
+	[ComImport, Guid("71641E8F-2BE2-410F-9FF4-EC10FD4EB0D8"), CoClass(typeof(STMessageSenderClass))]
+	public interface STMessageSender : ISTMessageSender { }
 }

@@ -15,6 +15,9 @@ namespace ObvaZo
 		[MethodImpl(MethodImplOptions.InternalCall, MethodCodeType = MethodCodeType.Runtime)]
 		[DispId(2)]
 		[return: MarshalAs(UnmanagedType.Interface)]
-		STDeviceOldData GetDeviceData(int nDeviceId, int nMonth, int nYear, out bool bValidKilometers, out bool bValidFuel);
+		STDeviceOldData GetDeviceData(int nDeviceId, int nMonth, int nYear, ref bool bValidKilometers, ref bool bValidFuel);
 	}
+
+	[ComImport, Guid("0A01B6A9-DEAC-41F0-987D-1A295EF57C29"), CoClass(typeof(STOldInfoManagerClass))]
+	public interface STOldInfoManager : ISTOldInfoManager { }
 }

@@ -31,4 +31,7 @@ namespace ObvaZo
 		[DispId(5)]
 		bool AddSubsidyPerMonth(int nYear, int nMonth, int nOwnerId, double dSubsidy, int nLineID);
 	}
+
+	[ComImport, Guid("F0FAA3BD-8338-4F3B-AD70-CE1CFA8F4942"), CoClass(typeof(STPTransportImportClass))]
+	public interface STPTransportImport : ISTPTransportImport { }
 }

@@ -12,6 +12,9 @@ namespace ObvaZo
 		[MethodImpl(MethodImplOptions.InternalCall, MethodCodeType = MethodCodeType.Runtime)]
 		int Load(int tBegin, int tEnd, bool bLoadEnterLeaves, bool bOverrideCacheEnterLeave, bool bLoadBasicLineInfoOnly, bool bUseOldAnalysis);
 
+		[DispId(2)]
+		int NumRoutes { get; }
+
 		[DispId(3)]
 		[MethodImpl(MethodImplOptions.InternalCall, MethodCodeType = MethodCodeType.Runtime)]
 		[return: MarshalAs(UnmanagedType.Interface)]
@@ -40,6 +43,9 @@ namespace ObvaZo
 		[MethodImpl(MethodImplOptions.InternalCall, MethodCodeType = MethodCodeType.Runtime)]
 		[DispId(10)]
 		int GetDeviceNumberPerDay(int nDeviceId, int nLineID, int nYear, int nMonth, int nDay);
+
+		[DispId(11)]
+		int NumOwners { get; }
 
 		[MethodImpl(MethodImplOptions.InternalCall, MethodCodeType = MethodCodeType.Runtime)]
 		[DispId(12)]
@@ -84,6 +90,9 @@ namespace ObvaZo
 		[DispId(21)]
 		int GetDayType(int nDay, int nMonth, int nYear, int nLineID);
 
+		[DispId(22)]
+		int NumNomenclatureDays { get; }
+
 		[DispId(23)]
 		[MethodImpl(MethodImplOptions.InternalCall, MethodCodeType = MethodCodeType.Runtime)]
 		void GetNomenclatureDay(int nIndex, out int nId, [MarshalAs(UnmanagedType.BStr)] out string strName);
@@ -96,6 +105,9 @@ namespace ObvaZo
 		[DispId(25)]
 		[return: MarshalAs(UnmanagedType.Struct)]
 		object GetNalogNumber(int nIndex, [MarshalAs(UnmanagedType.BStr)] out string strNalogNumber);
+
+		[DispId(26)]
+		int NalogNumbersCount { get; }
 
 		[DispId(27)]
 		[MethodImpl(MethodImplOptions.InternalCall, MethodCodeType = MethodCodeType.Runtime)]
@@ -138,4 +150,7 @@ namespace ObvaZo
 		[return: MarshalAs(UnmanagedType.Interface)]
 		STPTransportCourseStatus GetCourseStatus(int nIndex);
 	}
+
+	[ComImport, Guid("5F272765-53B9-4585-8A0D-74A463F78795"), CoClass(typeof(STPTransportRouteManagerClass))]
+	public interface STPTransportRouteManager : ISTPTransportRouteManager { }
 }

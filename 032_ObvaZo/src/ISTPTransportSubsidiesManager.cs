@@ -96,4 +96,9 @@ namespace ObvaZo {
                     sbyte bUseRealMileage, 
                     int nPassengerLimit);
     }
+    
+    [ComImport()]
+    [Guid("1D3ACF8B-4569-4CE7-A8F5-117C1C5C7D15")]
+    [CoClass(typeof(STPTransportSubsidiesManagerClass))]
+    public interface STPTransportSubsidiesManager : ISTPTransportSubsidiesManager { }
 }

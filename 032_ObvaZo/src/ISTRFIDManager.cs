@@ -53,4 +53,9 @@ namespace ObvaZo {
         [return: MarshalAs(UnmanagedType.Interface)]
         STRFIDCardInfo GetLastRfidIdentificationBeforeTime(int nHid);
     }
+    
+    [ComImport()]
+    [Guid("DF13AC29-6D20-45D2-9791-800BB1884585")]
+    [CoClass(typeof(STRFIDManagerClass))]
+    public interface STRFIDManager : ISTRFIDManager { }
 }

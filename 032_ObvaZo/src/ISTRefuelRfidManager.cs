@@ -12,4 +12,9 @@ namespace ObvaZo {
         [DispId(1)]
         int LoadRFIDIdentAndCount(int startTime, int endTime, int nHid, int bWelnefen);
     }
+    
+    [ComImport()]
+    [Guid("F725ACCA-0052-4F64-84DE-95ACE254F3A7")]
+    [CoClass(typeof(STRefuelRfidManagerClass))]
+    public interface STRefuelRfidManager : ISTRefuelRfidManager { }
 }

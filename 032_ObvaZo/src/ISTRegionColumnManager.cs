@@ -13,4 +13,9 @@ namespace ObvaZo {
         [return: MarshalAs(UnmanagedType.BStr)]
         string GetContent(int nGeoID, int nGeoType, int nColIndex);
     }
+    
+    [ComImport()]
+    [Guid("6AB329E4-065A-43D0-8FF8-666894A53D33")]
+    [CoClass(typeof(STRegionColumnManagerClass))]
+    public interface STRegionColumnManager : ISTRegionColumnManager { }
 }

@@ -29,6 +29,9 @@ namespace ObvaZo {
                     int bCheckEnfineOff, 
                     int bOneEnterCheckAllNodes);
         
+        [DispId(5)]
+        int NumRoutes { get; }
+        
         [MethodImpl(MethodImplOptions.InternalCall)]
         [DispId(6)]
         [return: MarshalAs(UnmanagedType.Interface)]
@@ -39,4 +42,9 @@ namespace ObvaZo {
         [return: MarshalAs(UnmanagedType.BStr)]
         string GetRegionName(int nGeoID, int nGeoType);
     }
+    
+    [ComImport()]
+    [Guid("2A10AB35-6BC8-49DF-AE24-0B465C063D15")]
+    [CoClass(typeof(STRouteManagerClass))]
+    public interface STRouteManager : ISTRouteManager { }
 }

@@ -39,4 +39,9 @@ namespace ObvaZo {
         [DispId(7)]
         int GetTankCurrentFuel(int timeAt, int nTankID, out double dFuel);
     }
+    
+    [ComImport()]
+    [Guid("658B25EC-BC42-463B-8045-F924DB27D748")]
+    [CoClass(typeof(STTankManagerClass))]
+    public interface STTankManager : ISTTankManager { }
 }

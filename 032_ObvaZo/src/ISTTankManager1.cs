@@ -48,4 +48,9 @@ namespace ObvaZo {
                     int nTimeEnd, 
                     int bClear);
     }
+    
+    [ComImport()]
+    [Guid("2E9F4C52-99A8-4515-9071-FD926E269EEF")]
+    [CoClass(typeof(STTankManager1Class))]
+    public interface STTankManager1 : ISTTankManager1 { }
 }

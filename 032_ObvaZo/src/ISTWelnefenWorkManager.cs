@@ -24,4 +24,9 @@ namespace ObvaZo {
         [return: MarshalAs(UnmanagedType.Interface)]
         STWelnefenWorkInfo GetRecord([In()] int Index);
     }
+    
+    [ComImport()]
+    [Guid("42178AD4-A46B-4F93-8664-696A09E94F5C")]
+    [CoClass(typeof(CSTWelnefenWorkManagerClass))]
+    public interface CSTWelnefenWorkManager : ISTWelnefenWorkManager { }
 }

@@ -16,4 +16,7 @@ namespace ObvaZo
 		[MethodImpl(MethodImplOptions.InternalCall, MethodCodeType = MethodCodeType.Runtime)]
 		void LoadData(int nTimeBegin, int nTimeEnd);
 	}
+
+	[ComImport, Guid("5F6FDF8C-1139-4BFA-8B02-B22240D1D50A"), CoClass(typeof(STalvoZoyeDataManagerClass))]
+	public interface STalvoZoyeDataManager : ISTalvoZoyeDataManager { }
 }

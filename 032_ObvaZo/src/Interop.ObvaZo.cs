@@ -4,89 +4,18 @@ using System.Runtime.InteropServices;
 namespace ObvaZo
 {
     /// <summary>
-    /// Runtime callable wrapper for the native coclass; ClassInterface((short) 0) is
-    /// ClassInterfaceType.None, so callers reach members only through IGardatixDevInventar, and every
-    /// member must keep the DispId of the matching interface member.
-    /// </summary>
-    [TypeLibType(2), Guid("80984645-08B4-4E40-BF96-26D09EE8A3AE"), ClassInterface((short) 0), ComImport]
-    public class GardatixDevInventarClass : IGardatixDevInventar, GardatixDevInventar
-    {
-        /// <summary>
-        /// The DispIds start at 4 and follow the native type library. Renumbering or reordering
-        /// these declarations breaks dispatch calls, because the native object resolves members by
-        /// DispId.
-        /// </summary>
-        [DispId(4)]
-        [MethodImpl(MethodImplOptions.InternalCall)]
-        public virtual extern int GetSensorID(int nSensorIndex);
-        [MethodImpl(MethodImplOptions.InternalCall)]
-        [DispId(5)]
-        public virtual extern void SetSensorID(int nSensorIndex, int nSensorID);
-        [DispId(6)]
-        [MethodImpl(MethodImplOptions.InternalCall)]
-        public virtual extern int GetSensorState(int nSensorIndex);
-        [MethodImpl(MethodImplOptions.InternalCall)]
-        [DispId(7)]
-        public virtual extern void SetSensorState(int nSensorIndex, int nState);
-    }
-
-    /// <summary>
-    /// COM wrapper whose GUID must equal the native CLSID. Instantiation fails if the coclass is
-    /// not registered on the machine.
-    /// </summary>
-    [Guid("A31F79BB-51FC-4E82-A3F8-FE71C09E2B08"), TypeLibType(2), ClassInterface((short) 0), ComImport]
-    public class CSTDeviceRegionManagerClass : ICSTDeviceRegionManager, CSTDeviceRegionManager
-    {
-        [MethodImpl(MethodImplOptions.InternalCall)]
-        [DispId(1)]
-        public virtual extern void GetRegionServicesCnt(int nDeviceId, int nPeriodBegin, int nPeriodEnd, out int nCnt);
-        /// <summary>
-        /// Marshaled as a VARIANT, so the returned object's runtime type is decided natively and
-        /// callers must check it before casting.
-        /// </summary>
-        [return: MarshalAs(UnmanagedType.Struct)]
-        [DispId(2)]
-        [MethodImpl(MethodImplOptions.InternalCall)]
-        public virtual extern object GetClientRegions(int nIndex, out int nUnvisitedCount);
-        [DispId(3)]
-        [MethodImpl(MethodImplOptions.InternalCall)]
-        public virtual extern int GetRegionDestinationsCnt(int nDeviceGroupID, int nType, int nPeriodBegin, int nPeriodEnd);
-        /// <summary>
-        /// The returned interface is a new RCW reference. Holding it keeps the native region alive
-        /// until the RCW is released or finalized.
-        /// </summary>
-        [return: MarshalAs(UnmanagedType.Interface)]
-        [DispId(4)]
-        [MethodImpl(MethodImplOptions.InternalCall)]
-        public virtual extern STRegion GetDestinationRegion(int nIndex);
-    }
-
-    [TypeLibType(2), ClassInterface((short) 0), Guid("0CBE601A-DA86-4771-8826-D64AA0561D23"), ComImport]
-    public class CSTWelnefenWorkManagerClass : ISTWelnefenWorkManager, CSTWelnefenWorkManager
-    {
-        /// <summary>
-        /// [In] matches the type library's direction flags. A call loads records for one box and
-        /// time window, and GetRecordsCnt and GetRecord then read from that loaded set.
-        /// </summary>
-        [DispId(1)]
-        [MethodImpl(MethodImplOptions.InternalCall)]
-        public virtual extern void LoadWork([In] int nBoxID, [In] int nTimeBegin, [In] int nTimeEnd);
-        [DispId(2)]
-        [MethodImpl(MethodImplOptions.InternalCall)]
-        public virtual extern int GetRecordsCnt();
-        [DispId(3)]
-        [MethodImpl(MethodImplOptions.InternalCall)]
-        [return: MarshalAs(UnmanagedType.Interface)]
-        public virtual extern STWelnefenWorkInfo GetRecord([In] int Index);
-    }
-
-    /// <summary>
     /// TypeLibType(0x10c0) marks a dual, OLE-automation interface that is not extensible. Member
     /// order here defines the vtable slots, so members must not be reordered, inserted or removed.
     /// </summary>
     [Guid("C72608D9-DE7D-4448-A98C-50DDD31EB4A0"), TypeLibType(0x10c0), ComImport]
     public interface IGardatixDevInventar
     {
+        [DispId(1)]
+        int DeviceID { get; set; }
+        [DispId(2)]
+        int CheckRFID { get; set; }
+        [DispId(3)]
+        int NumSensors { get; set; }
         [MethodImpl(MethodImplOptions.InternalCall)]
         [DispId(4)]
         int GetSensorID(int nSensorIndex);
@@ -100,6 +29,9 @@ namespace ObvaZo
         [MethodImpl(MethodImplOptions.InternalCall)]
         void SetSensorState(int nSensorIndex, int nState);
     }
+
+    [ComImport, Guid("C72608D9-DE7D-4448-A98C-50DDD31EB4A0"), CoClass(typeof(GardatixDevInventarClass))]
+    public interface GardatixDevInventar : IGardatixDevInventar { }
 
     [Guid("C751A0E0-AE05-4C75-A522-941300D1D164"), TypeLibType(0x10c0), ComImport]
     public interface ICSTDeviceRegionManager
@@ -121,15 +53,38 @@ namespace ObvaZo
         [DispId(4)]
         STRegion GetDestinationRegion(int nIndex);
     }
+
+    [ComImport, Guid("C751A0E0-AE05-4C75-A522-941300D1D164"), CoClass(typeof(CSTDeviceRegionManagerClass))]
+    public interface CSTDeviceRegionManager : ICSTDeviceRegionManager { }
     [TypeLibType(0x10c0), Guid("9CE03928-8CEA-405A-BFB0-69C7DFBD5CFA"), ComImport]
     public interface ISTGardatixGroup
     {
+        [DispId(1)]
+        int GroupID { get; }
         [DispId(2)]
         [MethodImpl(MethodImplOptions.InternalCall)]
         void DumpGardatixLines([MarshalAs(UnmanagedType.BStr)] string strFilename);
         [DispId(3)]
         [MethodImpl(MethodImplOptions.InternalCall)]
         void DumpBoundingRect([MarshalAs(UnmanagedType.BStr)] string strFilename);
+        [DispId(4)]
+        int UserInvalidReason { get; set; }
+        [DispId(5)]
+        int ValidReason { get; }
+        [DispId(6)]
+        int InventarType { get; }
+        [DispId(7)]
+        int TimeGroupBegin { get; }
+        [DispId(8)]
+        int TimeGroupEnd { get; }
+        [DispId(9)]
+        int NumDrivers { get; }
+        [DispId(10)]
+        double Area { get; }
+        [DispId(11)]
+        int NumGardatixLines { get; }
+        [DispId(12)]
+        double LinesDelta { get; }
         [DispId(18)]
         [MethodImpl(MethodImplOptions.InternalCall)]
         void CalculateAllDriverFuel([MarshalAs(UnmanagedType.Interface)] STMapDeviceConstructor pMapDeviceConstructor);
@@ -138,6 +93,9 @@ namespace ObvaZo
         [MethodImpl(MethodImplOptions.InternalCall)]
         STGardatixDriverInfo GetGardatixDriver(int nDriver);
     }
+
+    [ComImport, Guid("9CE03928-8CEA-405A-BFB0-69C7DFBD5CFA"), CoClass(typeof(STGardatixGroupClass))]
+    public interface STGardatixGroup : ISTGardatixGroup { }
     [TypeLibType(0x10c0), Guid("38FEA59E-8669-4F2A-9FC5-5EFBA8CD997B"), ComImport]
     public interface ISTGardatixManager
     {
@@ -152,6 +110,8 @@ namespace ObvaZo
         [MethodImpl(MethodImplOptions.InternalCall)]
         [DispId(2)]
         void SetDevInventar(int nDeviceId, [MarshalAs(UnmanagedType.Interface)] GardatixDevInventar pDevInventar);
+        [DispId(3)]
+        int NumGardatixRegions { get; }
         [DispId(4)]
         [MethodImpl(MethodImplOptions.InternalCall)]
         [return: MarshalAs(UnmanagedType.Interface)]
@@ -201,13 +161,25 @@ namespace ObvaZo
         [return: MarshalAs(UnmanagedType.Interface)]
         STGardatixManualInventory GetNextGardatixManualInventory();
     }
+
+    [ComImport, Guid("38FEA59E-8669-4F2A-9FC5-5EFBA8CD997B"), CoClass(typeof(STGardatixManagerClass))]
+    public interface STGardatixManager : ISTGardatixManager { }
     [Guid("F4A1C883-69C1-429C-AF05-8244B88E2587"), TypeLibType(0x10c0), ComImport]
     public interface ISTGardatixRegion
     {
+        [DispId(1)]
+        int NumGardatixGroup { get; }
         [DispId(2), MethodImpl(MethodImplOptions.InternalCall)]
         [return: MarshalAs(UnmanagedType.Interface)]
         STGardatixGroup GetGardatixGroup(int nIndex);
+        [DispId(3)]
+        int GeoID { get; }
+        [DispId(4)]
+        int GeoType { get; }
     }
+
+    [ComImport, Guid("F4A1C883-69C1-429C-AF05-8244B88E2587"), CoClass(typeof(STGardatixRegionClass))]
+    public interface STGardatixRegion : ISTGardatixRegion { }
     /// <summary>
     /// TypeLibType(0x1040) is dual plus OLE automation without the nonextensible flag, unlike the
     /// 0x10c0 interfaces.
@@ -247,6 +219,9 @@ namespace ObvaZo
         [MethodImpl(MethodImplOptions.InternalCall)]
         float GetLastValue();
     }
+
+    [ComImport, Guid("F179F2F3-0CED-4467-8F25-B3B59E971FBC"), CoClass(typeof(STAnalogSensorResultClass))]
+    public interface STAnalogSensorResult : ISTAnalogSensorResult { }
     [TypeLibType(0x1040), Guid("9F5252E3-3009-4BFB-B3E2-D3C728CB287F"), ComImport]
     public interface ISTAutopoolManager
     {
@@ -293,6 +268,9 @@ namespace ObvaZo
         [DispId(11), MethodImpl(MethodImplOptions.InternalCall)]
         string GetPassengersByTravelRequestID(int nId);
     }
+
+    [ComImport, Guid("9F5252E3-3009-4BFB-B3E2-D3C728CB287F"), CoClass(typeof(STAutopoolManagerClass))]
+    public interface STAutopoolManager : ISTAutopoolManager { }
     [Guid("04E36087-EAAF-43A7-855B-B3D65FCA4280"), TypeLibType(0x10c0), ComImport]
     public interface ISTCalendarManager
     {
@@ -310,6 +288,9 @@ namespace ObvaZo
         [MethodImpl(MethodImplOptions.InternalCall)]
         bool ContainsDay(int nDayBegin);
     }
+
+    [ComImport, Guid("04E36087-EAAF-43A7-855B-B3D65FCA4280"), CoClass(typeof(STCalendarManagerClass))]
+    public interface STCalendarManager : ISTCalendarManager { }
     [TypeLibType(0x10c0), Guid("61DF3610-2367-4185-96EC-9FEBDD96CAF2"), ComImport]
     public interface ISTConflictRefuels
     {
@@ -320,7 +301,14 @@ namespace ObvaZo
         [DispId(1)]
         [MethodImpl(MethodImplOptions.InternalCall)]
         void Load(int nTimeBegin, int nTimeEnd, [MarshalAs(UnmanagedType.BStr)] string strDeviceList, bool bClearPrevResult);
+        [DispId(2)]
+        int NumConflictRefuels { get; }
+        [DispId(3)]
+        string ConflictRefuels { get; }
     }
+
+    [ComImport, Guid("61DF3610-2367-4185-96EC-9FEBDD96CAF2"), CoClass(typeof(STConflictRefuelsClass))]
+    public interface STConflictRefuels : ISTConflictRefuels { }
     [Guid("B6F8F73F-529B-4CD0-9112-41E68AC2264F"), TypeLibType(0x10c0), ComImport]
     public interface ISTConnectPatrolManager
     {
@@ -335,6 +323,9 @@ namespace ObvaZo
         [return: MarshalAs(UnmanagedType.Interface)]
         STConnectPatrolInfo GetRecord(int Index);
     }
+
+    [ComImport, Guid("B6F8F73F-529B-4CD0-9112-41E68AC2264F"), CoClass(typeof(STConnectPatrolManagerClass))]
+    public interface STConnectPatrolManager : ISTConnectPatrolManager { }
     [TypeLibType(0x10c0), Guid("71FA90A0-3DE8-4C7C-B7DB-B6E088B8C4B7"), ComImport]
     public interface ISTConnectTaskManager
     {
@@ -349,6 +340,9 @@ namespace ObvaZo
         [return: MarshalAs(UnmanagedType.Interface)]
         STConnectTaskInfo GetRecord(int Index);
     }
+
+    [ComImport, Guid("71FA90A0-3DE8-4C7C-B7DB-B6E088B8C4B7"), CoClass(typeof(STConnectTaskManagerClass))]
+    public interface STConnectTaskManager : ISTConnectTaskManager { }
     [Guid("EC8BA217-4FB6-4C52-9406-D23428AC687A"), TypeLibType(0x10c0), ComImport]
     public interface ISTCostCenterManager
     {
@@ -356,13 +350,28 @@ namespace ObvaZo
         [DispId(1)]
         int GetCostCenterByTime(int nAutomobileID, int nTime);
     }
+
+    [ComImport, Guid("EC8BA217-4FB6-4C52-9406-D23428AC687A"), CoClass(typeof(STCostCenterManagerClass))]
+    public interface STCostCenterManager : ISTCostCenterManager { }
     [Guid("73D69DAD-C7CE-47DF-8C9A-FD4764F55899"), TypeLibType(0x1040), ComImport]
     public interface ISTDBDriver
     {
+        [DispId(1)]
+        int DriverID { get; }
+        [DispId(2)]
+        string FirstName { get; }
+        [DispId(3)]
+        string LastName { get; }
         [DispId(4)]
         [MethodImpl(MethodImplOptions.InternalCall)]
         [return: MarshalAs(UnmanagedType.BStr)]
         string GetIDCardNumber(int nCardIndex);
+        [DispId(5)]
+        int CardsCount { get; }
+        [DispId(6)]
+        string PhoneNumber { get; }
+        [DispId(7)]
+        int GroupLeader { get; }
 
         /// <summary>
         /// The return is marshaled from VARIANT_BOOL.
@@ -371,13 +380,23 @@ namespace ObvaZo
         [DispId(10)]
         bool IsWorkCard([MarshalAs(UnmanagedType.BStr)] string CardID);
     }
+
+    [ComImport, Guid("73D69DAD-C7CE-47DF-8C9A-FD4764F55899"), CoClass(typeof(STDBDriverClass))]
+    public interface STDBDriver : ISTDBDriver { }
     [TypeLibType(0x10c0), Guid("7631778D-B87B-4399-A4D0-8AB68A951A25"), ComImport]
     public interface ISTDBFilter
     {
+        [DispId(1)]
+        int NumDevices { get; }
         [DispId(2)]
         [MethodImpl(MethodImplOptions.InternalCall)]
         int GetDevice(int nIndex);
+        [DispId(3)]
+        string Name { get; }
     }
+
+    [ComImport, Guid("7631778D-B87B-4399-A4D0-8AB68A951A25"), CoClass(typeof(STDBFilterClass))]
+    public interface STDBFilter : ISTDBFilter { }
     [ComImport, TypeLibType(0x10c0), Guid("AA1E2584-417C-4118-B1C3-009FADBE9707")]
     public interface ISTDeviceInfoAtTimeManager
     {
@@ -412,4 +431,7 @@ namespace ObvaZo
         [MethodImpl(MethodImplOptions.InternalCall)]
         double GetTankLevelByTime(int nTimestamp);
     }
+
+    [ComImport, Guid("AA1E2584-417C-4118-B1C3-009FADBE9707"), CoClass(typeof(STDeviceInfoAtTimeManagerClass))]
+    public interface STDeviceInfoAtTimeManager : ISTDeviceInfoAtTimeManager { }
 }

@@ -166,6 +166,12 @@ namespace ObvaZo
     [MethodImpl(MethodImplOptions.InternalCall)]
     [DispId(1)]
     public virtual extern void Load([In] int nTimeBegin, [In] int nTimeEnd, [MarshalAs(UnmanagedType.BStr), In] string strDeviceList, [In] bool bClearPrevResult);
+
+    [DispId(2)]
+    public virtual extern int NumConflictRefuels { [MethodImpl(MethodImplOptions.InternalCall)] get; }
+
+    [DispId(3)]
+    public virtual extern string ConflictRefuels { [MethodImpl(MethodImplOptions.InternalCall)] get; }
   }
 
   [ComImport]
@@ -225,14 +231,32 @@ namespace ObvaZo
   [TypeLibType(2)]
   public class STDBDriverClass : ISTDBDriver, STDBDriver
   {
+    [DispId(1)]
+    public virtual extern int DriverID { [MethodImpl(MethodImplOptions.InternalCall)] get; }
+
+    [DispId(2)]
+    public virtual extern string FirstName { [MethodImpl(MethodImplOptions.InternalCall)] get; }
+
+    [DispId(3)]
+    public virtual extern string LastName { [MethodImpl(MethodImplOptions.InternalCall)] get; }
+
     /// <summary>
-    /// DispIds here are not contiguous (4, then 10). Only the members that are used are declared,
+    /// DispIds here are not contiguous (1 to 7, then 10). Only the members that are used are declared,
     /// and each still has to carry its native DispId.
     /// </summary>
     [DispId(4)]
     [return: MarshalAs(UnmanagedType.BStr)]
     [MethodImpl(MethodImplOptions.InternalCall)]
     public virtual extern string GetIDCardNumber([In] int nCardIndex);
+
+    [DispId(5)]
+    public virtual extern int CardsCount { [MethodImpl(MethodImplOptions.InternalCall)] get; }
+
+    [DispId(6)]
+    public virtual extern string PhoneNumber { [MethodImpl(MethodImplOptions.InternalCall)] get; }
+
+    [DispId(7)]
+    public virtual extern int GroupLeader { [MethodImpl(MethodImplOptions.InternalCall)] get; }
 
     [MethodImpl(MethodImplOptions.InternalCall)]
     [DispId(10)]
@@ -245,9 +269,15 @@ namespace ObvaZo
   [ClassInterface((short) 0)]
   public class STDBFilterClass : ISTDBFilter, STDBFilter
   {
+    [DispId(1)]
+    public virtual extern int NumDevices { [MethodImpl(MethodImplOptions.InternalCall)] get; }
+
     [MethodImpl(MethodImplOptions.InternalCall)]
     [DispId(2)]
     public virtual extern int GetDevice([In] int nIndex);
+
+    [DispId(3)]
+    public virtual extern string Name { [MethodImpl(MethodImplOptions.InternalCall)] get; }
   }
 
   [Guid("C30AAD39-9B1A-4808-B01E-C94256AC7046")]
@@ -371,11 +401,28 @@ namespace ObvaZo
   }
 
   [ComImport]
+  [Guid("6D62C57E-44D2-40A0-836A-721E1D0BEF35")]
+  [ClassInterface((short) 0)]
+  [ComSourceInterfaces("ObvaZo._ISTDeviceGroupEnumeratorEvents\0\0")]
+  [TypeLibType(2)]
+  public class STDeviceGroupEnumeratorClass : ISTDeviceGroupEnumerator, STDeviceGroupEnumerator, _ISTDeviceGroupEnumeratorEvents_Event
+  {
+    public virtual extern event _ISTDeviceGroupEnumeratorEvents_OnDeviceGroupEventHandler OnDeviceGroup;
+    public virtual extern event _ISTDeviceGroupEnumeratorEvents_OnGroupEventHandler OnGroup;
+    public virtual extern event _ISTDeviceGroupEnumeratorEvents_OnDeviceEventHandler OnDevice;
+    public virtual extern event _ISTDeviceGroupEnumeratorEvents_OnFilterEventHandler OnFilter;
+    public virtual extern event _ISTDeviceGroupEnumeratorEvents_OnCalibrationDeviceInfoEventHandler OnCalibrationDeviceInfo;
+  }
+
+  [ComImport]
   [TypeLibType(2)]
   [ClassInterface((short) 0)]
   [Guid("83308376-00E5-4E73-8435-B3093C9933F9")]
   public class STDustbinManagerClass : ISTDustbinManager, STDustbinManager
   {
+    [DispId(1)]
+    public virtual extern int NumAllDustbins { [MethodImpl(MethodImplOptions.InternalCall)] get; }
+
     /// <summary>
     /// bIndex is an index, despite the b prefix that elsewhere marks int flags. Every output is
     /// written per call, with coordinates as doubles.
@@ -398,6 +445,9 @@ namespace ObvaZo
     [return: MarshalAs(UnmanagedType.BStr)]
     public virtual extern string GetDustbinStringById([In] int nId);
 
+    [DispId(6)]
+    public virtual extern int NumDustBins { [MethodImpl(MethodImplOptions.InternalCall)] get; }
+
     [MethodImpl(MethodImplOptions.InternalCall)]
     [DispId(7)]
     [return: MarshalAs(UnmanagedType.BStr)]
@@ -413,6 +463,9 @@ namespace ObvaZo
     [return: MarshalAs(UnmanagedType.BStr)]
     public virtual extern string GetKindStringById([In] int nId);
 
+    [DispId(10)]
+    public virtual extern int OwnersNum { [MethodImpl(MethodImplOptions.InternalCall)] get; }
+
     /// <summary>
     /// The by-index getters in this class take uint, while the by-id getters take int. A negative
     /// int cast to uint becomes a very large index.
@@ -422,15 +475,24 @@ namespace ObvaZo
     [return: MarshalAs(UnmanagedType.BStr)]
     public virtual extern string GetOwnerStringByIndex([In] uint nIndex);
 
+    [DispId(12)]
+    public virtual extern int KindsNum { [MethodImpl(MethodImplOptions.InternalCall)] get; }
+
     [MethodImpl(MethodImplOptions.InternalCall)]
     [DispId(13)]
     [return: MarshalAs(UnmanagedType.BStr)]
     public virtual extern string GetKindStringByIndex([In] uint nIndex);
 
+    [DispId(14)]
+    public virtual extern int UsersNum { [MethodImpl(MethodImplOptions.InternalCall)] get; }
+
     [MethodImpl(MethodImplOptions.InternalCall)]
     [DispId(15)]
     [return: MarshalAs(UnmanagedType.BStr)]
     public virtual extern string GetUserStringByIndex([In] uint nIndex);
+
+    [DispId(16)]
+    public virtual extern int AreaNum { [MethodImpl(MethodImplOptions.InternalCall)] get; }
 
     [MethodImpl(MethodImplOptions.InternalCall)]
     [DispId(17)]

@@ -78,6 +78,19 @@ namespace ObvaZo
         string GetPositionNameByID(int nPositionID);
     }
 
+    [ComImport, Guid("2015556D-DFA1-45D6-AAC2-05F7613AFD94"), CoClass(typeof(STDeviceManagerClass))]
+    public interface STDeviceManager : ISTDeviceManager { }
+
+    /// <summary>
+    /// The enumerator the caller hands to ISTDeviceManager.EnumerateDevices; the devices, groups, filters and
+    /// calibrated devices arrive as its _ISTDeviceGroupEnumeratorEvents. It has no members of its own.
+    /// </summary>
+    [ComImport, Guid("C76D6BFB-E482-4F09-8202-A1DFD051FFD3"), TypeLibType((short)0x1040)]
+    public interface ISTDeviceGroupEnumerator { }
+
+    [ComImport, Guid("C76D6BFB-E482-4F09-8202-A1DFD051FFD3"), CoClass(typeof(STDeviceGroupEnumeratorClass))]
+    public interface STDeviceGroupEnumerator : ISTDeviceGroupEnumerator, _ISTDeviceGroupEnumeratorEvents_Event { }
+
     /// <summary>
     /// 0x10C0 also marks the interface non-extensible, so late-bound callers can use only these
     /// DispIds. Vtable order matters as above.
@@ -85,6 +98,9 @@ namespace ObvaZo
     [ComImport, Guid("C08B9578-7D4B-4585-B45C-6C03FF40D4BD"), TypeLibType((short)0x10C0)]
     public interface ISTDustbinManager
     {
+        [DispId(1)]
+        int NumAllDustbins { get; }
+
         /// <summary>
         /// The index is an int here, while the other ByIndex methods take uint. Keep each signature
         /// as declared, or the stack layout no longer matches.
@@ -103,6 +119,9 @@ namespace ObvaZo
         [return: MarshalAs(UnmanagedType.BStr)]
         string GetDustbinStringById(int nId);
 
+        [DispId(6)]
+        int NumDustBins { get; }
+
         [DispId(7)]
         [return: MarshalAs(UnmanagedType.BStr)]
         string GetDustbinStringByIndex(int Index);
@@ -115,17 +134,29 @@ namespace ObvaZo
         [return: MarshalAs(UnmanagedType.BStr)]
         string GetKindStringById(int nId);
 
+        [DispId(10)]
+        int OwnersNum { get; }
+
         [DispId(11)]
         [return: MarshalAs(UnmanagedType.BStr)]
         string GetOwnerStringByIndex(uint nIndex);
+
+        [DispId(12)]
+        int KindsNum { get; }
 
         [DispId(13)]
         [return: MarshalAs(UnmanagedType.BStr)]
         string GetKindStringByIndex(uint nIndex);
 
+        [DispId(14)]
+        int UsersNum { get; }
+
         [DispId(15)]
         [return: MarshalAs(UnmanagedType.BStr)]
         string GetUserStringByIndex(uint nIndex);
+
+        [DispId(16)]
+        int AreaNum { get; }
 
         [DispId(0x11)]
         [return: MarshalAs(UnmanagedType.BStr)]
@@ -135,6 +166,9 @@ namespace ObvaZo
         [return: MarshalAs(UnmanagedType.BStr)]
         string GetUserStringById(int nUserId);
     }
+
+    [ComImport, Guid("C08B9578-7D4B-4585-B45C-6C03FF40D4BD"), CoClass(typeof(STDustbinManagerClass))]
+    public interface STDustbinManager : ISTDustbinManager { }
 
     [ComImport]
     [Guid("AACE0382-3F36-4D10-B539-F9ECF9572510")]
@@ -154,6 +188,9 @@ namespace ObvaZo
         [return: MarshalAs(UnmanagedType.Interface)]
         STFleetNotificationData GetFleetNotification(int Index);
     }
+
+    [ComImport, Guid("AACE0382-3F36-4D10-B539-F9ECF9572510"), CoClass(typeof(STFleetManagerClass))]
+    public interface STFleetManager : ISTFleetManager { }
 
     /// <summary>
     /// Settings are plain ints and bools, with no return values. The native object keeps them as
@@ -198,4 +235,7 @@ namespace ObvaZo
         [DispId(10)]
         void AddTagRealTime(int nTime, int nRealTime, int Tag);
     }
+
+    [ComImport, Guid("6BF42FC9-47D1-402C-9477-4535E267CABC"), CoClass(typeof(STIntervalSplitterClass))]
+    public interface STIntervalSplitter : ISTIntervalSplitter { }
 }

@@ -161,7 +161,9 @@ namespace ObvaZo
 		/// Hooks up to connectionpoint to the IConnectionPointContainer(the source), identified by riid.
 		/// Stores the returned cookie and sink(the sinkhelper) in an ArrayList
 		/// </summary>
-        public void add_OnDeviceGroup(_ISTDeviceGroupEnumeratorEvents_OnDeviceGroupEventHandler value)
+        public event _ISTDeviceGroupEnumeratorEvents_OnDeviceGroupEventHandler OnDeviceGroup
+        {
+        add
         {
             // One lock on the provider guards the connection point and the list for all ten add_
             // and remove_ methods. Subscribing and unsubscribing on different threads therefore
@@ -190,7 +192,7 @@ namespace ObvaZo
 		/// <remarks>
 		/// If the if the Sinkhelper is the only object in the list we release the underlying COM object
 		/// </remarks>
-        public void remove_OnDeviceGroup(_ISTDeviceGroupEnumeratorEvents_OnDeviceGroupEventHandler value)
+        remove
         {
             // Serialized with the add_ methods on the same lock.
             lock (this)
@@ -240,12 +242,15 @@ namespace ObvaZo
                 }
             }
         }
+        }
 
 		/// <summary>
 		/// Hooks up to connectionpoint to the IConnectionPointContainer(the source), identified by riid.
 		/// Stores the returned cookie and sink(the sinkhelper) in an ArrayList
 		/// </summary>
-        public void add_OnGroup(_ISTDeviceGroupEnumeratorEvents_OnGroupEventHandler value)
+        public event _ISTDeviceGroupEnumeratorEvents_OnGroupEventHandler OnGroup
+        {
+        add
         {
             lock (this)
             {
@@ -267,7 +272,7 @@ namespace ObvaZo
 		/// <remarks>
 		/// If the if the Sinkhelper is the only object in the list we release the underlying COM object
 		/// </remarks>
-        public void remove_OnGroup(_ISTDeviceGroupEnumeratorEvents_OnGroupEventHandler value)
+        remove
         {
             lock (this)
             {
@@ -301,12 +306,15 @@ namespace ObvaZo
                 }
             }
         }
+        }
 
 		/// <summary>
 		/// Hooks up to connectionpoint to the IConnectionPointContainer(the source), identified by riid.
 		/// Stores the returned cookie and sink(the sinkhelper) in an ArrayList
 		/// </summary>
-        public void add_OnDevice(_ISTDeviceGroupEnumeratorEvents_OnDeviceEventHandler value)
+        public event _ISTDeviceGroupEnumeratorEvents_OnDeviceEventHandler OnDevice
+        {
+        add
         {
             lock (this)
             {
@@ -328,7 +336,7 @@ namespace ObvaZo
 		/// <remarks>
 		/// If the if the Sinkhelper is the only object in the list we release the underlying COM object
 		/// </remarks>
-        public void remove_OnDevice(_ISTDeviceGroupEnumeratorEvents_OnDeviceEventHandler value)
+        remove
         {
             lock (this)
             {
@@ -362,12 +370,15 @@ namespace ObvaZo
                 }
             }
         }
+        }
 
 		/// <summary>
 		/// Hooks up to connectionpoint to the IConnectionPointContainer(the source), identified by riid.
 		/// Stores the returned cookie and sink(the sinkhelper) in an ArrayList
 		/// </summary>
-        public void add_OnFilter(_ISTDeviceGroupEnumeratorEvents_OnFilterEventHandler value)
+        public event _ISTDeviceGroupEnumeratorEvents_OnFilterEventHandler OnFilter
+        {
+        add
         {
             lock (this)
             {
@@ -389,7 +400,7 @@ namespace ObvaZo
 		/// <remarks>
 		/// If the if the Sinkhelper is the only object in the list we release the underlying COM object
 		/// </remarks>
-        public void remove_OnFilter(_ISTDeviceGroupEnumeratorEvents_OnFilterEventHandler value)
+        remove
         {
             lock (this)
             {
@@ -423,12 +434,15 @@ namespace ObvaZo
                 }
             }
         }
+        }
 
 		/// <summary>
 		/// Hooks up to connectionpoint to the IConnectionPointContainer(the source), identified by riid.
 		/// Stores the returned cookie and sink(the sinkhelper) in an ArrayList
 		/// </summary>
-        public void add_OnCalibrationDeviceInfo(_ISTDeviceGroupEnumeratorEvents_OnCalibrationDeviceInfoEventHandler value)
+        public event _ISTDeviceGroupEnumeratorEvents_OnCalibrationDeviceInfoEventHandler OnCalibrationDeviceInfo
+        {
+        add
         {
             lock (this)
             {
@@ -450,7 +464,7 @@ namespace ObvaZo
 		/// <remarks>
 		/// If the if the Sinkhelper is the only object in the list we release the underlying COM object
 		/// </remarks>
-        public void remove_OnCalibrationDeviceInfo(_ISTDeviceGroupEnumeratorEvents_OnCalibrationDeviceInfoEventHandler value)
+        remove
         {
             lock (this)
             {
@@ -484,6 +498,7 @@ namespace ObvaZo
                 }
             }
         }
+        }
 
 		/// <summary>
 		/// Constructor for the _ISTDeviceGroupEnumeratorEvents_EventProvider
@@ -499,6 +514,41 @@ namespace ObvaZo
             m_ConnectionPointContainer = (System.Runtime.InteropServices.ComTypes.IConnectionPointContainer)RCWOfSource;
         }
 
+        /// <summary>
+        /// The finalizer: unadvises every helper still connected and releases the connection point.
+        /// </summary>
+        ~_ISTDeviceGroupEnumeratorEvents_EventProvider()
+        {
+            ReleaseConnectionPoint();
+        }
+
+        /// <summary>
+        /// The cleanup Dispose and the finalizer share. Errors are swallowed, since it may run on
+        /// the finalizer thread.
+        /// </summary>
+        private void ReleaseConnectionPoint()
+        {
+            System.Threading.Monitor.Enter(this);
+            try
+            {
+                if (m_ConnectionPoint != null)
+                {
+                    foreach (_ISTDeviceGroupEnumeratorEvents_SinkHelper tmp in m_aEventSinkHelpers)
+                        m_ConnectionPoint.Unadvise(tmp.m_dwCookie);
+                    System.Runtime.InteropServices.Marshal.ReleaseComObject(m_ConnectionPoint);
+                    m_ConnectionPoint = null;
+                    m_aEventSinkHelpers = null;
+                }
+            }
+            catch (System.Exception)
+            {
+            }
+            finally
+            {
+                System.Threading.Monitor.Exit(this);
+            }
+        }
+
 		/// <summary>
 		///Implements the Dispose method in the IDisposable Interface.
 		/// </summary>
@@ -506,7 +556,7 @@ namespace ObvaZo
         {
             // Runs the finalizer's cleanup directly. SuppressFinalize then stops the garbage
             // collector from running it a second time.
-            this.Finalize();
+            ReleaseConnectionPoint();
             System.GC.SuppressFinalize(this);
         }
 	}

@@ -275,8 +275,29 @@ namespace ObvaZo {
     [TypeLibTypeAttribute(2)]
     [ClassInterfaceAttribute(ClassInterfaceType.None)]
     public class STMapDeviceClass : ISTMapDevice, STMapDevice {
+        [DispId(1)]
+        public virtual extern double FuelBegin { [MethodImpl(MethodImplOptions.InternalCall)] get; }
+
+        [DispId(2)]
+        public virtual extern double FuelEnd { [MethodImpl(MethodImplOptions.InternalCall)] get; }
+
+        [DispId(3)]
+        public virtual extern double FuelNormal { [MethodImpl(MethodImplOptions.InternalCall)] get; }
+
+        [DispId(4)]
+        public virtual extern double FuelTank { [MethodImpl(MethodImplOptions.InternalCall)] get; }
+
+        [DispId(5)]
+        public virtual extern string FuelName { [MethodImpl(MethodImplOptions.InternalCall)] get; }
+
+        [DispId(6)]
+        public virtual extern uint MileageBeginInMeters { [MethodImpl(MethodImplOptions.InternalCall)] get; }
+
+        [DispId(7)]
+        public virtual extern uint MileageEndInMeters { [MethodImpl(MethodImplOptions.InternalCall)] get; }
+
         /// <summary>
-        /// DispIds here are not contiguous (8, 9, 14, 17, 18, 19); only these members are exposed
+        /// DispIds here are not contiguous (1 to 9, 14, 17, 18, 19); only these members are exposed
         /// on the class, and each number must stay as the type library defines it rather than being
         /// renumbered to close the gaps.
         /// </summary>
@@ -286,7 +307,7 @@ namespace ObvaZo {
 
         [DispId(9)]
         [MethodImplAttribute(MethodImplOptions.InternalCall)]
-        public virtual extern void GetSensor(int nNumSensor, out int nRealID, out int nSensorID);
+        public virtual extern void GetSensor(int nNumSensor, ref int nRealID, ref int nSensorID);
 
         [DispId(14)]
         [MethodImplAttribute(MethodImplOptions.InternalCall)]
@@ -308,12 +329,12 @@ namespace ObvaZo {
         public virtual extern void GetFuelNorma(out float from_mileage_100, out float to_mileage_100, out float from_l_motohours, out float to_l_motohours, out float urban, out float inter_urban, out int priority);
 
         /// <summary>
-        /// This extends GetFuelNorma with seasonal values. The trailing out bool flags use the
+        /// This extends GetFuelNorma with seasonal values. The trailing bool flags use the
         /// default bool marshalling for COM methods, the VARIANT_BOOL type, because this is a
         /// ComImport class.
         /// </summary>
         [DispId(19)]
         [MethodImplAttribute(MethodImplOptions.InternalCall)]
-        public virtual extern void GetFuelNormaExt(out float from_mileage_100, out float to_mileage_100, out float from_l_motohours, out float to_l_motohours, out float urban, out float inter_urban, out int priority, out float summer_mix, out float winter_urban, out float winter_interurban, out float winter_mix, out int summer_from, out int summer_to, out int winter_from, out int winter_to, out bool use_one_norm, out bool use_urban_consumation);
+        public virtual extern void GetFuelNormaExt(ref float from_mileage_100, ref float to_mileage_100, ref float from_l_motohours, ref float to_l_motohours, ref float urban, ref float inter_urban, ref int priority, ref float summer_mix, ref float winter_urban, ref float winter_interurban, ref float winter_mix, ref int summer_from, ref int summer_to, ref int winter_from, ref int winter_to, ref bool use_one_norm, ref bool use_urban_consumation);
     }
 }

@@ -22,6 +22,9 @@ namespace ObvaZo {
         [DispId(2)]
         public virtual extern void SetDevInventar(int nDeviceId, [MarshalAs(UnmanagedType.Interface)] GardatixDevInventar pDevInventar);
         
+        [DispId(3)]
+        public virtual extern int NumGardatixRegions { [MethodImpl(MethodImplOptions.InternalCall)] get; }
+        
         [MethodImpl(MethodImplOptions.InternalCall)]
         [DispId(4)]
         [return: MarshalAs(UnmanagedType.Interface)]

@@ -33,6 +33,8 @@ namespace ObvaZo
         [DispId(4)]
         [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)]
         public virtual extern void LoadRouteData([In] int nTimeBegin, [In] int nTimeEnd, [In] int bCheckEnfineOff, [In] int bOneEnterCheckAllNodes);
+        [DispId(5)]
+        public virtual extern int NumRoutes { [MethodImpl(MethodImplOptions.InternalCall)] get; }
         /// <summary>
         /// Returns a route by position, after LoadRouteData.
         /// </summary>

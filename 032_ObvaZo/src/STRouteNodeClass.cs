@@ -13,6 +13,16 @@ namespace ObvaZo
     [ClassInterface(ClassInterfaceType.None)]
     public class STRouteNodeClass : ISTRouteNode, STRouteNode
     {
+        [DispId(1)]
+        public virtual extern int GeoID { [MethodImpl(MethodImplOptions.InternalCall)] get; }
+        [DispId(2)]
+        public virtual extern int GeoType { [MethodImpl(MethodImplOptions.InternalCall)] get; }
+        [DispId(3)]
+        public virtual extern int TimeEnter { [MethodImpl(MethodImplOptions.InternalCall)] get; }
+        [DispId(4)]
+        public virtual extern int TimeLeave { [MethodImpl(MethodImplOptions.InternalCall)] get; }
+        [DispId(5)]
+        public virtual extern int Index { [MethodImpl(MethodImplOptions.InternalCall)] get; }
         /// <summary>
         /// The extra field is selected by nIndex and comes back as a BStr.
         /// </summary>

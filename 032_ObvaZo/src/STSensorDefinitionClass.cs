@@ -13,6 +13,14 @@ namespace ObvaZo
     [Guid("9594C644-D454-4538-8ACC-A2919CC3B23D")]
     public class STSensorDefinitionClass : ISTSensorDefinition, STSensorDefinition
     {
+        [DispId(1)]
+        public virtual extern string Definition { [MethodImpl(MethodImplOptions.InternalCall)] get; [MethodImpl(MethodImplOptions.InternalCall)] set; }
+        [DispId(2)]
+        public virtual extern string Name { [MethodImpl(MethodImplOptions.InternalCall)] get; [MethodImpl(MethodImplOptions.InternalCall)] set; }
+        [DispId(3)]
+        public virtual extern int SensorID { [MethodImpl(MethodImplOptions.InternalCall)] get; [MethodImpl(MethodImplOptions.InternalCall)] set; }
+        [DispId(4)]
+        public virtual extern int Type { [MethodImpl(MethodImplOptions.InternalCall)] get; [MethodImpl(MethodImplOptions.InternalCall)] set; }
         /// <summary>
         /// Returns the calibrated value as a string, while CalibrateValue returns an int.
         /// </summary>
@@ -20,6 +28,12 @@ namespace ObvaZo
         [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)]
         [return: MarshalAs(UnmanagedType.BStr)]
         public virtual extern string CalibrateValueStr(int nValue);
+        [DispId(6)]
+        public virtual extern int Usage { [MethodImpl(MethodImplOptions.InternalCall)] get; }
+        [DispId(7)]
+        public virtual extern string Metric { [MethodImpl(MethodImplOptions.InternalCall)] get; }
+        [DispId(8)]
+        public virtual extern bool IsCalibrated { [MethodImpl(MethodImplOptions.InternalCall)] get; }
         /// <summary>
         /// Integer result; use GetCalibratedValueF when fractional precision matters.
         /// </summary>

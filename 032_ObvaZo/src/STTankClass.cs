@@ -13,6 +13,18 @@ namespace ObvaZo
     [ClassInterface(ClassInterfaceType.None)]
     public class STTankClass : ISTTank, STTank
     {
+        [DispId(1)]
+        public virtual extern int TankID { [MethodImpl(MethodImplOptions.InternalCall)] get; }
+        [DispId(2)]
+        public virtual extern int DeviceID { [MethodImpl(MethodImplOptions.InternalCall)] get; }
+        [DispId(3)]
+        public virtual extern string Name { [MethodImpl(MethodImplOptions.InternalCall)] get; }
+        [DispId(4)]
+        public virtual extern int Type { [MethodImpl(MethodImplOptions.InternalCall)] get; }
+        [DispId(5)]
+        public virtual extern int Capacity { [MethodImpl(MethodImplOptions.InternalCall)] get; }
+        [DispId(6)]
+        public virtual extern double Longitude { [MethodImpl(MethodImplOptions.InternalCall)] get; }
         /// <summary>
         /// Upper bound for the index passed to GetSensor.
         /// </summary>
@@ -26,5 +38,7 @@ namespace ObvaZo
         [DispId(8)]
         [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)]
         public virtual extern STTankSensor GetSensor(int at);
+        [DispId(9)]
+        public virtual extern double Latitude { [MethodImpl(MethodImplOptions.InternalCall)] get; }
     }
 }

@@ -41,7 +41,9 @@ namespace ObvaZo {
         /// advises a new helper of its own on the shared connection point and gets its own cookie.
         /// The component therefore calls each subscription separately.
         /// </summary>
-        public void add_OnActionBegin (_ISTMapDeviceConstructorEvents_OnActionBeginEventHandler  handler) 
+        public event _ISTMapDeviceConstructorEvents_OnActionBeginEventHandler OnActionBegin
+        {
+        add
         {
           // All add and remove methods lock on this instance, so the list, the connection point
           // and their lazy setup change under one lock. The finally releases the lock even when
@@ -61,7 +63,7 @@ namespace ObvaZo {
             int cookie;
             ( m_ConnectionPoint ).Advise ( tmp, out cookie );
             tmp.m_dwCookie = cookie;
-            tmp.m_OnActionBeginDelegate = handler;
+            tmp.m_OnActionBeginDelegate = value;
             // If Advise throws, the helper never reaches the list, so every helper in the list
             // holds a cookie.
             m_aEventSinkHelpers.Add ( tmp );
@@ -76,7 +78,7 @@ namespace ObvaZo {
         /// delegate equals handler is removed, so a handler added twice needs two removes. A
         /// handler never added, or a call after the last handler has gone, changes nothing.
         /// </summary>
-        public void remove_OnActionBegin (_ISTMapDeviceConstructorEvents_OnActionBeginEventHandler  handler) 
+        remove
         {
           System.Threading.Monitor.Enter ( this );
           try
@@ -96,7 +98,7 @@ namespace ObvaZo {
                 // delegate fields stay null, hence the null check before Equals. Delegate equality
                 // compares target and method, so a new delegate built from the same method on the
                 // same object still matches.
-                if (tmp.m_OnActionBeginDelegate != null && tmp.m_OnActionBeginDelegate.Equals ( handler ) )
+                if (tmp.m_OnActionBeginDelegate != null && tmp.m_OnActionBeginDelegate.Equals ( value ) )
                 {
                   // The helper leaves the list before Unadvise runs. If Unadvise throws, the
                   // helper is already out of the list and a repeat remove will not find it. The
@@ -128,10 +130,13 @@ namespace ObvaZo {
             System.Threading.Monitor.Exit ( this );
           }
         }
+        }
         /// <summary>
         /// Same steps as add_OnActionBegin; handler is kept in m_OnActionEndDelegate.
         /// </summary>
-        public void add_OnActionEnd (_ISTMapDeviceConstructorEvents_OnActionEndEventHandler  handler) 
+        public event _ISTMapDeviceConstructorEvents_OnActionEndEventHandler OnActionEnd
+        {
+        add
         {
           System.Threading.Monitor.Enter ( this );
           try
@@ -144,7 +149,7 @@ namespace ObvaZo {
             int cookie;
             ( m_ConnectionPoint ).Advise ( tmp, out cookie );
             tmp.m_dwCookie = cookie;
-            tmp.m_OnActionEndDelegate = handler;
+            tmp.m_OnActionEndDelegate = value;
             m_aEventSinkHelpers.Add ( tmp );
           }
           finally
@@ -155,7 +160,7 @@ namespace ObvaZo {
         /// <summary>
         /// Same rules as remove_OnActionBegin, matching on m_OnActionEndDelegate only.
         /// </summary>
-        public void remove_OnActionEnd (_ISTMapDeviceConstructorEvents_OnActionEndEventHandler  handler) 
+        remove
         {
           System.Threading.Monitor.Enter ( this );
           try
@@ -166,7 +171,7 @@ namespace ObvaZo {
               for (int index = 0;index < size;index ++)
               {
                 _ISTMapDeviceConstructorEvents_SinkHelper tmp = (_ISTMapDeviceConstructorEvents_SinkHelper)m_aEventSinkHelpers [index];
-                if (tmp.m_OnActionEndDelegate != null && tmp.m_OnActionEndDelegate.Equals ( handler ) )
+                if (tmp.m_OnActionEndDelegate != null && tmp.m_OnActionEndDelegate.Equals ( value ) )
                 {
                   m_aEventSinkHelpers.RemoveAt ( index );
                   ( m_ConnectionPoint ).Unadvise ( tmp.m_dwCookie );
@@ -187,10 +192,13 @@ namespace ObvaZo {
             System.Threading.Monitor.Exit ( this );
           }
         }
+        }
         /// <summary>
         /// Same steps as add_OnActionBegin; handler is kept in m_OnActionStopDelegate.
         /// </summary>
-        public void add_OnActionStop (_ISTMapDeviceConstructorEvents_OnActionStopEventHandler  handler) 
+        public event _ISTMapDeviceConstructorEvents_OnActionStopEventHandler OnActionStop
+        {
+        add
         {
           System.Threading.Monitor.Enter ( this );
           try
@@ -203,7 +211,7 @@ namespace ObvaZo {
             int cookie;
             ( m_ConnectionPoint ).Advise ( tmp, out cookie );
             tmp.m_dwCookie = cookie;
-            tmp.m_OnActionStopDelegate = handler;
+            tmp.m_OnActionStopDelegate = value;
             m_aEventSinkHelpers.Add ( tmp );
           }
           finally
@@ -214,7 +222,7 @@ namespace ObvaZo {
         /// <summary>
         /// Same rules as remove_OnActionBegin, matching on m_OnActionStopDelegate only.
         /// </summary>
-        public void remove_OnActionStop (_ISTMapDeviceConstructorEvents_OnActionStopEventHandler  handler) 
+        remove
         {
           System.Threading.Monitor.Enter ( this );
           try
@@ -225,7 +233,7 @@ namespace ObvaZo {
               for (int index = 0;index < size;index ++)
               {
                 _ISTMapDeviceConstructorEvents_SinkHelper tmp = (_ISTMapDeviceConstructorEvents_SinkHelper)m_aEventSinkHelpers [index];
-                if (tmp.m_OnActionStopDelegate != null && tmp.m_OnActionStopDelegate.Equals ( handler ) )
+                if (tmp.m_OnActionStopDelegate != null && tmp.m_OnActionStopDelegate.Equals ( value ) )
                 {
                   m_aEventSinkHelpers.RemoveAt ( index );
                   ( m_ConnectionPoint ).Unadvise ( tmp.m_dwCookie );
@@ -246,10 +254,13 @@ namespace ObvaZo {
             System.Threading.Monitor.Exit ( this );
           }
         }
+        }
         /// <summary>
         /// Same steps as add_OnActionBegin; handler is kept in m_OnActionBreakDelegate.
         /// </summary>
-        public void add_OnActionBreak (_ISTMapDeviceConstructorEvents_OnActionBreakEventHandler  handler) 
+        public event _ISTMapDeviceConstructorEvents_OnActionBreakEventHandler OnActionBreak
+        {
+        add
         {
           System.Threading.Monitor.Enter ( this );
           try
@@ -262,7 +273,7 @@ namespace ObvaZo {
             int cookie;
             ( m_ConnectionPoint ).Advise ( tmp, out cookie );
             tmp.m_dwCookie = cookie;
-            tmp.m_OnActionBreakDelegate = handler;
+            tmp.m_OnActionBreakDelegate = value;
             m_aEventSinkHelpers.Add ( tmp );
           }
           finally
@@ -273,7 +284,7 @@ namespace ObvaZo {
         /// <summary>
         /// Same rules as remove_OnActionBegin, matching on m_OnActionBreakDelegate only.
         /// </summary>
-        public void remove_OnActionBreak (_ISTMapDeviceConstructorEvents_OnActionBreakEventHandler  handler) 
+        remove
         {
           System.Threading.Monitor.Enter ( this );
           try
@@ -284,7 +295,7 @@ namespace ObvaZo {
               for (int index = 0;index < size;index ++)
               {
                 _ISTMapDeviceConstructorEvents_SinkHelper tmp = (_ISTMapDeviceConstructorEvents_SinkHelper)m_aEventSinkHelpers [index];
-                if (tmp.m_OnActionBreakDelegate != null && tmp.m_OnActionBreakDelegate.Equals ( handler ) )
+                if (tmp.m_OnActionBreakDelegate != null && tmp.m_OnActionBreakDelegate.Equals ( value ) )
                 {
                   m_aEventSinkHelpers.RemoveAt ( index );
                   ( m_ConnectionPoint ).Unadvise ( tmp.m_dwCookie );
@@ -305,10 +316,13 @@ namespace ObvaZo {
             System.Threading.Monitor.Exit ( this );
           }
         }
+        }
         /// <summary>
         /// Same steps as add_OnActionBegin; handler is kept in m_OnActionManeuverDelegate.
         /// </summary>
-        public void add_OnActionManeuver (_ISTMapDeviceConstructorEvents_OnActionManeuverEventHandler  handler) 
+        public event _ISTMapDeviceConstructorEvents_OnActionManeuverEventHandler OnActionManeuver
+        {
+        add
         {
           System.Threading.Monitor.Enter ( this );
           try
@@ -321,7 +335,7 @@ namespace ObvaZo {
             int cookie;
             ( m_ConnectionPoint ).Advise ( tmp, out cookie );
             tmp.m_dwCookie = cookie;
-            tmp.m_OnActionManeuverDelegate = handler;
+            tmp.m_OnActionManeuverDelegate = value;
             m_aEventSinkHelpers.Add ( tmp );
           }
           finally
@@ -332,7 +346,7 @@ namespace ObvaZo {
         /// <summary>
         /// Same rules as remove_OnActionBegin, matching on m_OnActionManeuverDelegate only.
         /// </summary>
-        public void remove_OnActionManeuver (_ISTMapDeviceConstructorEvents_OnActionManeuverEventHandler  handler) 
+        remove
         {
           System.Threading.Monitor.Enter ( this );
           try
@@ -343,7 +357,7 @@ namespace ObvaZo {
               for (int index = 0;index < size;index ++)
               {
                 _ISTMapDeviceConstructorEvents_SinkHelper tmp = (_ISTMapDeviceConstructorEvents_SinkHelper)m_aEventSinkHelpers [index];
-                if (tmp.m_OnActionManeuverDelegate != null && tmp.m_OnActionManeuverDelegate.Equals ( handler ) )
+                if (tmp.m_OnActionManeuverDelegate != null && tmp.m_OnActionManeuverDelegate.Equals ( value ) )
                 {
                   m_aEventSinkHelpers.RemoveAt ( index );
                   ( m_ConnectionPoint ).Unadvise ( tmp.m_dwCookie );
@@ -364,10 +378,13 @@ namespace ObvaZo {
             System.Threading.Monitor.Exit ( this );
           }
         }
+        }
         /// <summary>
         /// Same steps as add_OnActionBegin; handler is kept in m_OnActionLogIntervalDelegate.
         /// </summary>
-        public void add_OnActionLogInterval (_ISTMapDeviceConstructorEvents_OnActionLogIntervalEventHandler  handler) 
+        public event _ISTMapDeviceConstructorEvents_OnActionLogIntervalEventHandler OnActionLogInterval
+        {
+        add
         {
           System.Threading.Monitor.Enter ( this );
           try
@@ -380,7 +397,7 @@ namespace ObvaZo {
             int cookie;
             ( m_ConnectionPoint ).Advise ( tmp, out cookie );
             tmp.m_dwCookie = cookie;
-            tmp.m_OnActionLogIntervalDelegate = handler;
+            tmp.m_OnActionLogIntervalDelegate = value;
             m_aEventSinkHelpers.Add ( tmp );
           }
           finally
@@ -391,7 +408,7 @@ namespace ObvaZo {
         /// <summary>
         /// Same rules as remove_OnActionBegin, matching on m_OnActionLogIntervalDelegate only.
         /// </summary>
-        public void remove_OnActionLogInterval (_ISTMapDeviceConstructorEvents_OnActionLogIntervalEventHandler  handler) 
+        remove
         {
           System.Threading.Monitor.Enter ( this );
           try
@@ -402,7 +419,7 @@ namespace ObvaZo {
               for (int index = 0;index < size;index ++)
               {
                 _ISTMapDeviceConstructorEvents_SinkHelper tmp = (_ISTMapDeviceConstructorEvents_SinkHelper)m_aEventSinkHelpers [index];
-                if (tmp.m_OnActionLogIntervalDelegate != null && tmp.m_OnActionLogIntervalDelegate.Equals ( handler ) )
+                if (tmp.m_OnActionLogIntervalDelegate != null && tmp.m_OnActionLogIntervalDelegate.Equals ( value ) )
                 {
                   m_aEventSinkHelpers.RemoveAt ( index );
                   ( m_ConnectionPoint ).Unadvise ( tmp.m_dwCookie );
@@ -423,10 +440,13 @@ namespace ObvaZo {
             System.Threading.Monitor.Exit ( this );
           }
         }
+        }
         /// <summary>
         /// Same steps as add_OnActionBegin; handler is kept in m_OnActionDriverChangeDelegate.
         /// </summary>
-        public void add_OnActionDriverChange (_ISTMapDeviceConstructorEvents_OnActionDriverChangeEventHandler  handler) 
+        public event _ISTMapDeviceConstructorEvents_OnActionDriverChangeEventHandler OnActionDriverChange
+        {
+        add
         {
           System.Threading.Monitor.Enter ( this );
           try
@@ -439,7 +459,7 @@ namespace ObvaZo {
             int cookie;
             ( m_ConnectionPoint ).Advise ( tmp, out cookie );
             tmp.m_dwCookie = cookie;
-            tmp.m_OnActionDriverChangeDelegate = handler;
+            tmp.m_OnActionDriverChangeDelegate = value;
             m_aEventSinkHelpers.Add ( tmp );
           }
           finally
@@ -450,7 +470,7 @@ namespace ObvaZo {
         /// <summary>
         /// Same rules as remove_OnActionBegin, matching on m_OnActionDriverChangeDelegate only.
         /// </summary>
-        public void remove_OnActionDriverChange (_ISTMapDeviceConstructorEvents_OnActionDriverChangeEventHandler  handler) 
+        remove
         {
           System.Threading.Monitor.Enter ( this );
           try
@@ -461,7 +481,7 @@ namespace ObvaZo {
               for (int index = 0;index < size;index ++)
               {
                 _ISTMapDeviceConstructorEvents_SinkHelper tmp = (_ISTMapDeviceConstructorEvents_SinkHelper)m_aEventSinkHelpers [index];
-                if (tmp.m_OnActionDriverChangeDelegate != null && tmp.m_OnActionDriverChangeDelegate.Equals ( handler ) )
+                if (tmp.m_OnActionDriverChangeDelegate != null && tmp.m_OnActionDriverChangeDelegate.Equals ( value ) )
                 {
                   m_aEventSinkHelpers.RemoveAt ( index );
                   ( m_ConnectionPoint ).Unadvise ( tmp.m_dwCookie );
@@ -482,10 +502,13 @@ namespace ObvaZo {
             System.Threading.Monitor.Exit ( this );
           }
         }
+        }
         /// <summary>
         /// Same steps as add_OnActionBegin; handler is kept in m_OnActionTimeChangeDelegate.
         /// </summary>
-        public void add_OnActionTimeChange (_ISTMapDeviceConstructorEvents_OnActionTimeChangeEventHandler  handler) 
+        public event _ISTMapDeviceConstructorEvents_OnActionTimeChangeEventHandler OnActionTimeChange
+        {
+        add
         {
           System.Threading.Monitor.Enter ( this );
           try
@@ -498,7 +521,7 @@ namespace ObvaZo {
             int cookie;
             ( m_ConnectionPoint ).Advise ( tmp, out cookie );
             tmp.m_dwCookie = cookie;
-            tmp.m_OnActionTimeChangeDelegate = handler;
+            tmp.m_OnActionTimeChangeDelegate = value;
             m_aEventSinkHelpers.Add ( tmp );
           }
           finally
@@ -509,7 +532,7 @@ namespace ObvaZo {
         /// <summary>
         /// Same rules as remove_OnActionBegin, matching on m_OnActionTimeChangeDelegate only.
         /// </summary>
-        public void remove_OnActionTimeChange (_ISTMapDeviceConstructorEvents_OnActionTimeChangeEventHandler  handler) 
+        remove
         {
           System.Threading.Monitor.Enter ( this );
           try
@@ -520,7 +543,7 @@ namespace ObvaZo {
               for (int index = 0;index < size;index ++)
               {
                 _ISTMapDeviceConstructorEvents_SinkHelper tmp = (_ISTMapDeviceConstructorEvents_SinkHelper)m_aEventSinkHelpers [index];
-                if (tmp.m_OnActionTimeChangeDelegate != null && tmp.m_OnActionTimeChangeDelegate.Equals ( handler ) )
+                if (tmp.m_OnActionTimeChangeDelegate != null && tmp.m_OnActionTimeChangeDelegate.Equals ( value ) )
                 {
                   m_aEventSinkHelpers.RemoveAt ( index );
                   ( m_ConnectionPoint ).Unadvise ( tmp.m_dwCookie );
@@ -541,10 +564,13 @@ namespace ObvaZo {
             System.Threading.Monitor.Exit ( this );
           }
         }
+        }
         /// <summary>
         /// Same steps as add_OnActionBegin; handler is kept in m_OnActionEnterGeoDelegate.
         /// </summary>
-        public void add_OnActionEnterGeo (_ISTMapDeviceConstructorEvents_OnActionEnterGeoEventHandler  handler) 
+        public event _ISTMapDeviceConstructorEvents_OnActionEnterGeoEventHandler OnActionEnterGeo
+        {
+        add
         {
           System.Threading.Monitor.Enter ( this );
           try
@@ -557,7 +583,7 @@ namespace ObvaZo {
             int cookie;
             ( m_ConnectionPoint ).Advise ( tmp, out cookie );
             tmp.m_dwCookie = cookie;
-            tmp.m_OnActionEnterGeoDelegate = handler;
+            tmp.m_OnActionEnterGeoDelegate = value;
             m_aEventSinkHelpers.Add ( tmp );
           }
           finally
@@ -568,7 +594,7 @@ namespace ObvaZo {
         /// <summary>
         /// Same rules as remove_OnActionBegin, matching on m_OnActionEnterGeoDelegate only.
         /// </summary>
-        public void remove_OnActionEnterGeo (_ISTMapDeviceConstructorEvents_OnActionEnterGeoEventHandler  handler) 
+        remove
         {
           System.Threading.Monitor.Enter ( this );
           try
@@ -579,7 +605,7 @@ namespace ObvaZo {
               for (int index = 0;index < size;index ++)
               {
                 _ISTMapDeviceConstructorEvents_SinkHelper tmp = (_ISTMapDeviceConstructorEvents_SinkHelper)m_aEventSinkHelpers [index];
-                if (tmp.m_OnActionEnterGeoDelegate != null && tmp.m_OnActionEnterGeoDelegate.Equals ( handler ) )
+                if (tmp.m_OnActionEnterGeoDelegate != null && tmp.m_OnActionEnterGeoDelegate.Equals ( value ) )
                 {
                   m_aEventSinkHelpers.RemoveAt ( index );
                   ( m_ConnectionPoint ).Unadvise ( tmp.m_dwCookie );
@@ -600,10 +626,13 @@ namespace ObvaZo {
             System.Threading.Monitor.Exit ( this );
           }
         }
+        }
         /// <summary>
         /// Same steps as add_OnActionBegin; handler is kept in m_OnRefuelDelegate.
         /// </summary>
-        public void add_OnRefuel (_ISTMapDeviceConstructorEvents_OnRefuelEventHandler  handler) 
+        public event _ISTMapDeviceConstructorEvents_OnRefuelEventHandler OnRefuel
+        {
+        add
         {
           System.Threading.Monitor.Enter ( this );
           try
@@ -616,7 +645,7 @@ namespace ObvaZo {
             int cookie;
             ( m_ConnectionPoint ).Advise ( tmp, out cookie );
             tmp.m_dwCookie = cookie;
-            tmp.m_OnRefuelDelegate = handler;
+            tmp.m_OnRefuelDelegate = value;
             m_aEventSinkHelpers.Add ( tmp );
           }
           finally
@@ -628,7 +657,7 @@ namespace ObvaZo {
         /// Same rules as remove_OnActionBegin, matching on m_OnRefuelDelegate only, so an
         /// OnIgnoredRefuel subscription of the same method is left in place.
         /// </summary>
-        public void remove_OnRefuel (_ISTMapDeviceConstructorEvents_OnRefuelEventHandler  handler) 
+        remove
         {
           System.Threading.Monitor.Enter ( this );
           try
@@ -639,7 +668,7 @@ namespace ObvaZo {
               for (int index = 0;index < size;index ++)
               {
                 _ISTMapDeviceConstructorEvents_SinkHelper tmp = (_ISTMapDeviceConstructorEvents_SinkHelper)m_aEventSinkHelpers [index];
-                if (tmp.m_OnRefuelDelegate != null && tmp.m_OnRefuelDelegate.Equals ( handler ) )
+                if (tmp.m_OnRefuelDelegate != null && tmp.m_OnRefuelDelegate.Equals ( value ) )
                 {
                   m_aEventSinkHelpers.RemoveAt ( index );
                   ( m_ConnectionPoint ).Unadvise ( tmp.m_dwCookie );
@@ -660,10 +689,13 @@ namespace ObvaZo {
             System.Threading.Monitor.Exit ( this );
           }
         }
+        }
         /// <summary>
         /// Same steps as add_OnActionBegin; handler is kept in m_OnSensorDefinitionDelegate.
         /// </summary>
-        public void add_OnSensorDefinition (_ISTMapDeviceConstructorEvents_OnSensorDefinitionEventHandler  handler) 
+        public event _ISTMapDeviceConstructorEvents_OnSensorDefinitionEventHandler OnSensorDefinition
+        {
+        add
         {
           System.Threading.Monitor.Enter ( this );
           try
@@ -676,7 +708,7 @@ namespace ObvaZo {
             int cookie;
             ( m_ConnectionPoint ).Advise ( tmp, out cookie );
             tmp.m_dwCookie = cookie;
-            tmp.m_OnSensorDefinitionDelegate = handler;
+            tmp.m_OnSensorDefinitionDelegate = value;
             m_aEventSinkHelpers.Add ( tmp );
           }
           finally
@@ -687,7 +719,7 @@ namespace ObvaZo {
         /// <summary>
         /// Same rules as remove_OnActionBegin, matching on m_OnSensorDefinitionDelegate only.
         /// </summary>
-        public void remove_OnSensorDefinition (_ISTMapDeviceConstructorEvents_OnSensorDefinitionEventHandler  handler) 
+        remove
         {
           System.Threading.Monitor.Enter ( this );
           try
@@ -698,7 +730,7 @@ namespace ObvaZo {
               for (int index = 0;index < size;index ++)
               {
                 _ISTMapDeviceConstructorEvents_SinkHelper tmp = (_ISTMapDeviceConstructorEvents_SinkHelper)m_aEventSinkHelpers [index];
-                if (tmp.m_OnSensorDefinitionDelegate != null && tmp.m_OnSensorDefinitionDelegate.Equals ( handler ) )
+                if (tmp.m_OnSensorDefinitionDelegate != null && tmp.m_OnSensorDefinitionDelegate.Equals ( value ) )
                 {
                   m_aEventSinkHelpers.RemoveAt ( index );
                   ( m_ConnectionPoint ).Unadvise ( tmp.m_dwCookie );
@@ -719,10 +751,13 @@ namespace ObvaZo {
             System.Threading.Monitor.Exit ( this );
           }
         }
+        }
         /// <summary>
         /// Same steps as add_OnActionBegin; handler is kept in m_OnSensorChangeDelegate.
         /// </summary>
-        public void add_OnSensorChange (_ISTMapDeviceConstructorEvents_OnSensorChangeEventHandler  handler) 
+        public event _ISTMapDeviceConstructorEvents_OnSensorChangeEventHandler OnSensorChange
+        {
+        add
         {
           System.Threading.Monitor.Enter ( this );
           try
@@ -735,7 +770,7 @@ namespace ObvaZo {
             int cookie;
             ( m_ConnectionPoint ).Advise ( tmp, out cookie );
             tmp.m_dwCookie = cookie;
-            tmp.m_OnSensorChangeDelegate = handler;
+            tmp.m_OnSensorChangeDelegate = value;
             m_aEventSinkHelpers.Add ( tmp );
           }
           finally
@@ -746,7 +781,7 @@ namespace ObvaZo {
         /// <summary>
         /// Same rules as remove_OnActionBegin, matching on m_OnSensorChangeDelegate only.
         /// </summary>
-        public void remove_OnSensorChange (_ISTMapDeviceConstructorEvents_OnSensorChangeEventHandler  handler) 
+        remove
         {
           System.Threading.Monitor.Enter ( this );
           try
@@ -757,7 +792,7 @@ namespace ObvaZo {
               for (int index = 0;index < size;index ++)
               {
                 _ISTMapDeviceConstructorEvents_SinkHelper tmp = (_ISTMapDeviceConstructorEvents_SinkHelper)m_aEventSinkHelpers [index];
-                if (tmp.m_OnSensorChangeDelegate != null && tmp.m_OnSensorChangeDelegate.Equals ( handler ) )
+                if (tmp.m_OnSensorChangeDelegate != null && tmp.m_OnSensorChangeDelegate.Equals ( value ) )
                 {
                   m_aEventSinkHelpers.RemoveAt ( index );
                   ( m_ConnectionPoint ).Unadvise ( tmp.m_dwCookie );
@@ -778,10 +813,13 @@ namespace ObvaZo {
             System.Threading.Monitor.Exit ( this );
           }
         }
+        }
         /// <summary>
         /// Same steps as add_OnActionBegin; handler is kept in m_OnAlertRegionDelegate.
         /// </summary>
-        public void add_OnAlertRegion (_ISTMapDeviceConstructorEvents_OnAlertRegionEventHandler  handler) 
+        public event _ISTMapDeviceConstructorEvents_OnAlertRegionEventHandler OnAlertRegion
+        {
+        add
         {
           System.Threading.Monitor.Enter ( this );
           try
@@ -794,7 +832,7 @@ namespace ObvaZo {
             int cookie;
             ( m_ConnectionPoint ).Advise ( tmp, out cookie );
             tmp.m_dwCookie = cookie;
-            tmp.m_OnAlertRegionDelegate = handler;
+            tmp.m_OnAlertRegionDelegate = value;
             m_aEventSinkHelpers.Add ( tmp );
           }
           finally
@@ -805,7 +843,7 @@ namespace ObvaZo {
         /// <summary>
         /// Same rules as remove_OnActionBegin, matching on m_OnAlertRegionDelegate only.
         /// </summary>
-        public void remove_OnAlertRegion (_ISTMapDeviceConstructorEvents_OnAlertRegionEventHandler  handler) 
+        remove
         {
           System.Threading.Monitor.Enter ( this );
           try
@@ -816,7 +854,7 @@ namespace ObvaZo {
               for (int index = 0;index < size;index ++)
               {
                 _ISTMapDeviceConstructorEvents_SinkHelper tmp = (_ISTMapDeviceConstructorEvents_SinkHelper)m_aEventSinkHelpers [index];
-                if (tmp.m_OnAlertRegionDelegate != null && tmp.m_OnAlertRegionDelegate.Equals ( handler ) )
+                if (tmp.m_OnAlertRegionDelegate != null && tmp.m_OnAlertRegionDelegate.Equals ( value ) )
                 {
                   m_aEventSinkHelpers.RemoveAt ( index );
                   ( m_ConnectionPoint ).Unadvise ( tmp.m_dwCookie );
@@ -837,10 +875,13 @@ namespace ObvaZo {
             System.Threading.Monitor.Exit ( this );
           }
         }
+        }
         /// <summary>
         /// Same steps as add_OnActionBegin; handler is kept in m_OnAlertMaxSpeedDelegate.
         /// </summary>
-        public void add_OnAlertMaxSpeed (_ISTMapDeviceConstructorEvents_OnAlertMaxSpeedEventHandler  handler) 
+        public event _ISTMapDeviceConstructorEvents_OnAlertMaxSpeedEventHandler OnAlertMaxSpeed
+        {
+        add
         {
           System.Threading.Monitor.Enter ( this );
           try
@@ -853,7 +894,7 @@ namespace ObvaZo {
             int cookie;
             ( m_ConnectionPoint ).Advise ( tmp, out cookie );
             tmp.m_dwCookie = cookie;
-            tmp.m_OnAlertMaxSpeedDelegate = handler;
+            tmp.m_OnAlertMaxSpeedDelegate = value;
             m_aEventSinkHelpers.Add ( tmp );
           }
           finally
@@ -864,7 +905,7 @@ namespace ObvaZo {
         /// <summary>
         /// Same rules as remove_OnActionBegin, matching on m_OnAlertMaxSpeedDelegate only.
         /// </summary>
-        public void remove_OnAlertMaxSpeed (_ISTMapDeviceConstructorEvents_OnAlertMaxSpeedEventHandler  handler) 
+        remove
         {
           System.Threading.Monitor.Enter ( this );
           try
@@ -875,7 +916,7 @@ namespace ObvaZo {
               for (int index = 0;index < size;index ++)
               {
                 _ISTMapDeviceConstructorEvents_SinkHelper tmp = (_ISTMapDeviceConstructorEvents_SinkHelper)m_aEventSinkHelpers [index];
-                if (tmp.m_OnAlertMaxSpeedDelegate != null && tmp.m_OnAlertMaxSpeedDelegate.Equals ( handler ) )
+                if (tmp.m_OnAlertMaxSpeedDelegate != null && tmp.m_OnAlertMaxSpeedDelegate.Equals ( value ) )
                 {
                   m_aEventSinkHelpers.RemoveAt ( index );
                   ( m_ConnectionPoint ).Unadvise ( tmp.m_dwCookie );
@@ -896,10 +937,13 @@ namespace ObvaZo {
             System.Threading.Monitor.Exit ( this );
           }
         }
+        }
         /// <summary>
         /// Same steps as add_OnActionBegin; handler is kept in m_OnAlertWorkTimeDelegate.
         /// </summary>
-        public void add_OnAlertWorkTime (_ISTMapDeviceConstructorEvents_OnAlertWorkTimeEventHandler  handler) 
+        public event _ISTMapDeviceConstructorEvents_OnAlertWorkTimeEventHandler OnAlertWorkTime
+        {
+        add
         {
           System.Threading.Monitor.Enter ( this );
           try
@@ -912,7 +956,7 @@ namespace ObvaZo {
             int cookie;
             ( m_ConnectionPoint ).Advise ( tmp, out cookie );
             tmp.m_dwCookie = cookie;
-            tmp.m_OnAlertWorkTimeDelegate = handler;
+            tmp.m_OnAlertWorkTimeDelegate = value;
             m_aEventSinkHelpers.Add ( tmp );
           }
           finally
@@ -923,7 +967,7 @@ namespace ObvaZo {
         /// <summary>
         /// Same rules as remove_OnActionBegin, matching on m_OnAlertWorkTimeDelegate only.
         /// </summary>
-        public void remove_OnAlertWorkTime (_ISTMapDeviceConstructorEvents_OnAlertWorkTimeEventHandler  handler) 
+        remove
         {
           System.Threading.Monitor.Enter ( this );
           try
@@ -934,7 +978,7 @@ namespace ObvaZo {
               for (int index = 0;index < size;index ++)
               {
                 _ISTMapDeviceConstructorEvents_SinkHelper tmp = (_ISTMapDeviceConstructorEvents_SinkHelper)m_aEventSinkHelpers [index];
-                if (tmp.m_OnAlertWorkTimeDelegate != null && tmp.m_OnAlertWorkTimeDelegate.Equals ( handler ) )
+                if (tmp.m_OnAlertWorkTimeDelegate != null && tmp.m_OnAlertWorkTimeDelegate.Equals ( value ) )
                 {
                   m_aEventSinkHelpers.RemoveAt ( index );
                   ( m_ConnectionPoint ).Unadvise ( tmp.m_dwCookie );
@@ -955,10 +999,13 @@ namespace ObvaZo {
             System.Threading.Monitor.Exit ( this );
           }
         }
+        }
         /// <summary>
         /// Same steps as add_OnActionBegin; handler is kept in m_OnAlertSensorDelegate.
         /// </summary>
-        public void add_OnAlertSensor (_ISTMapDeviceConstructorEvents_OnAlertSensorEventHandler  handler) 
+        public event _ISTMapDeviceConstructorEvents_OnAlertSensorEventHandler OnAlertSensor
+        {
+        add
         {
           System.Threading.Monitor.Enter ( this );
           try
@@ -971,7 +1018,7 @@ namespace ObvaZo {
             int cookie;
             ( m_ConnectionPoint ).Advise ( tmp, out cookie );
             tmp.m_dwCookie = cookie;
-            tmp.m_OnAlertSensorDelegate = handler;
+            tmp.m_OnAlertSensorDelegate = value;
             m_aEventSinkHelpers.Add ( tmp );
           }
           finally
@@ -982,7 +1029,7 @@ namespace ObvaZo {
         /// <summary>
         /// Same rules as remove_OnActionBegin, matching on m_OnAlertSensorDelegate only.
         /// </summary>
-        public void remove_OnAlertSensor (_ISTMapDeviceConstructorEvents_OnAlertSensorEventHandler  handler) 
+        remove
         {
           System.Threading.Monitor.Enter ( this );
           try
@@ -993,7 +1040,7 @@ namespace ObvaZo {
               for (int index = 0;index < size;index ++)
               {
                 _ISTMapDeviceConstructorEvents_SinkHelper tmp = (_ISTMapDeviceConstructorEvents_SinkHelper)m_aEventSinkHelpers [index];
-                if (tmp.m_OnAlertSensorDelegate != null && tmp.m_OnAlertSensorDelegate.Equals ( handler ) )
+                if (tmp.m_OnAlertSensorDelegate != null && tmp.m_OnAlertSensorDelegate.Equals ( value ) )
                 {
                   m_aEventSinkHelpers.RemoveAt ( index );
                   ( m_ConnectionPoint ).Unadvise ( tmp.m_dwCookie );
@@ -1014,10 +1061,13 @@ namespace ObvaZo {
             System.Threading.Monitor.Exit ( this );
           }
         }
+        }
         /// <summary>
         /// Same steps as add_OnActionBegin; handler is kept in m_OnRegionDelegate.
         /// </summary>
-        public void add_OnRegion (_ISTMapDeviceConstructorEvents_OnRegionEventHandler  handler) 
+        public event _ISTMapDeviceConstructorEvents_OnRegionEventHandler OnRegion
+        {
+        add
         {
           System.Threading.Monitor.Enter ( this );
           try
@@ -1030,7 +1080,7 @@ namespace ObvaZo {
             int cookie;
             ( m_ConnectionPoint ).Advise ( tmp, out cookie );
             tmp.m_dwCookie = cookie;
-            tmp.m_OnRegionDelegate = handler;
+            tmp.m_OnRegionDelegate = value;
             m_aEventSinkHelpers.Add ( tmp );
           }
           finally
@@ -1042,7 +1092,7 @@ namespace ObvaZo {
         /// Same rules as remove_OnActionBegin, matching on m_OnRegionDelegate only, so an
         /// OnRegionGroup subscription of the same method is left in place.
         /// </summary>
-        public void remove_OnRegion (_ISTMapDeviceConstructorEvents_OnRegionEventHandler  handler) 
+        remove
         {
           System.Threading.Monitor.Enter ( this );
           try
@@ -1053,7 +1103,7 @@ namespace ObvaZo {
               for (int index = 0;index < size;index ++)
               {
                 _ISTMapDeviceConstructorEvents_SinkHelper tmp = (_ISTMapDeviceConstructorEvents_SinkHelper)m_aEventSinkHelpers [index];
-                if (tmp.m_OnRegionDelegate != null && tmp.m_OnRegionDelegate.Equals ( handler ) )
+                if (tmp.m_OnRegionDelegate != null && tmp.m_OnRegionDelegate.Equals ( value ) )
                 {
                   m_aEventSinkHelpers.RemoveAt ( index );
                   ( m_ConnectionPoint ).Unadvise ( tmp.m_dwCookie );
@@ -1074,10 +1124,13 @@ namespace ObvaZo {
             System.Threading.Monitor.Exit ( this );
           }
         }
+        }
         /// <summary>
         /// Same steps as add_OnActionBegin; handler is kept in m_OnRegionGroupDelegate.
         /// </summary>
-        public void add_OnRegionGroup (_ISTMapDeviceConstructorEvents_OnRegionGroupEventHandler  handler) 
+        public event _ISTMapDeviceConstructorEvents_OnRegionGroupEventHandler OnRegionGroup
+        {
+        add
         {
           System.Threading.Monitor.Enter ( this );
           try
@@ -1090,7 +1143,7 @@ namespace ObvaZo {
             int cookie;
             ( m_ConnectionPoint ).Advise ( tmp, out cookie );
             tmp.m_dwCookie = cookie;
-            tmp.m_OnRegionGroupDelegate = handler;
+            tmp.m_OnRegionGroupDelegate = value;
             m_aEventSinkHelpers.Add ( tmp );
           }
           finally
@@ -1101,7 +1154,7 @@ namespace ObvaZo {
         /// <summary>
         /// Same rules as remove_OnActionBegin, matching on m_OnRegionGroupDelegate only.
         /// </summary>
-        public void remove_OnRegionGroup (_ISTMapDeviceConstructorEvents_OnRegionGroupEventHandler  handler) 
+        remove
         {
           System.Threading.Monitor.Enter ( this );
           try
@@ -1112,7 +1165,7 @@ namespace ObvaZo {
               for (int index = 0;index < size;index ++)
               {
                 _ISTMapDeviceConstructorEvents_SinkHelper tmp = (_ISTMapDeviceConstructorEvents_SinkHelper)m_aEventSinkHelpers [index];
-                if (tmp.m_OnRegionGroupDelegate != null && tmp.m_OnRegionGroupDelegate.Equals ( handler ) )
+                if (tmp.m_OnRegionGroupDelegate != null && tmp.m_OnRegionGroupDelegate.Equals ( value ) )
                 {
                   m_aEventSinkHelpers.RemoveAt ( index );
                   ( m_ConnectionPoint ).Unadvise ( tmp.m_dwCookie );
@@ -1133,10 +1186,13 @@ namespace ObvaZo {
             System.Threading.Monitor.Exit ( this );
           }
         }
+        }
         /// <summary>
         /// Same steps as add_OnActionBegin; handler is kept in m_OnIgnoredRefuelDelegate.
         /// </summary>
-        public void add_OnIgnoredRefuel (_ISTMapDeviceConstructorEvents_OnIgnoredRefuelEventHandler  handler) 
+        public event _ISTMapDeviceConstructorEvents_OnIgnoredRefuelEventHandler OnIgnoredRefuel
+        {
+        add
         {
           System.Threading.Monitor.Enter ( this );
           try
@@ -1149,7 +1205,7 @@ namespace ObvaZo {
             int cookie;
             ( m_ConnectionPoint ).Advise ( tmp, out cookie );
             tmp.m_dwCookie = cookie;
-            tmp.m_OnIgnoredRefuelDelegate = handler;
+            tmp.m_OnIgnoredRefuelDelegate = value;
             m_aEventSinkHelpers.Add ( tmp );
           }
           finally
@@ -1160,7 +1216,7 @@ namespace ObvaZo {
         /// <summary>
         /// Same rules as remove_OnActionBegin, matching on m_OnIgnoredRefuelDelegate only.
         /// </summary>
-        public void remove_OnIgnoredRefuel (_ISTMapDeviceConstructorEvents_OnIgnoredRefuelEventHandler  handler) 
+        remove
         {
           System.Threading.Monitor.Enter ( this );
           try
@@ -1171,7 +1227,7 @@ namespace ObvaZo {
               for (int index = 0;index < size;index ++)
               {
                 _ISTMapDeviceConstructorEvents_SinkHelper tmp = (_ISTMapDeviceConstructorEvents_SinkHelper)m_aEventSinkHelpers [index];
-                if (tmp.m_OnIgnoredRefuelDelegate != null && tmp.m_OnIgnoredRefuelDelegate.Equals ( handler ) )
+                if (tmp.m_OnIgnoredRefuelDelegate != null && tmp.m_OnIgnoredRefuelDelegate.Equals ( value ) )
                 {
                   m_aEventSinkHelpers.RemoveAt ( index );
                   ( m_ConnectionPoint ).Unadvise ( tmp.m_dwCookie );
@@ -1192,10 +1248,13 @@ namespace ObvaZo {
             System.Threading.Monitor.Exit ( this );
           }
         }
+        }
         /// <summary>
         /// Same steps as add_OnActionBegin; handler is kept in m_OnActionMovementTagDelegate.
         /// </summary>
-        public void add_OnActionMovementTag(_ISTMapDeviceConstructorEvents_OnActionMovementTagEventHandler handler)
+        public event _ISTMapDeviceConstructorEvents_OnActionMovementTagEventHandler OnActionMovementTag
+        {
+        add
         {
             System.Threading.Monitor.Enter(this);
             try
@@ -1208,7 +1267,7 @@ namespace ObvaZo {
                 int cookie;
                 (m_ConnectionPoint).Advise(tmp, out cookie);
                 tmp.m_dwCookie = cookie;
-                tmp.m_OnActionMovementTagDelegate = handler;
+                tmp.m_OnActionMovementTagDelegate = value;
                 m_aEventSinkHelpers.Add(tmp);
             }
             finally
@@ -1219,7 +1278,7 @@ namespace ObvaZo {
         /// <summary>
         /// Same rules as remove_OnActionBegin, matching on m_OnActionMovementTagDelegate only.
         /// </summary>
-        public void remove_OnActionMovementTag(_ISTMapDeviceConstructorEvents_OnActionMovementTagEventHandler handler)
+        remove
         {
             System.Threading.Monitor.Enter(this);
             try
@@ -1230,7 +1289,7 @@ namespace ObvaZo {
                     for (int index = 0; index < size; index++)
                     {
                         _ISTMapDeviceConstructorEvents_SinkHelper tmp = (_ISTMapDeviceConstructorEvents_SinkHelper)m_aEventSinkHelpers[index];
-                        if (tmp.m_OnActionMovementTagDelegate != null && tmp.m_OnActionMovementTagDelegate.Equals(handler))
+                        if (tmp.m_OnActionMovementTagDelegate != null && tmp.m_OnActionMovementTagDelegate.Equals(value))
                         {
                             m_aEventSinkHelpers.RemoveAt(index);
                             (m_ConnectionPoint).Unadvise(tmp.m_dwCookie);
@@ -1251,10 +1310,13 @@ namespace ObvaZo {
                 System.Threading.Monitor.Exit(this);
             }
         }
+        }
         /// <summary>
         /// Same steps as add_OnActionBegin; handler is kept in m_OnCombinedAlertDelegate.
         /// </summary>
-        public void add_OnCombinedAlert(_ISTMapDeviceConstructorEvents_OnCombinedAlertEventHandler handler)
+        public event _ISTMapDeviceConstructorEvents_OnCombinedAlertEventHandler OnCombinedAlert
+        {
+        add
         {
             System.Threading.Monitor.Enter(this);
             try
@@ -1267,7 +1329,7 @@ namespace ObvaZo {
                 int cookie;
                 (m_ConnectionPoint).Advise(tmp, out cookie);
                 tmp.m_dwCookie = cookie;
-                tmp.m_OnCombinedAlertDelegate = handler;
+                tmp.m_OnCombinedAlertDelegate = value;
                 m_aEventSinkHelpers.Add(tmp);
             }
             finally
@@ -1279,7 +1341,7 @@ namespace ObvaZo {
         /// Same rules as remove_OnActionBegin, matching on m_OnCombinedAlertDelegate only, so an
         /// OnCombinedAlertInfo subscription is left in place.
         /// </summary>
-        public void remove_OnCombinedAlert(_ISTMapDeviceConstructorEvents_OnCombinedAlertEventHandler handler)
+        remove
         {
             System.Threading.Monitor.Enter(this);
             try
@@ -1290,7 +1352,7 @@ namespace ObvaZo {
                     for (int index = 0; index < size; index++)
                     {
                         _ISTMapDeviceConstructorEvents_SinkHelper tmp = (_ISTMapDeviceConstructorEvents_SinkHelper)m_aEventSinkHelpers[index];
-                        if (tmp.m_OnCombinedAlertDelegate != null && tmp.m_OnCombinedAlertDelegate.Equals(handler))
+                        if (tmp.m_OnCombinedAlertDelegate != null && tmp.m_OnCombinedAlertDelegate.Equals(value))
                         {
                             m_aEventSinkHelpers.RemoveAt(index);
                             (m_ConnectionPoint).Unadvise(tmp.m_dwCookie);
@@ -1311,10 +1373,13 @@ namespace ObvaZo {
                 System.Threading.Monitor.Exit(this);
             }
         }
+        }
         /// <summary>
         /// Same steps as add_OnActionBegin; handler is kept in m_OnCombinedAlertInfoDelegate.
         /// </summary>
-        public void add_OnCombinedAlertInfo(_ISTMapDeviceConstructorEvents_OnCombinedAlertInfoEventHandler handler)
+        public event _ISTMapDeviceConstructorEvents_OnCombinedAlertInfoEventHandler OnCombinedAlertInfo
+        {
+        add
         {
             System.Threading.Monitor.Enter(this);
             try
@@ -1327,7 +1392,7 @@ namespace ObvaZo {
                 int cookie;
                 (m_ConnectionPoint).Advise(tmp, out cookie);
                 tmp.m_dwCookie = cookie;
-                tmp.m_OnCombinedAlertInfoDelegate = handler;
+                tmp.m_OnCombinedAlertInfoDelegate = value;
                 m_aEventSinkHelpers.Add(tmp);
             }
             finally
@@ -1338,7 +1403,7 @@ namespace ObvaZo {
         /// <summary>
         /// Same rules as remove_OnActionBegin, matching on m_OnCombinedAlertInfoDelegate only.
         /// </summary>
-        public void remove_OnCombinedAlertInfo(_ISTMapDeviceConstructorEvents_OnCombinedAlertInfoEventHandler handler)
+        remove
         {
             System.Threading.Monitor.Enter(this);
             try
@@ -1349,7 +1414,7 @@ namespace ObvaZo {
                     for (int index = 0; index < size; index++)
                     {
                         _ISTMapDeviceConstructorEvents_SinkHelper tmp = (_ISTMapDeviceConstructorEvents_SinkHelper)m_aEventSinkHelpers[index];
-                        if (tmp.m_OnCombinedAlertInfoDelegate != null && tmp.m_OnCombinedAlertInfoDelegate.Equals(handler))
+                        if (tmp.m_OnCombinedAlertInfoDelegate != null && tmp.m_OnCombinedAlertInfoDelegate.Equals(value))
                         {
                             m_aEventSinkHelpers.RemoveAt(index);
                             (m_ConnectionPoint).Unadvise(tmp.m_dwCookie);
@@ -1370,10 +1435,13 @@ namespace ObvaZo {
                 System.Threading.Monitor.Exit(this);
             }
         }
+        }
         /// <summary>
         /// Same steps as add_OnActionBegin; handler is kept in m_OnActionFakeIntervalDelegate.
         /// </summary>
-        public void add_OnActionFakeInterval(_ISTMapDeviceConstructorEvents_OnActionFakeIntervalEventHandler handler)
+        public event _ISTMapDeviceConstructorEvents_OnActionFakeIntervalEventHandler OnActionFakeInterval
+        {
+        add
         {
             System.Threading.Monitor.Enter(this);
             try
@@ -1386,7 +1454,7 @@ namespace ObvaZo {
                 int cookie;
                 (m_ConnectionPoint).Advise(tmp, out cookie);
                 tmp.m_dwCookie = cookie;
-                tmp.m_OnActionFakeIntervalDelegate = handler;
+                tmp.m_OnActionFakeIntervalDelegate = value;
                 m_aEventSinkHelpers.Add(tmp);
             }
             finally
@@ -1397,7 +1465,7 @@ namespace ObvaZo {
         /// <summary>
         /// Same rules as remove_OnActionBegin, matching on m_OnActionFakeIntervalDelegate only.
         /// </summary>
-        public void remove_OnActionFakeInterval(_ISTMapDeviceConstructorEvents_OnActionFakeIntervalEventHandler handler)
+        remove
         {
             System.Threading.Monitor.Enter(this);
             try
@@ -1408,7 +1476,7 @@ namespace ObvaZo {
                     for (int index = 0; index < size; index++)
                     {
                         _ISTMapDeviceConstructorEvents_SinkHelper tmp = (_ISTMapDeviceConstructorEvents_SinkHelper)m_aEventSinkHelpers[index];
-                        if (tmp.m_OnActionFakeIntervalDelegate != null && tmp.m_OnActionFakeIntervalDelegate.Equals(handler))
+                        if (tmp.m_OnActionFakeIntervalDelegate != null && tmp.m_OnActionFakeIntervalDelegate.Equals(value))
                         {
                             m_aEventSinkHelpers.RemoveAt(index);
                             (m_ConnectionPoint).Unadvise(tmp.m_dwCookie);
@@ -1429,10 +1497,13 @@ namespace ObvaZo {
                 System.Threading.Monitor.Exit(this);
             }
         }
+        }
         /// <summary>
         /// Same steps as add_OnActionBegin; handler is kept in m_OnFleetNotificationTypeDelegate.
         /// </summary>
-        public void add_OnFleetNotificationType(_ISTMapDeviceConstructorEvents_OnFleetNotificationTypeEventHandler handler)
+        public event _ISTMapDeviceConstructorEvents_OnFleetNotificationTypeEventHandler OnFleetNotificationType
+        {
+        add
         {
             System.Threading.Monitor.Enter(this);
             try
@@ -1445,7 +1516,7 @@ namespace ObvaZo {
                 int cookie;
                 (m_ConnectionPoint).Advise(tmp, out cookie);
                 tmp.m_dwCookie = cookie;
-                tmp.m_OnFleetNotificationTypeDelegate = handler;
+                tmp.m_OnFleetNotificationTypeDelegate = value;
                 m_aEventSinkHelpers.Add(tmp);
             }
             finally
@@ -1457,7 +1528,7 @@ namespace ObvaZo {
         /// Same rules as remove_OnActionBegin, matching on m_OnFleetNotificationTypeDelegate only.
         /// The connection point goes only when no helper of any event kind remains.
         /// </summary>
-        public void remove_OnFleetNotificationType(_ISTMapDeviceConstructorEvents_OnFleetNotificationTypeEventHandler handler)
+        remove
         {
             System.Threading.Monitor.Enter(this);
             try
@@ -1468,7 +1539,7 @@ namespace ObvaZo {
                     for (int index = 0; index < size; index++)
                     {
                         _ISTMapDeviceConstructorEvents_SinkHelper tmp = (_ISTMapDeviceConstructorEvents_SinkHelper)m_aEventSinkHelpers[index];
-                        if (tmp.m_OnFleetNotificationTypeDelegate != null && tmp.m_OnFleetNotificationTypeDelegate.Equals(handler))
+                        if (tmp.m_OnFleetNotificationTypeDelegate != null && tmp.m_OnFleetNotificationTypeDelegate.Equals(value))
                         {
                             m_aEventSinkHelpers.RemoveAt(index);
                             (m_ConnectionPoint).Unadvise(tmp.m_dwCookie);
@@ -1488,6 +1559,7 @@ namespace ObvaZo {
             {
                 System.Threading.Monitor.Exit(this);
             }
+        }
         }
         /// <summary>
         /// Keeps the component's connection point container, and nothing is connected until the
@@ -1500,12 +1572,47 @@ namespace ObvaZo {
          m_ConnectionPointContainer = ( System.Runtime.InteropServices.ComTypes.IConnectionPointContainer) connectionPointContainer;
         }
         /// <summary>
-        /// Runs Finalize, then tells the runtime not to call this object's finalizer later.
-        /// SuppressFinalize comes second, so if Finalize throws, the finalizer stays registered.
+        /// The finalizer: unadvises every helper still connected and releases the connection point.
+        /// </summary>
+        ~_ISTMapDeviceConstructorEvents_EventProvider()
+        {
+            ReleaseConnectionPoint();
+        }
+
+        /// <summary>
+        /// The cleanup Dispose and the finalizer share. Errors are swallowed, since it may run on
+        /// the finalizer thread.
+        /// </summary>
+        private void ReleaseConnectionPoint()
+        {
+            System.Threading.Monitor.Enter(this);
+            try
+            {
+                if (m_ConnectionPoint != null)
+                {
+                    foreach (_ISTMapDeviceConstructorEvents_SinkHelper tmp in m_aEventSinkHelpers)
+                        m_ConnectionPoint.Unadvise(tmp.m_dwCookie);
+                    System.Runtime.InteropServices.Marshal.ReleaseComObject(m_ConnectionPoint);
+                    m_ConnectionPoint = null;
+                    m_aEventSinkHelpers = null;
+                }
+            }
+            catch (System.Exception)
+            {
+            }
+            finally
+            {
+                System.Threading.Monitor.Exit(this);
+            }
+        }
+
+        /// <summary>
+        /// Runs the finalizer's cleanup, then tells the runtime not to call this object's finalizer
+        /// later.
         /// </summary>
         public void Dispose ()
         {
-         Finalize ( );
+         ReleaseConnectionPoint ( );
          System.GC.SuppressFinalize ( this );
         }
 
