@@ -175,4 +175,20 @@ namespace DataAnalysatorTestN
             return 0;
         }
     }
+
+    public class GardatixConstants
+    {
+        /// <summary>
+        /// Values of STGardatixGroup.ValidReason; 0 is a valid group.
+        /// </summary>
+        public enum EValidateReason
+        {
+            VALID = 0,
+            VALID_AREA_INCOMPLETE = 1,
+            VALID_NUM_GARDATIX_LINE = 2,
+            VALID_GARDATIX_LINE_DELTA = 3,
+            VALID_4_LINE_OUTSIDE = 4,
+            VALID_2_LINE_EQUAL_ANGLE = 5
+        }
+    }
 }

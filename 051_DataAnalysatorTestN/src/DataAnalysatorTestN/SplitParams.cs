@@ -20,6 +20,15 @@ namespace DataAnalysatorTestN
             public Int32 nParams;
         };
 
+        /// <summary>
+        /// Custom tag values (CustomTags.nParams) that mark the engine switched on and off.
+        /// </summary>
+        public enum ECreatingFlags
+        {
+            ETR_ENGINE_ON,
+            ETR_ENGINE_OFF
+        }
+
         public Int32 dwm;
         public Boolean rfidSplit;
     

@@ -189,7 +189,7 @@ namespace RentaTro
         public double GetTankCurrentFuel(int nTime, int nTankID)
         {
             double dCurFuel = 0;
-            m_tankManager.GetTankCurrentFuel(nTime, nTankID, ref dCurFuel);
+            m_tankManager.GetTankCurrentFuel(nTime, nTankID, out dCurFuel);
             return dCurFuel;
         }
     }

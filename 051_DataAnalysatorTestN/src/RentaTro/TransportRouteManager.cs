@@ -197,7 +197,7 @@ namespace RentaTro
             List<int> list = new List<int>();
             // The returned array is copied into a new list, so the caller can change the list
             // without touching the COM data.
-            arr = (int[])(object)m_stTransportRouteManager.GetNalogNumber(nIndex, ref strNalogNumber);
+            arr = (int[])(object)m_stTransportRouteManager.GetNalogNumber(nIndex, out strNalogNumber);
 
             for (int it = 0; it < arr.Length; ++it)
             {
@@ -261,7 +261,7 @@ namespace RentaTro
             string strName = null;
             for (n = 0; n < length; n++)
             {
-                m_stTransportRouteManager.GetOwner(n, ref nId, ref strName);
+                m_stTransportRouteManager.GetOwner(n, out nId, out strName);
                 Owner oOwner = new Owner(nId, strName);
                 ListOwners.Add(oOwner);
             }
@@ -270,7 +270,7 @@ namespace RentaTro
             length = m_stTransportRouteManager.NumNomenclatureDays;
             for (n = 0; n < length; n++)
             {
-                m_stTransportRouteManager.GetNomenclatureDay(n, ref nId, ref strName);
+                m_stTransportRouteManager.GetNomenclatureDay(n, out nId, out strName);
                 NomenclatureDay oND = new NomenclatureDay(nId, strName);
                 ListNomenclatureDays.Add(oND);
             }

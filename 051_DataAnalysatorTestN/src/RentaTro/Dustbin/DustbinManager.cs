@@ -75,7 +75,7 @@ namespace RentaTro.Dustbin
             for (int i = 0; i < nAll; ++i)
             {
                 EmptyDustBin et = new EmptyDustBin();
-                m_manager.GetEmptyDustBin(i, ref et.nDustBinID, ref et.nDeviceID, ref et.nTimeEmpty, ref et.dLon, ref et.dLat);
+                m_manager.GetEmptyDustBin(i, out et.nDustBinID, out et.nDeviceID, out et.nTimeEmpty, out et.dLon, out et.dLat);
                 ListEmpty.Add(et);
             }
             // Clearing comes after the copy loop; calling it earlier would leave NumDustBins at
