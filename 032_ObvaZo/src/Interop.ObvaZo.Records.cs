@@ -310,6 +310,38 @@ namespace ObvaZo
     [ComImport, Guid("77D79737-66D0-4B75-88DB-99AAEF6EC56B")]
     public interface STDBAutomobileKind : ISTDBAutomobileKind { }
 
+    [ComImport, Guid("CA36038F-2EFD-4973-B620-6B834672FB77"), TypeLibType((short) 0x1040)]
+    public interface ISTDBAutomobile
+    {
+        [DispId(1)] int AutomobileID { get; }
+        [DispId(2)] int AutoTypeID { get; }
+        [DispId(3)] int OwnerID { get; }
+        [DispId(4)] int PictureID { get; }
+        [DispId(5)] string RegNo { get; }
+        [DispId(6)] string RegKind { get; }
+        [DispId(7)] string Note { get; }
+        [DispId(8)] int LeasingExpirationDate { get; }
+        [DispId(9)] int LeasingKmLimit { get; }
+        [DispId(10)] string Category { get; }
+        [DispId(11)] long FirstRegistration { get; }
+        [DispId(12)] string Leaser { get; }
+    }
+
+    [ComImport, Guid("CA36038F-2EFD-4973-B620-6B834672FB77")]
+    public interface STDBAutomobile : ISTDBAutomobile { }
+
+    [ComImport, Guid("D014DB1D-1151-42A7-801C-4CB30F70C1A7"), TypeLibType((short) 0x1040)]
+    public interface ISTDBAutomobileType
+    {
+        [DispId(1)] int AutoTypeID { get; }
+        [DispId(2)] int AutomobileKindID { get; }
+        [DispId(3)] string CarMakes { get; }
+        [DispId(4)] string Model { get; }
+    }
+
+    [ComImport, Guid("D014DB1D-1151-42A7-801C-4CB30F70C1A7")]
+    public interface STDBAutomobileType : ISTDBAutomobileType { }
+
     [ComImport, Guid("DCDF4591-D64D-47DD-9B3B-FB2FE7D8E0A6"), TypeLibType((short) 0x1040)]
     public interface ISTDeviceInfoAtTime
     {

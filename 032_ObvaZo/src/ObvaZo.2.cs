@@ -331,6 +331,11 @@ namespace ObvaZo
     public virtual extern void EnumerateDevices([MarshalAs(UnmanagedType.Interface), In] STDeviceGroupEnumerator pEnumerator);
 
     [MethodImpl(MethodImplOptions.InternalCall)]
+    [DispId(2)]
+    [return: MarshalAs(UnmanagedType.Interface)]
+    public virtual extern STDBAutomobile GetAutomobile([In] int nAutomobileID);
+
+    [MethodImpl(MethodImplOptions.InternalCall)]
     [DispId(3)]
     [return: MarshalAs(UnmanagedType.Interface)]
     public virtual extern STDBAutomobileKind GetAutomobileKind([In] int nAutomobileKindID);
@@ -339,6 +344,11 @@ namespace ObvaZo
     [DispId(4)]
     [return: MarshalAs(UnmanagedType.Interface)]
     public virtual extern STDBDriver GetDriver([In] int nDriverID);
+
+    [MethodImpl(MethodImplOptions.InternalCall)]
+    [DispId(5)]
+    [return: MarshalAs(UnmanagedType.Interface)]
+    public virtual extern STDBAutomobileType GetAutomobileType([In] int nAutoTypeID);
 
     /// <summary>
     /// Both arguments are by-reference ints. pDids receives a single int slot, so it cannot take an

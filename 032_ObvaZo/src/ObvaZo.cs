@@ -19,6 +19,10 @@ namespace ObvaZo
         [DispId(1)]
         void EnumerateDevices([MarshalAs(UnmanagedType.Interface)] STDeviceGroupEnumerator pEnumerator);
 
+        [DispId(2)]
+        [return: MarshalAs(UnmanagedType.Interface)]
+        STDBAutomobile GetAutomobile([In] int nAutomobileID);
+
         [DispId(3)]
         [return: MarshalAs(UnmanagedType.Interface)]
         STDBAutomobileKind GetAutomobileKind([In] int nAutomobileKindID);
@@ -26,6 +30,10 @@ namespace ObvaZo
         [DispId(4)]
         [return: MarshalAs(UnmanagedType.Interface)]
         STDBDriver GetDriver([In] int nDriverID);
+
+        [DispId(5)]
+        [return: MarshalAs(UnmanagedType.Interface)]
+        STDBAutomobileType GetAutomobileType([In] int nAutoTypeID);
 
         /// <summary>
         /// Both values pass by reference, so the native side can write through them.

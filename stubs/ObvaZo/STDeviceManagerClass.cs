@@ -32,6 +32,18 @@ namespace ObvaZo
                 en.RaiseCalibration(Db.Int(d, "BoxID"), Db.Int(d, "CalibrationType"));
         }
 
+        public STDBAutomobile GetAutomobile(int nAutomobileID)
+        {
+            XElement a = m_db.Find("STDBAutomobile", "AutomobileID", nAutomobileID);
+            return a == null ? null : new STDBAutomobileClass(a);
+        }
+
+        public STDBAutomobileType GetAutomobileType(int nAutoTypeID)
+        {
+            XElement t = m_db.Find("STDBAutomobileType", "AutoTypeID", nAutoTypeID);
+            return t == null ? null : new STDBAutomobileTypeClass(t);
+        }
+
         public STDBAutomobileKind GetAutomobileKind(int nAutomobileKindID)
         {
             XElement k = m_db.Find("STDBAutomobileKind", "AutomobileKindID", nAutomobileKindID);
@@ -157,5 +169,31 @@ namespace ObvaZo
     {
         internal STDBAutomobileKindClass(XElement x) : base(x) { }
         public int AutomobileKindID => I();
+    }
+
+    internal class STDBAutomobileClass : EngineRecord, STDBAutomobile
+    {
+        internal STDBAutomobileClass(XElement x) : base(x) { }
+        public int AutomobileID => I();
+        public int AutoTypeID => I();
+        public int OwnerID => I();
+        public int PictureID => I();
+        public string RegNo => S();
+        public string RegKind => S();
+        public string Note => S();
+        public int LeasingExpirationDate => I();
+        public int LeasingKmLimit => I();
+        public string Category => S();
+        public long FirstRegistration => (long)D();
+        public string Leaser => S();
+    }
+
+    internal class STDBAutomobileTypeClass : EngineRecord, STDBAutomobileType
+    {
+        internal STDBAutomobileTypeClass(XElement x) : base(x) { }
+        public int AutoTypeID => I();
+        public int AutomobileKindID => I();
+        public string CarMakes => S();
+        public string Model => S();
     }
 }

@@ -7,10 +7,11 @@
 // reads as 0 or "". A time is Unix seconds or an ISO 8601 UTC time ("2024-03-04T08:00:00Z").
 //   User Name Password                  the login LoadDatabase accepts (any User element)
 //   Settings ReportsLogo                the path Get/SetReportsLogo read and write
-//   STDBGroup, STDBOwner, STDBAutomobileKind, STRegionGroup, STSensorDefinition (+ Calibration "raw=value;...",
+//   STDBGroup, STDBOwner, STRegionGroup, STSensorDefinition (+ Calibration "raw=value;...",
 //     Ranges "bound;..." for the analog splits), STRegion (+ Radius in metres, for GetAddressByLonLat),
 //     STDBFilter (+ Devices: box ids), OnCombinedAlertInfo, OnFleetNotificationType (raised by Load* calls)
-//   STDBDevice (+ GroupID, AutomobileKindID, CalibrationType 0 auto/1 manual, FuelNormal l/100 km, FuelTank,
+//   STDBAutomobile (a device's AutomobileID) -> its STDBAutomobileType (AutoTypeID) -> STDBAutomobileKind (AutomobileKindID)
+//   STDBDevice (+ GroupID, CalibrationType 0 auto/1 manual, FuelNormal l/100 km, FuelTank,
 //     FuelName) with children Sensor (RealID, SensorID) and FuelNorma (GetFuelNormaExt parameter names)
 //   STDBDriver (+ AutomobileID) with children Card (IDCardNumber, Work 1 = a work card)
 //   CostCenter AutomobileID Time ID     the automobile's cost centre from that time on

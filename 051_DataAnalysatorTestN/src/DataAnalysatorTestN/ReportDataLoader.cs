@@ -945,6 +945,29 @@ namespace DataAnalysatorTestN
             return new STOwner(m_devManager.GetOwnerById(nOwnerID));
         }
 
+        /// <summary>
+        /// The vehicle a device names by its automobileID, or null when the engine has none.
+        /// </summary>
+        public STAutomobile GetAutomobile(int nAutomobileID)
+        {
+            STDBAutomobile auto = m_devManager.GetAutomobile(nAutomobileID);
+            if (auto == null)
+                return null;
+            return new STAutomobile(auto.AutomobileID, auto.AutoTypeID, auto.OwnerID, auto.PictureID, auto.RegNo, auto.RegKind,
+                auto.Note, auto.LeasingExpirationDate, auto.LeasingKmLimit, auto.Category, auto.FirstRegistration, auto.Leaser);
+        }
+
+        /// <summary>
+        /// Make and model of a vehicle's AutoTypeID, or null when the engine has none.
+        /// </summary>
+        public STBrand GetBrand(int nAutoTypeID)
+        {
+            STDBAutomobileType type = m_devManager.GetAutomobileType(nAutoTypeID);
+            if (type == null)
+                return null;
+            return new STBrand((EAutomobileKindType)type.AutomobileKindID, type.AutoTypeID, type.CarMakes, type.Model);
+        }
+
         public STAutomobileKind GetAutomobileKind(EAutomobileKindType eKind)
         {
             return new STAutomobileKind(m_devManager.GetAutomobileKind((int)eKind));
