@@ -4,7 +4,6 @@ using System.Collections.Generic;
 using System.Data;// for DataSet, DataTable
 using RentaTro;
 using ObvaZo;
-using STConstants;
 
 namespace STmodConstants
 {

@@ -14,7 +14,7 @@ using System.Globalization;
 using DataAnalysatorTestN;
 using ObvaZo;
 using RentaTro;
-using UDT;
+using static UDT;
 using Microsoft.Win32;
 
 namespace STmodConstants
@@ -1121,7 +1121,7 @@ namespace STmodConstants
             if (action is ActionDriverChange)
             {
                 ActionDriverChange driverChange = (ActionDriverChange)action;
-                if (driverChange.Chanel == ActionDriverChange.EChannel.ECARD_ID)
+                if (driverChange.Chanel == ActionDriverChange.EChannel.eDriver)
                 {
                     if (driverChange.DriverName.Trim().Length == 0)
                         return driverChange.CardID;
@@ -1141,7 +1141,7 @@ namespace STmodConstants
             return System.Security.SecurityElement.Escape(strXML);
         }
 
-        public static void AddXMLTag(ref string strXml, string strTag, string strValue, bool resetXML)
+        public static void AddXMLTag(ref string strXml, string strTag, string strValue, bool resetXML = false)
         {
             string strResult = strValue;
             if (resetXML)
@@ -1160,7 +1160,7 @@ namespace STmodConstants
         /// Builds an empty document with a UTF-8 declaration, an "actions" root and the report
         /// period.
         /// </summary>
-        public static void PrepareDocument(ref XmlDocument objXML, out XmlElement DocRoot,
+        public static void PrepareDocument(ref XmlDocument objXML, ref XmlElement DocRoot,
             DateTime dtReportFrom, DateTime dtReportTo)
         {
 
@@ -1190,13 +1190,13 @@ namespace STmodConstants
         /// An existing file is reloaded so that new fragments are appended to an earlier run. With
         /// XmlResolver null, no external resources are fetched while loading.
         /// </summary>
-        public static void GetDocument(ref XmlDocument objXML, out XmlElement DocRoot,
+        public static void GetDocument(ref XmlDocument objXML, ref XmlElement DocRoot,
             DateTime dtReportFrom, DateTime dtReportTo, string strRptPath)
         {
 
             if (!File.Exists(strRptPath))
             {
-                PrepareDocument(ref objXML, out DocRoot, dtReportFrom, dtReportTo);
+                PrepareDocument(ref objXML, ref DocRoot, dtReportFrom, dtReportTo);
                 return;
             }
 
@@ -1448,7 +1448,7 @@ namespace STmodConstants
                 XmlDocument objXml = new XmlDocument();
                 XmlElement DocRoot = objXml.CreateElement("actions");
 
-                ReportHelper.GetDocument(ref objXml, out DocRoot, dtDateFrom, dtDateTo, strRptPath);
+                ReportHelper.GetDocument(ref objXml, ref DocRoot, dtDateFrom, dtDateTo, strRptPath);
 
                 // A new file gets the common header. An existing one only has its end date moved
                 // forward.
@@ -1520,7 +1520,7 @@ namespace STmodConstants
                         {
                             if (autosave)
                             {
-                                if (course.Status == TransportRouteManager.RouteCourse.EStatus.STATUS_START_OK)
+                                if (course.Status == TransportRouteManager.RouteCourse.EStatus.EDone)
                                 {
 
                                     // The file name is built from line and route name, and
@@ -1576,7 +1576,7 @@ namespace STmodConstants
                             }
 
                             if (nDeviceId == 0)
-                                course.Status = TransportRouteManager.RouteCourse.EStatus.STATUS_PLANNED_FAIL_100;
+                                course.Status = TransportRouteManager.RouteCourse.EStatus.EMissed;
                             WriteActionFragment(objXml, DocRoot, transportManager, course, dtDateFrom, stDevice, strOwner,
                                 course.OwnerID, ref objReportLoader, strCurLang , m_allRoutesManager , route.DistInMeters);
                             
@@ -1722,7 +1722,7 @@ namespace STmodConstants
                 double dtKoefA = 0, dtKoefB = 0;
                 int nMaxCapacity = 0, nMonth = 0;
                 objSubsidiesMnr.GetAutomobileKoefPerMonth(stDevice.automobileID, ReportDataLoader.ConvertToUnixTimestamp(dtGroupTime.ToUniversalTime()),
-                    ref dtKoefA, ref dtKoefB, ref nMaxCapacity, ref nMonth);
+                    out dtKoefA, out dtKoefB, out nMaxCapacity, out nMonth);
 
                 AddXMLTag(ref strActionResult, "pek", nMonth.ToString(), false);
                 AddXMLTag(ref strActionResult, "kek", dtKoefA.ToString(), false);
@@ -1752,7 +1752,7 @@ namespace STmodConstants
             dPlann = dPlann / 1000;
 
             //nSetByDispatcher == 1
-            if (course.GeneralStatus == TransportRouteManager.RouteCourse.EStatus.STATUS_START_OK && course.nSetByDispatcher == 1)
+            if (course.GeneralStatus == TransportRouteManager.RouteCourse.EStatus.EDone && course.nSetByDispatcher == 1)
             {
                 dPass = dPlann;
             }
@@ -2140,7 +2140,7 @@ namespace STmodConstants
 
                         strType = xn.Attributes["reportType"].Value;
 
-                        // reportType "13" and unknown values leave eTypeReport at its default.
+                        // Unknown values leave eTypeReport at its default.
                         switch (strType)
                         {
                             case "0":
@@ -2193,6 +2193,9 @@ namespace STmodConstants
 
                             case "12":
                                 objReport.eTypeReport = ReportType.ECompareFuelExpencse;
+                                break;
+                            case "13":
+                                objReport.eTypeReport = ReportType.EGraphicalRpt;
                                 break;
                             case "14":
                                 objReport.eTypeReport = ReportType.EPublicTransportSubsidies;
@@ -2252,20 +2255,20 @@ namespace STmodConstants
 
                 foreach (SensorDefinition sens in objReportLoader.SensorsInfo.listSensorDefinitions)
                 {
-                    if (RealValue == sens.SensorID && sens.Type == SensorDefinition.ESensorType.EST_RPM_CAN)
+                    if (RealValue == sens.SensorID && sens.Type == SensorDefinition.ESensorType.eRevCounter)
                     {
                         bDigitalSensor = false;
                         nRevCounterRealId = nRealId;
                         return sens;
                     }
                     
-                    if (RealValue == sens.SensorID && sens.Usage == SensorDefinition.ESensorUsage.ESNSU_RPM_CAN_MIN_MAX)
+                    if (RealValue == sens.SensorID && sens.Usage == SensorDefinition.ESensorUsage.eUsageFmsRevCouter)
                     {
                         bDigitalSensor = false;
                         nRevCounterRealId = nRealId;
                         return sens;
                     }
-                    if (RealValue == sens.SensorID && sens.Usage == SensorDefinition.ESensorUsage.ESNSU_REVCOUNTER_DIGITAL)
+                    if (RealValue == sens.SensorID && sens.Usage == SensorDefinition.ESensorUsage.eUsageDigitalRevolutionCounter)
                     {
                         bDigitalSensor = true;
                         bReverse = false;
@@ -2273,7 +2276,7 @@ namespace STmodConstants
                         return sens;
                     }
                     else
-                        if (RealValue == sens.SensorID && sens.Usage == SensorDefinition.ESensorUsage.ESNSU_REVCOUNTER_DIGITAL_REVERSED)
+                        if (RealValue == sens.SensorID && sens.Usage == SensorDefinition.ESensorUsage.eUsageReverseDigitalRevolutionCounter)
                         {
                             bDigitalSensor = true;
                             bReverse = true;
@@ -2306,13 +2309,13 @@ namespace STmodConstants
                 foreach (SensorDefinition sens in objReportLoader.SensorsInfo.listSensorDefinitions)
                 {
 
-                    if (RealValue == sens.SensorID && sens.Usage == SensorDefinition.ESensorUsage.ESNSU_CONTAINER_CARRIER_UP)
+                    if (RealValue == sens.SensorID && sens.Usage == SensorDefinition.ESensorUsage.eUsageBasket)
                     {
                         bRevesed = false;
                         return nRealId;
                     }
                     else
-                        if (RealValue == sens.SensorID && sens.Usage == SensorDefinition.ESensorUsage.ESNSU_CONTAINER_CARRIER_DOWN)
+                        if (RealValue == sens.SensorID && sens.Usage == SensorDefinition.ESensorUsage.eUsageReverseBasket)
                         {
                             bRevesed = true;
                             return nRealId;
@@ -2565,16 +2568,16 @@ namespace STmodConstants
             {
                 switch (nAutoKind)
                 {
-                    case EAutomobileKindType.EAT_PERSONAL:
+                    case EAutomobileKindType.eAKT_Car:
                         strValue = "PKW";
                         break;
-                    case EAutomobileKindType.EAT_LINER:
+                    case EAutomobileKindType.eAKT_LongVehicle:
                         strValue = "LLKW";
                         break;
-                    case EAutomobileKindType.EAT_TRUCK:
+                    case EAutomobileKindType.eAKT_Truck:
                         strValue = "LKW";
                         break;
-                    case EAutomobileKindType.EAT_SPECIAL:
+                    case EAutomobileKindType.eAKT_Locomotive:
                         strValue = "Spezial ";
                         break;
                 }
@@ -2620,8 +2623,9 @@ namespace STmodConstants
 
         /// <summary>
         /// Reads images from the calling assembly when that is MideTo, otherwise from the
-        /// entry assembly. Branded privileges use only the suffixed name, and the _VELMELIA suffix
-        /// wins over _VC. A missing suffixed image gives null instead of the plain one.
+        /// entry assembly. Branded privileges use only the suffixed name, and the _VELMELIA (in
+        /// MideTo _TMBL) suffix wins over _VC. A missing suffixed image gives null instead of the
+        /// plain one.
         /// </summary>
         public static Bitmap GetImageResource(string res)
         {
@@ -2631,11 +2635,14 @@ namespace STmodConstants
                 string _caller = System.Reflection.Assembly.GetCallingAssembly().FullName;
                 System.Reflection.Assembly _asm = null;
                 System.Resources.ResourceManager _rm = null;
+                string strBrandSuffix = "_VELMELIA";
 
                 if (_caller.Contains("MideTo"))
                 {
                     _asm = System.Reflection.Assembly.GetCallingAssembly();
                     _rm = new System.Resources.ResourceManager("MideTo.Images", _asm);
+                    // MideTo.Images holds this branding under the _TMBL suffix.
+                    strBrandSuffix = "_TMBL";
                 }
                 else
                 {
@@ -2646,7 +2653,7 @@ namespace STmodConstants
 
                 if (ReportHelper.TestPrivilege(ReportHelper.USER_TALVOZO_MK))
                 {
-                    return (Bitmap)_rm.GetObject(res + "_VELMELIA");
+                    return (Bitmap)_rm.GetObject(res + strBrandSuffix);
                 }
 
                 if (ReportHelper.TestPrivilege(ReportHelper.SELVATEC_SMARTTRACKER_PREMIUM))

@@ -4,7 +4,6 @@ using DataAnalysatorTestN;
 using System.Xml;
 using System.Collections;
 using ObvaZo;
-using STConstants;
 
 namespace STmodConstants
 {
@@ -25,8 +24,8 @@ namespace STmodConstants
             string strFileName = strKey + "_" + strNameStamp + ".xml";
             string strPathToReportDir = strFolder + strFileName;
             XmlDocument objXMLReportInfo = new XmlDocument();
-            XmlElement DocRoot;
-            ReportHelper.GetDocument(ref objXMLReportInfo, out DocRoot, dtDateFrom, dtDateTo, strPathToReportDir);
+            XmlElement DocRoot = null;
+            ReportHelper.GetDocument(ref objXMLReportInfo, ref DocRoot, dtDateFrom, dtDateTo, strPathToReportDir);
             STDevice stDevice = (STDevice)DevicesToReport;
             ReportInfo rptInfo = new ReportInfo();
 
@@ -51,7 +50,7 @@ namespace STmodConstants
                 {
                     STAutomobileKind stAutomobileKind = objReportLoader.GetAutomobileKind(stBrand.AutomobileKindID);
                     if (stAutomobileKind != null)
-                        if (stAutomobileKind.nAutoKindID == EAutomobileKindType.EAutomobileKindTypeElectricTrain)
+                        if (stAutomobileKind.nAutoKindID == EAutomobileKindType.eAKT_Locomotive)
                             rptInfo.bIsSpecial = true;
                 }
             }
@@ -69,12 +68,13 @@ namespace STmodConstants
                     if (refuel.Fuel > 0.0)
                         rptInfo.dFuelMonth += refuel.Fuel;
 
-                    // Price is weighted by volume, but only for fuel and gas refuels; dRefuel
-                    // holds that same volume so the price can be scaled later.
+                    // Price is weighted by volume, but only for refuels the user entered (which
+                    // carry the price); dRefuel holds that same volume so the price can be scaled
+                    // later.
                     if (refuel.Fuel > 0)
                     {
-                        if (refuel.RefuelType == RefuelAnalyser.ERefuelTypeAnalyser.eFuel ||
-                            refuel.RefuelType == RefuelAnalyser.ERefuelTypeAnalyser.eGas)
+                        if (refuel.RefuelType == RefuelAnalyser.ERefuelTypeAnalyser.TypeUser ||
+                            refuel.RefuelType == RefuelAnalyser.ERefuelTypeAnalyser.TypeConnect)
                         {
                             rptInfo.dRefuel += refuel.Fuel;
                             rptInfo.dPriceMonth += refuel.RefuelPriceNoVat*refuel.Fuel;

@@ -65,8 +65,8 @@ namespace STmodConstants
                 string strReportFile = ReportKey + "_" + strNameStamp + ".xml";
                 string strPathReport = Folder + strReportFile;
                 XmlDocument xmlRet = new XmlDocument();
-                XmlElement DocRoot;
-                ReportHelper.GetDocument(ref xmlRet, out DocRoot, dtDateFrom, dtDateTo, strPathReport);
+                XmlElement DocRoot = null;
+                ReportHelper.GetDocument(ref xmlRet, ref DocRoot, dtDateFrom, dtDateTo, strPathReport);
 
                 // A DeviceToReport that is not an STDevice throws here; a null one leaves no
                 // manager, so the method returns without saving or registering a file.
@@ -93,21 +93,21 @@ namespace STmodConstants
                     ReportResult rptResult = objReportLoader.GetActionList(SourceDevice.BoxID);
 
 
-                    // Until an etStart is seen, prevDt stays at DateTime's default, so the first
+                    // Until an ABegin is seen, prevDt stays at DateTime's default, so the first
                     // segment starts at that default value.
                     DateTime prevDt = new DateTime();
                     DateTime nextDt = new DateTime();
                     foreach (ActionBase action in rptResult.actionList)
                     {
-                        if (action.ActionType == ActionBase.etActionType.etStart)
+                        if (action.ActionType == ActionBase.etActionType.ABegin)
                         {
                             prevDt = ReportDataLoader.ConvertFromUnixTimestamp(action.TimeBegin).ToLocalTime();
                         }
 
-                        // An unload or stop closes the current segment; emptyings in [prevDt,
+                        // An end or stop closes the current segment; emptyings in [prevDt,
                         // nextDt) are written into it, then the end becomes the next segment's
                         // start.
-                        if (action.ActionType == ActionBase.etActionType.etUnload || action.ActionType == ActionBase.etActionType.etStop)
+                        if (action.ActionType == ActionBase.etActionType.AEnd || action.ActionType == ActionBase.etActionType.AStop)
                         {
                             nextDt = ReportDataLoader.ConvertFromUnixTimestamp(action.TimeEnd).ToLocalTime();
                             foreach (DustbinManager.EmptyDustBin empDustbin in dustbinManager.ListEmpty)

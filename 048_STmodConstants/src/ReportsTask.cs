@@ -7,7 +7,6 @@ namespace STmodConstants
     using System.Windows.Forms;
     using System.Text.RegularExpressions;
     using System.IO;
-    using ReportObjectsHelper;
 
     /// <summary>
     /// One scheduled report task, made of a wizard XML with report options and devices and a

@@ -25,7 +25,9 @@ public class UDT
         EPublicTransportSubsidies,
         ESmarttrackerConnect,
         EAutopark,
-        EPublicTransport2
+        EPublicTransport2,
+        // The fourth line report of ReportMethods.Run_Report, beside the three lines types above.
+        eDrains
     }
 
     public struct STReport

@@ -1,4 +1,3 @@
-using ST_Reporting;
 using System;
 
 namespace STmodConstants

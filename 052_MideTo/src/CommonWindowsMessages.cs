@@ -55,6 +55,7 @@ namespace MideTo
 		public const int WM_NCLBUTTONDOWN = 0xA1;
 		public const int WM_NCLBUTTONUP = 0xA2;
 		public const int WM_NCRBUTTONDOWN = 0xA4;
+		public const int WM_NCRBUTTONUP = 0xA5;
 		public const int WM_NCMOUSELEAVE = 0x2A2;
 		/// <summary>
 		/// Same value as WM_NCLBUTTONDBLCLK; both names exist and either may be used.

@@ -776,13 +776,13 @@ namespace MideTo
 				this.BackColor = System.Drawing.ColorTranslator.FromHtml("#CCE4FE");
 			}
 
-			if (STmodConstants.ReportHelper.TestPrivilege((Int64)ClientEnums.EPrivilegeType.Privi_Design_TruBlue) == true)
+			if (STmodConstants.ReportHelper.TestPrivilege(STmodConstants.ReportHelper.USER_TALVOZO_MK) == true)
 			{
 				this.TitleBarColor = System.Drawing.ColorTranslator.FromHtml("#EEEEF4");
 				this.BorderColor = System.Drawing.ColorTranslator.FromHtml("#EEEEF4");
 				this.BackColor = System.Drawing.ColorTranslator.FromHtml("#EEEEF4");
 			}
-			else if (STmodConstants.ReportHelper.TestPrivilege((Int64)ClientEnums.EPrivilegeType.Privi_Design_Gray) == true)
+			else if (STmodConstants.ReportHelper.TestPrivilege(STmodConstants.ReportHelper.SELVATEC_SMARTTRACKER_PREMIUM) == true)
 			{
 				this.TitleBarColor = System.Drawing.ColorTranslator.FromHtml("#F2F2F2");
 				this.BorderColor = System.Drawing.ColorTranslator.FromHtml("#F2F2F2");

@@ -50,7 +50,7 @@ namespace MideTo
 			handler = _handler;
 			if (form is frmBase)
 				((frmBase)form).title.Controls.Add(cmdQuestionMark);
-			if (form is IcomForm)
+			if (form is DalbezaForm)
 				form.Controls.Add(cmdQuestionMark);
 		} // Add
 
@@ -71,7 +71,7 @@ namespace MideTo
 		public ToolStripButton AddToolStripButton(Form form, HelpEventHandler _handler, string strCurLng)
 		{
 			if (STmodConstants.ReportHelper.TestPrivilege(0x100000000))
-				cmdToolStripButton.Image = Images.Help_R31_VELMELIA;
+				cmdToolStripButton.Image = Images.Help_R31_TMBL;
 			else if (STmodConstants.ReportHelper.TestPrivilege(1L << 41))
 				cmdToolStripButton.Image = Images.Help_R31_VC;
 			else

@@ -75,7 +75,7 @@ namespace MideTo
         /// set before this runs. The width and text both change here, and the title bar is redrawn
         /// once at the end.
         /// </summary>
-        public void Configure(Form form, string strCurLng, bool bAddQuestionMark, HelpEventHandler _handler)
+        public void Configure(Form form, string strCurLng, bool bAddQuestionMark = false, HelpEventHandler _handler = null)
         {
             title.Width = form.Width; 
             title.Font = new Font("Tahoma", 8.5f, System.Drawing.FontStyle.Bold);

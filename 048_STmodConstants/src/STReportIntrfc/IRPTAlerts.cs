@@ -1,0 +1,9 @@
+using System.Collections.Generic;
+
+namespace STReportIntrfc
+{
+    public interface IRPTAlerts
+    {
+        List<int> ListAlerts { get; set; }
+    }
+}

@@ -1,0 +1,8 @@
+namespace STReportIntrfc
+{
+    public interface IRPTGraphics
+    {
+        string TimeStamp { set; }
+        string TemporaryFolder { set; }
+    }
+}

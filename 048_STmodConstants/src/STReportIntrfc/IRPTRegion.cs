@@ -1,0 +1,7 @@
+namespace STReportIntrfc
+{
+    public interface IRPTRegion
+    {
+        void AddRegionToReport(DataAnalysatorTestN.GeoContainer.Region rgn);
+    }
+}
