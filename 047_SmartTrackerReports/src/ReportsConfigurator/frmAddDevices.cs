@@ -31,14 +31,14 @@ namespace ReportsConfigurator
         public List<object> listDevices = new List<object>();
         System.Windows.Forms.TreeView treeViewDevices;
         MideTo.DalbezaListView listViewDevices;
-        MideTo.DalbezaButton btnAdd;
-        MideTo.DalbezaButton btnDelete;
-        MideTo.DalbezaButton btnOK;
-        MideTo.DalbezaButton btnCancel;
+        MideTo.IcomButton btnAdd;
+        MideTo.IcomButton btnDelete;
+        MideTo.IcomButton btnOK;
+        MideTo.IcomButton btnCancel;
         internal System.Windows.Forms.ImageList imglImages;
         private System.Windows.Forms.TextBox textFind;
         private System.Windows.Forms.Label labelFindDevice;
-        private DalbezaButton buttonFind;
+        private IcomButton buttonFind;
         DataAnalysatorTestN.ReportDataLoader m_loader = null;
 
         public frmAddDevices( DataAnalysatorTestN.ReportDataLoader loader )
@@ -630,13 +630,13 @@ namespace ReportsConfigurator
            this.treeViewDevices = new System.Windows.Forms.TreeView();
            this.imglImages = new System.Windows.Forms.ImageList(this.components);
            this.listViewDevices = new MideTo.DalbezaListView(this.components);
-           this.btnAdd = new MideTo.DalbezaButton();
-           this.btnDelete = new MideTo.DalbezaButton();
-           this.btnOK = new MideTo.DalbezaButton();
-           this.btnCancel = new MideTo.DalbezaButton();
+           this.btnAdd = new MideTo.IcomButton();
+           this.btnDelete = new MideTo.IcomButton();
+           this.btnOK = new MideTo.IcomButton();
+           this.btnCancel = new MideTo.IcomButton();
            this.textFind = new System.Windows.Forms.TextBox();
            this.labelFindDevice = new System.Windows.Forms.Label();
-           this.buttonFind = new MideTo.DalbezaButton();
+           this.buttonFind = new MideTo.IcomButton();
            ((System.ComponentModel.ISupportInitialize)(this.title)).BeginInit();
            this.SuspendLayout();
            // 

@@ -19,10 +19,10 @@ namespace ReportsConfigurator
 		private System.ComponentModel.IContainer components = null;
 		internal System.Windows.Forms.ImageList imglImages;
         private MideTo.DalbezaListView listViewRegions;
-        private MideTo.DalbezaButton btnCancel;
-        private MideTo.DalbezaButton btnOK;
-        private MideTo.DalbezaButton btnDelete;
-        private MideTo.DalbezaButton btnAdd;
+        private MideTo.IcomButton btnCancel;
+        private MideTo.IcomButton btnOK;
+        private MideTo.IcomButton btnDelete;
+        private MideTo.IcomButton btnAdd;
         private System.Windows.Forms.ColumnHeader clmSelectedRegions;
         private System.Windows.Forms.TreeView treeViewRegions;
 
@@ -78,7 +78,7 @@ namespace ReportsConfigurator
 					{
 						TreeNode trnChild = trn.Nodes.Add(region.Name);
 						trnChild.Tag = region;
-						if (((DataAnalysatorTestN.GeoContainer.Region)region).GeoType == DataAnalysatorTestN.GeoContainer.EGeoType.Circlecustomer)
+						if (((DataAnalysatorTestN.GeoContainer.Region)region).GeoType == DataAnalysatorTestN.GeoContainer.EGeoType.eCyrcle)
 						{
 							trnChild.ImageKey = "Region-CircleR2.bmp";
 							trnChild.SelectedImageKey = "Region-CircleR1.bmp";
@@ -94,7 +94,7 @@ namespace ReportsConfigurator
 				{
 					TreeNode trnChild = root.Nodes.Add(region.Name);
 					trnChild.Tag = region;
-					if (region.GeoType == DataAnalysatorTestN.GeoContainer.EGeoType.Circlecustomer)
+					if (region.GeoType == DataAnalysatorTestN.GeoContainer.EGeoType.eCyrcle)
 					{
 						trnChild.ImageKey = "Region-CircleR2.bmp";
 						trnChild.SelectedImageKey = "Region-CircleR1.bmp";
@@ -312,10 +312,10 @@ namespace ReportsConfigurator
 		{
             this.components = new System.ComponentModel.Container();
             System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(frmAddRegions));
-            this.btnCancel = new MideTo.DalbezaButton();
-            this.btnOK = new MideTo.DalbezaButton();
-            this.btnDelete = new MideTo.DalbezaButton();
-            this.btnAdd = new MideTo.DalbezaButton();
+            this.btnCancel = new MideTo.IcomButton();
+            this.btnOK = new MideTo.IcomButton();
+            this.btnDelete = new MideTo.IcomButton();
+            this.btnAdd = new MideTo.IcomButton();
             this.listViewRegions = new MideTo.DalbezaListView(this.components);
             this.clmSelectedRegions = new System.Windows.Forms.ColumnHeader();
             this.treeViewRegions = new System.Windows.Forms.TreeView();

@@ -32,11 +32,11 @@ namespace ReportsConfigurator
         {
             this.components = new System.ComponentModel.Container();
             this.lvSelectedTanks = new MideTo.DalbezaListView(this.components);
-            this.btnDelete = new MideTo.DalbezaButton();
+            this.btnDelete = new MideTo.IcomButton();
             this.lvAllTanks = new MideTo.DalbezaListView(this.components);
-            this.btnAdd = new MideTo.DalbezaButton();
-            this.btnCancel = new MideTo.DalbezaButton();
-            this.btnOK = new MideTo.DalbezaButton();
+            this.btnAdd = new MideTo.IcomButton();
+            this.btnCancel = new MideTo.IcomButton();
+            this.btnOK = new MideTo.IcomButton();
             ((System.ComponentModel.ISupportInitialize)(this.title)).BeginInit();
             this.SuspendLayout();
             // 
@@ -134,11 +134,11 @@ namespace ReportsConfigurator
         #endregion
 
         private MideTo.DalbezaListView lvSelectedTanks;
-        private MideTo.DalbezaButton btnDelete;
+        private MideTo.IcomButton btnDelete;
         internal MideTo.DalbezaListView lvAllTanks;
-        private MideTo.DalbezaButton btnAdd;
-        private MideTo.DalbezaButton btnCancel;
-        private MideTo.DalbezaButton btnOK;
+        private MideTo.IcomButton btnAdd;
+        private MideTo.IcomButton btnCancel;
+        private MideTo.IcomButton btnOK;
     }
 }
 #pragma warning restore 1591

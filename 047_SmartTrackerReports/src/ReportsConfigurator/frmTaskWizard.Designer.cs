@@ -9,9 +9,9 @@ namespace ReportsConfigurator
         /// </summary>
         private System.ComponentModel.IContainer components = null;
 
-        private DalbezaButton btnBack;
-        private DalbezaButton btnNext;
-        private DalbezaButton btnCancel;
+        private IcomButton btnBack;
+        private IcomButton btnNext;
+        private IcomButton btnCancel;
 
         /// <summary>
         /// Clean up any resources being used.
@@ -35,9 +35,9 @@ namespace ReportsConfigurator
         private void InitializeComponent()
         {
             System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(frmTaskWizard));
-            this.btnBack = new MideTo.DalbezaButton();
-            this.btnNext = new MideTo.DalbezaButton();
-            this.btnCancel = new MideTo.DalbezaButton();
+            this.btnBack = new MideTo.IcomButton();
+            this.btnNext = new MideTo.IcomButton();
+            this.btnCancel = new MideTo.IcomButton();
             ((System.ComponentModel.ISupportInitialize)(this.title)).BeginInit();
             this.SuspendLayout();
             // 

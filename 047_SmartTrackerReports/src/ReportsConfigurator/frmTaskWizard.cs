@@ -1,12 +1,11 @@
 using System;
 using System.Collections.Generic;
 using System.Windows.Forms;
-using App_Settings;
 using Smart_Tracker_Reports;
 using STmodConstants;
 using STReportIntrfc;
 using RentaTro;
-using UDT;
+using static UDT;
 using ReportsConfigurator.AddTaskWizardPages;
 using DataAnalysatorTestN;
 using System.Xml;
@@ -28,12 +27,12 @@ namespace ReportsConfigurator
         private int m_nCurrentPage = 0;
         public ReportsTask m_reportsTask = new ReportsTask();
         public ReportDataLoader m_loader = null;
-        public ReportType RptType = ReportType.DETAIL;
+        public ReportType RptType = ReportType.EGeneralRpt;
         /// <summary>
         /// Updated only when a page is reset to load from XML. Starting at DETAIL means a first
         /// DETAIL visit skips the XML reset and falls to the Tag check.
         /// </summary>
-        public ReportType lastSelectedRpt = ReportType.DETAIL;
+        public ReportType lastSelectedRpt = ReportType.EGeneralRpt;
         public bool m_bAddDialog = true;
         public int UserPage;
         public frmTaskWizard(ReportDataLoader loader, bool bAddDlg)
@@ -89,7 +88,7 @@ namespace ReportsConfigurator
 
             // Only NEXT_PAGE advances; any other result leaves the wizard on the current page.
             ENextValidationType eNextPage = ((IWizardPage)m_uctrlList[m_nCurrentPage]).CheckValidation();
-            if (eNextPage == ENextValidationType.NEXT_PAGE)
+            if (eNextPage == ENextValidationType.VALIDATION_OK)
             {
                 m_nCurrentPage++;
                 // Moving past the last page finishes the dialog instead of showing a page.
@@ -115,7 +114,7 @@ namespace ReportsConfigurator
                             // are cleared and reloaded from XML. Otherwise the earlier selection
                             // is restored only if the list still holds a Tag. If none apply, the
                             // load parameter is left as it was.
-                            case ReportType.DETAIL:
+                            case ReportType.EGeneralRpt:
                                 if (m_uctrlList[m_nCurrentPage] is uctrlRptParamsPage)
                                 {
                                     uctrlRptParamsPage  page = (uctrlRptParamsPage)m_uctrlList[m_nCurrentPage];
@@ -123,19 +122,19 @@ namespace ReportsConfigurator
                                     if( sEditTaskWzrd != saveTaskWzrd)
                                         page.SetLoadParam(ConfigWizardSettings.ELoadType.eRptNotLoad);
                                     else
-                                    if (lastSelectedRpt != ReportType.DETAIL)
+                                    if (lastSelectedRpt != ReportType.EGeneralRpt)
                                     {
                                         page.ListBoxDevices.Tag = null;
                                         page.ListBoxReports.Tag = null;
                                         page.SetLoadParam(ConfigWizardSettings.ELoadType.eRptFromXML);
-                                        lastSelectedRpt = ReportType.DETAIL;
+                                        lastSelectedRpt = ReportType.EGeneralRpt;
                                     }
                                     else
                                     if (page.ListBoxReports.Tag != null)
                                         page.SetLoadParam(ConfigWizardSettings.ELoadType.eRptFromTag);
                                 }
                                 break;
-                            case ReportType.STOP:
+                            case ReportType.EFuelRpt:
                                 if (m_uctrlList[m_nCurrentPage] is uctrlRptParamsPage)
                                 {
                                     uctrlRptParamsPage page = (uctrlRptParamsPage)m_uctrlList[m_nCurrentPage];
@@ -144,12 +143,12 @@ namespace ReportsConfigurator
                                         page.SetLoadParam(ConfigWizardSettings.ELoadType.eRptNotLoad);
 
                                     else
-                                    if (lastSelectedRpt != ReportType.STOP)
+                                    if (lastSelectedRpt != ReportType.EFuelRpt)
                                     {
                                         page.ListBoxDevices.Tag = null;
                                         page.ListBoxReports.Tag = null;
                                         page.SetLoadParam(ConfigWizardSettings.ELoadType.eRptFromXML);
-                                        lastSelectedRpt = ReportType.STOP;
+                                        lastSelectedRpt = ReportType.EFuelRpt;
                                     }
                                     else
                                     if (page.ListBoxReports.Tag != null)
@@ -157,7 +156,7 @@ namespace ReportsConfigurator
 
                                 }
                                 break;
-                            case ReportType.COLLECTIVE:
+                            case ReportType.ERegionalReportsRpt:
                                 // Only the changed-Task_wizard case is handled; otherwise the page
                                 // keeps its previous load setting.
                                 if (m_uctrlList[m_nCurrentPage] is uctrlRptRgnParamsPage)
@@ -169,9 +168,9 @@ namespace ReportsConfigurator
                                 }
                                 break;
                             
-                            case ReportType.TRIP:
+                            case ReportType.EVehicleConcentrationReport:
                                 break;
-                            case ReportType.ALERTS_REPORT:
+                            case ReportType.ECombinedAlerts:
                                 if (m_uctrlList[m_nCurrentPage] is uctrlRptAlertsParamsPage)
                                 {
                                     uctrlRptAlertsParamsPage page = (uctrlRptAlertsParamsPage)m_uctrlList[m_nCurrentPage];
@@ -181,46 +180,46 @@ namespace ReportsConfigurator
                                         page.ListBoxReports.Tag = null;
                                 }
                                 break;
-                            case ReportType.STARTUP:
+                            case ReportType.EPublicTransport:
                                 if (m_uctrlList[m_nCurrentPage] is uctrlReportsPage)
                                 {
                                     uctrlReportsPage page = (uctrlReportsPage)m_uctrlList[m_nCurrentPage];
                                     if (sEditTaskWzrd != saveTaskWzrd)
                                         page.SetLoadParam(ConfigWizardSettings.ELoadType.eRptNotLoad);
                                     else
-                                    if (lastSelectedRpt != ReportType.STARTUP)
+                                    if (lastSelectedRpt != ReportType.EPublicTransport)
                                     {
                                         page.ListBoxReports.Tag = null;
                                         page.SetLoadParam(ConfigWizardSettings.ELoadType.eRptFromXML);
-                                        lastSelectedRpt = ReportType.STARTUP;
+                                        lastSelectedRpt = ReportType.EPublicTransport;
                                     }                                        
                                     else
                                     if (page.ListBoxReports.Tag != null)
                                         page.SetLoadParam(ConfigWizardSettings.ELoadType.eRptFromTag);
                                 }
                                 break;
-                            case ReportType.URBAN_DISTRICT:
+                            case ReportType.EPublicTransport2:
                                 if (m_uctrlList[m_nCurrentPage] is uctrlReportsPage)
                                 {
                                     uctrlReportsPage page = (uctrlReportsPage)m_uctrlList[m_nCurrentPage];
                                     if (sEditTaskWzrd != saveTaskWzrd)
                                         page.SetLoadParam(ConfigWizardSettings.ELoadType.eRptNotLoad);
                                     else
-                                    if (lastSelectedRpt != ReportType.URBAN_DISTRICT)
+                                    if (lastSelectedRpt != ReportType.EPublicTransport2)
                                     {
                                         page.ListBoxReports.Tag = null;
                                         page.SetLoadParam(ConfigWizardSettings.ELoadType.eRptFromXML);
-                                        lastSelectedRpt = ReportType.URBAN_DISTRICT;
+                                        lastSelectedRpt = ReportType.EPublicTransport2;
                                     }
                                     else
                                     if (page.ListBoxReports.Tag != null)
                                         page.SetLoadParam(ConfigWizardSettings.ELoadType.eRptFromTag);
                                 }
                                 break;
-                            case ReportType.INTEGRATION:
+                            case ReportType.ETanks:
                                 break;
                             
-                            case ReportType.TRIPS_REPORT:
+                            case ReportType.ERoutes2Reports:
                                 // These values are written into the task's wizard XML every time
                                 // step 2 is entered for this type. Any exception is caught and
                                 // ignored, so navigation still proceeds.
@@ -242,11 +241,11 @@ namespace ReportsConfigurator
                                 }
                                 break;
 
-                            case ReportType.DISTANCE_TIME:
+                            case ReportType.EAutopark:
                                 break;
-                            case ReportType.SPEED:
+                            case ReportType.EDustbinSystemsRpt:
                                 break;
-                            case ReportType.DRIVER:
+                            case ReportType.ECurrentTimeReport:
                                 break;
                         }
                         

@@ -8,8 +8,7 @@ using System.IO;
 using CrystalDecisions.CrystalReports.Engine;
 using System.Windows.Forms;
 using DataAnalysatorTestN;
-using CommonMethods;
-using UDT;
+using static UDT;
 using System.Reflection;
 
 namespace Smart_Tracker_Reports
@@ -83,7 +82,7 @@ namespace Smart_Tracker_Reports
 
                 w1.WriteLine();
                 w1.WriteLine();
-                w1.WriteLine("Location: " + STmodConstants.STConstants.APP_RPT_FOLDER);
+                w1.WriteLine("Location: " + STConstants.APP_RPT_FOLDER);
                 w1.WriteLine("Time: " + DateTime.Now.ToString());
                 // save task information
                 w1.WriteLine("Task: " + strArgs[3]);
@@ -113,34 +112,34 @@ namespace Smart_Tracker_Reports
                     this.rptType = (UDT.ReportType)int.Parse(s[i + 1]);
             }
 
-            CommonMethods.CommonMethods.strDbName = commonSettings.GetValueFromNode("settings", "database");
-            CommonMethods.CommonMethods.strUserName = commonSettings.GetValueFromNode("settings", "username");
-            CommonMethods.CommonMethods.strPassword = commonSettings.GetValueFromNode("settings", "password");
-            CommonMethods.CommonMethods.bUseCache = commonSettings.GetValueFromNode("settings", "use_cache");
+            CommonMethods.strDbName = commonSettings.GetValueFromNode("settings", "database");
+            CommonMethods.strUserName = commonSettings.GetValueFromNode("settings", "username");
+            CommonMethods.strPassword = commonSettings.GetValueFromNode("settings", "password");
+            CommonMethods.bUseCache = commonSettings.GetValueFromNode("settings", "use_cache");
 
             // Fixed for this console, whatever the XML says.
-            CommonMethods.CommonMethods.bEngineState = "1";
-            CommonMethods.CommonMethods.bEnableFiltration = "0";
+            CommonMethods.bEngineState = "1";
+            CommonMethods.bEnableFiltration = "0";
 
-            CommonMethods.CommonMethods.strLanguage = reportGeneration.GetValueFromNode("reports_engine_settings", "language");
+            CommonMethods.strLanguage = reportGeneration.GetValueFromNode("reports_engine_settings", "language");
             STmodConstants.ReportHelper.Mask = commonSettings.GetValueFromNode("settings", "mask");
-            CommonMethods.CommonMethods.strDriverMask = commonSettings.GetValueFromNode("settings", "driver_mask");
+            CommonMethods.strDriverMask = commonSettings.GetValueFromNode("settings", "driver_mask");
            STmodConstants.ReportHelper.DBName = commonSettings.GetValueFromNode("settings", "database");
-            STmodConstants.STConstants.CURRENT_LANGUAGE = CommonMethods.CommonMethods.strLanguage;
+            STConstants.CURRENT_LANGUAGE = CommonMethods.strLanguage;
             
-            STmodConstants.STConstants.APP_RPT_COMPONENTS_FOLDER = Application.StartupPath + "\\Reports";
-            if (!Directory.Exists(STmodConstants.STConstants.APP_RPT_COMPONENTS_FOLDER))
+            STConstants.APP_RPT_COMPONENTS_FOLDER = Application.StartupPath + "\\Reports";
+            if (!Directory.Exists(STConstants.APP_RPT_COMPONENTS_FOLDER))
             {
                 System.IO.Directory.CreateDirectory(Application.StartupPath + "\\Reports");
             }
 
             List<UDT.STReport> list_reports = new List<UDT.STReport>();
             // The return value becomes listReports; the ref list is not used afterwards.
-            this.listReports = CommonMethods.CommonMethods.GetInstalledReports(ref list_reports);
+            this.listReports = CommonMethods.GetInstalledReports(ref list_reports);
 
             STmodConstants.ReportHelper.TimeStamp = reportGeneration.GetValueFromNode("reports_engine_settings", "time_stamp");
             // GetTempPath already ends in a backslash, so none is added before the folder name.
-            STmodConstants.STConstants.APP_RPT_FOLDER = Path.GetTempPath() + "SmartTracker Reports\\" +
+            STConstants.APP_RPT_FOLDER = Path.GetTempPath() + "SmartTracker Reports\\" +
                 STmodConstants.ReportHelper.TimeStamp + "\\";
             
 
@@ -200,7 +199,7 @@ namespace Smart_Tracker_Reports
                 strRptNameSplitter = enu.Value.ToString().Split(delim1);
                 strRptNameSplitter = strRptNameSplitter[strRptNameSplitter.Length - 1].Split(delim);
 
-                strInstalledReportName = CommonMethods.CommonMethods.GetReportText(enu.Key.ToString(), ref m_loader);
+                strInstalledReportName = CommonMethods.GetReportText(enu.Key.ToString(), ref m_loader);
                 // A name of exactly ".xml" is left as it is.
                 if (strInstalledReportName.Length > 4)
                 {
@@ -225,7 +224,7 @@ namespace Smart_Tracker_Reports
 
                 for (int i = 0; i < listExportTypes.Count; i++)
                 {
-                    exportType = STmodConstants.ICOMExportFormatType.ICEFTUnknown;
+                    exportType = STmodConstants.ICOMExportFormatType.eIcomNoFormat;
                     strExportFileName = "";
                     // A non-numeric code throws and aborts the whole run. A numeric code outside
                     // 0–10 skips to the next type, because continue applies to the for loop. Code
@@ -233,47 +232,47 @@ namespace Smart_Tracker_Reports
                     switch (int.Parse(listExportTypes[i]))
                     {
                         case 0:
-                            exportType = STmodConstants.ICOMExportFormatType.ICEFTUnknown;
+                            exportType = STmodConstants.ICOMExportFormatType.eIcomNoFormat;
                             strExportFileName = "";
                             break;
                         case 1:
-                            exportType = STmodConstants.ICOMExportFormatType.ICEFTCrystalReport;
+                            exportType = STmodConstants.ICOMExportFormatType.eIcomCrystalReport;
                             strExportFileName = ".rpt";
                             break;
                         case 2:
-                            exportType = STmodConstants.ICOMExportFormatType.ICEFTRichText;
+                            exportType = STmodConstants.ICOMExportFormatType.eIcomRichText;
                             strExportFileName = ".rtf";
                             break;
                         case 3:
-                            exportType = STmodConstants.ICOMExportFormatType.ICEFTWordForWindows;
+                            exportType = STmodConstants.ICOMExportFormatType.eIcomWordForWindows;
                             strExportFileName = ".doc";
                             break;
                         case 4:
-                            exportType = STmodConstants.ICOMExportFormatType.ICEFTExcel;
+                            exportType = STmodConstants.ICOMExportFormatType.eIcomExcel;
                             strExportFileName = ".xls";
                             break;
                         case 5:
-                            exportType = STmodConstants.ICOMExportFormatType.ICEFTPortableDocFormat;
+                            exportType = STmodConstants.ICOMExportFormatType.eIcomPortableDocFormat;
                             strExportFileName = ".pdf";
                             break;
                         case 6:
-                            exportType = STmodConstants.ICOMExportFormatType.ICEFTHTML32;
+                            exportType = STmodConstants.ICOMExportFormatType.eIcomHTML32;
                             strExportFileName = ".htm";
                             break;
                         case 7:
-                            exportType = STmodConstants.ICOMExportFormatType.ICEFTHTML40;
+                            exportType = STmodConstants.ICOMExportFormatType.eIcomHTML40;
                             strExportFileName = ".html";
                             break;
                         case 8:
-                            exportType = STmodConstants.ICOMExportFormatType.ICEFTExcelRecord;
+                            exportType = STmodConstants.ICOMExportFormatType.eIcomExcelRecord;
                             strExportFileName = "_r.xls";
                             break;
                         case 9:
-                            exportType = STmodConstants.ICOMExportFormatType.ICEFTText;
+                            exportType = STmodConstants.ICOMExportFormatType.eIcomTabDelimited;
                             strExportFileName = ".txt";
                             break;
                         case 10:
-                            exportType = STmodConstants.ICOMExportFormatType.ICEFTCSV;
+                            exportType = STmodConstants.ICOMExportFormatType.eIcomCSV;
                             strExportFileName = ".csv";
                             break;
                         default:
@@ -358,19 +357,19 @@ namespace Smart_Tracker_Reports
         public static void ConnectToDB(out ReportDataLoader loader, int nTimeBegin, int nTimeEnd)
         {
                 String[] loginOptions = new String[8];
-                loginOptions = CommonMethods.CommonMethods.Get_SmartTracker_LoginOptions();
+                loginOptions = CommonMethods.Get_SmartTracker_LoginOptions();
 
                 // A true result means a login parameter is missing. The privilege bits only pick
                 // the more specific message.
-                if (CommonMethods.CommonMethods.Check_SmartTracker_LoginOptions(ref loginOptions))
+                if (CommonMethods.Check_SmartTracker_LoginOptions(ref loginOptions))
                 {
                     // The 1L is required: with an int, the shift count is masked to five bits and
                     // 1 << 32 would give 1.
                     if (STmodConstants.ReportHelper.TestPrivilege(1L << 32))
-                        throw new System.Exception(CommonMethods.CommonMethods.GetCommonResourceString("ERR_LOGIN_PARAM_MISSING_TMBL"));
+                        throw new System.Exception(CommonMethods.GetCommonResourceString("ERR_LOGIN_PARAM_MISSING_TMBL"));
                     if (STmodConstants.ReportHelper.TestPrivilege(1L << 41))
-                        throw new System.Exception(CommonMethods.CommonMethods.GetCommonResourceString("ERR_LOGIN_PARAM_MISSING_VC"));
-                    throw new System.Exception(CommonMethods.CommonMethods.GetCommonResourceString("ERR_LOGIN_PARAM_MISSING"));
+                        throw new System.Exception(CommonMethods.GetCommonResourceString("ERR_LOGIN_PARAM_MISSING_VC"));
+                    throw new System.Exception(CommonMethods.GetCommonResourceString("ERR_LOGIN_PARAM_MISSING"));
                 }
 
                 // load devices

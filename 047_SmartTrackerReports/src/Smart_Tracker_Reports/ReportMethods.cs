@@ -12,7 +12,7 @@ using System.Xml;
 
 using DataAnalysatorTestN;
 using STReportIntrfc;
-using UDT;
+using static UDT;
 using STmodConstants;
 
 namespace Smart_Tracker_Reports
@@ -88,32 +88,32 @@ namespace Smart_Tracker_Reports
                     string ExportType = "Other";
                     switch (ExportFormat)
                     {
-                        case STmodConstants.ICOMExportFormatType.REFTRtf:
+                        case STmodConstants.ICOMExportFormatType.eIcomRichText:
                             ExportType = "RTF";
                             break;
-                        case STmodConstants.ICOMExportFormatType.REFTWordForWindows:
+                        case STmodConstants.ICOMExportFormatType.eIcomWordForWindows:
                             ExportType = "Word";
                             break;
-                        case STmodConstants.ICOMExportFormatType.REFTExcel:
+                        case STmodConstants.ICOMExportFormatType.eIcomExcel:
                             ExportType = "Excel";
                             break;
-                        case STmodConstants.ICOMExportFormatType.REFTExcelRecord:
+                        case STmodConstants.ICOMExportFormatType.eIcomExcelRecord:
                             ExportType = "Excel Record";
                             break;
-                        case STmodConstants.ICOMExportFormatType.REFTPortableDocFormat:
+                        case STmodConstants.ICOMExportFormatType.eIcomPortableDocFormat:
                             ExportType = "PDF";
                             break;
-                        case STmodConstants.ICOMExportFormatType.REFTSeparatedValues:
+                        case STmodConstants.ICOMExportFormatType.eIcomTabDelimited:
                             ExportType = "Tab delimited text";
                             break;
-                        case STmodConstants.ICOMExportFormatType.REFTCharacterSeparatedValues:
+                        case STmodConstants.ICOMExportFormatType.eIcomCSV:
                             ExportType = "Comma-separated values";
                             break;
-                        case STmodConstants.ICOMExportFormatType.REFTHTML40:
-                        case STmodConstants.ICOMExportFormatType.REFTHTML32:
+                        case STmodConstants.ICOMExportFormatType.eIcomHTML40:
+                        case STmodConstants.ICOMExportFormatType.eIcomHTML32:
                             ExportType = "HTML";
                             break;
-                        case STmodConstants.ICOMExportFormatType.REFTRecordStyleSQL:
+                        case STmodConstants.ICOMExportFormatType.eIcomCrystalReport:
                             ExportType = "RPT";
                             break;
                     }
@@ -126,8 +126,8 @@ namespace Smart_Tracker_Reports
 
                     // LoadReport, which receives the footer, is skipped for the tab-delimited and
                     // comma-separated formats. Those exports rely on ExportReport alone.
-                    if (ExportFormat != STmodConstants.ICOMExportFormatType.REFTSeparatedValues &&
-                        ExportFormat != STmodConstants.ICOMExportFormatType.REFTCharacterSeparatedValues)
+                    if (ExportFormat != STmodConstants.ICOMExportFormatType.eIcomTabDelimited &&
+                        ExportFormat != STmodConstants.ICOMExportFormatType.eIcomCSV)
                     {
                         objRptman.LoadReport(strRptPath, reportFooter);
                     }
@@ -138,7 +138,7 @@ namespace Smart_Tracker_Reports
                         // the plug-in, so objRptman.Report must be a ReportDocument loaded by
                         // LoadReport above. Column alignment and object formatting are kept; page
                         // header and footer are left out.
-                        if (ExportFormat == STmodConstants.ICOMExportFormatType.REFTExcelRecord)
+                        if (ExportFormat == STmodConstants.ICOMExportFormatType.eIcomExcelRecord)
                         {
                             CrystalDecisions.Shared.ExcelDataOnlyFormatOptions excelFormatOpt
                                 = CrystalDecisions.Shared.ExportOptions.CreateDataOnlyExcelFormatOptions();
@@ -298,11 +298,11 @@ namespace Smart_Tracker_Reports
 
                     switch (eRprType)
                     {
-                        case ReportType.eTelemetry:
+                        case ReportType.EGeneralRpt:
                             break;
-                        case ReportType.eDevUsage:
+                        case ReportType.EFuelRpt:
                             break;
-                        case ReportType.eDustbins:
+                        case ReportType.EDustbinSystemsRpt:
                             // Non-numeric dustbin ids are skipped.
                             foreach (string strID in ((XmlRepManager)objDocument).GetArraySubNodes("dustbins_page"))
                             {
@@ -312,7 +312,7 @@ namespace Smart_Tracker_Reports
                             }
 
                             break;
-                        case ReportType.eRegions:
+                        case ReportType.ERegionalReportsRpt:
                             foreach (string strReg in ((XmlRepManager)objDocument).GetArraySubNodes("regions_page"))
                             {
                                 string rID = strReg;
@@ -323,13 +323,13 @@ namespace Smart_Tracker_Reports
                                 ((IRPTRegion)objRptman).AddRegionToReport(reg);
                             }
                             break;
-                        case ReportType.eCurTime:
+                        case ReportType.ECurrentTimeReport:
                             // The wizard value is parsed as local time with the current culture,
                             // converted to UTC and then to a Unix timestamp.
                             DateTime ct = DateTime.Parse(((XmlRepManager)objDocument).GetValueFromNode("cur_times_page", "curtime"));
                             ((IRPTCurTime)objRptman).NCurTime = ReportDataLoader.ConvertToUnixTimestamp(TimeZone.CurrentTimeZone.ToUniversalTime(ct));
                             break;
-                        case ReportType.eTimeDelta:
+                        case ReportType.ETimeDeltaReport:
                             // Both bounds go through the same local to UTC to Unix conversion as
                             // the current-time report.
                             DateTime dtFrom = DateTime.Parse(((XmlRepManager)objDocument).GetValueFromNode("time_delta_page", "begin"));
@@ -338,7 +338,7 @@ namespace Smart_Tracker_Reports
                             ((IRPTTimeDelta)objRptman).TimeDeltaFrom = ReportDataLoader.ConvertToUnixTimestamp(TimeZone.CurrentTimeZone.ToUniversalTime(dtFrom));
                             ((IRPTTimeDelta)objRptman).TimeDeltaTo = ReportDataLoader.ConvertToUnixTimestamp(TimeZone.CurrentTimeZone.ToUniversalTime(dtTo));
                             break;
-                        case ReportType.eFollowRoute:
+                        case ReportType.ERoutes2Reports:
                             // Route entries use the same two-integer format as regions_page.
                             foreach (string strReg in ((XmlRepManager)objDocument).GetArraySubNodes("Routes2_page1"))
                             {
@@ -351,11 +351,11 @@ namespace Smart_Tracker_Reports
                             ((IRPTRoutes2)objRptman).strOutDocNumber = ((XmlRepManager)objDocument).GetValueFromNode("Routes2_page2", "out_doc_num");
                             ((IRPTRoutes2)objRptman).strFirmClient = ((XmlRepManager)objDocument).GetValueFromNode("Routes2_page2", "client");
                             break;
-                        case ReportType.eConfiguration:
+                        case ReportType.EGardatixRpt:
                             break;
-                        case ReportType.eLines:
-                        case ReportType.eFuellings:
-                        case ReportType.eLinesPanels:
+                        case ReportType.EPublicTransport:
+                        case ReportType.EPublicTransport2:
+                        case ReportType.EPublicTransportSubsidies:
                         case ReportType.eDrains:
                             // Unlike the other id lists, a non-numeric line id is not skipped but
                             // added as 0. An out-of-range number still throws, since only
@@ -398,12 +398,12 @@ namespace Smart_Tracker_Reports
                                 ((IRPTLines)objRptman).OwnerID = -1;
                             }
                             break;
-                        case ReportType.eVehicleConcentration:
+                        case ReportType.EVehicleConcentrationReport:
                             ((IRPTConcentration)objRptman).Distance = int.Parse(((XmlRepManager)objDocument).GetValueFromNode("vehicle_concentration", "meters"));
                             ((IRPTConcentration)objRptman).NumDevices = int.Parse(((XmlRepManager)objDocument).GetValueFromNode("vehicle_concentration", "devices_count"));
                             ((IRPTConcentration)objRptman).TimeToConcentrate = 60 * int.Parse(((XmlRepManager)objDocument).GetValueFromNode("vehicle_concentration", "minutes"));
                             break;
-                        case ReportType.eAlertsMessages:
+                        case ReportType.ECombinedAlerts:
                             // Non-numeric alert ids are skipped; the same holds for the fleet
                             // type, box and tank lists below.
                             foreach (string strID in ((XmlRepManager)objDocument).GetArraySubNodes("alert_page"))
@@ -412,7 +412,7 @@ namespace Smart_Tracker_Reports
                                 if (int.TryParse(strID, out aID)) ((IRPTAlerts)objRptman).ListAlerts.Add(aID);
                             }
                             break;
-                        case ReportType.eFleetNotifications:
+                        case ReportType.EAutopark:
                             // This plug-in must implement both IRPTFleetNotifications and
                             // IRPTBoxIDs.
                             foreach (string strType in ((XmlRepManager)objDocument).GetArraySubNodes("autopark_page"))
@@ -426,7 +426,7 @@ namespace Smart_Tracker_Reports
                                 if (int.TryParse(strID, out dID)) ((IRPTBoxIDs)objRptman).ListBoxIDs.Add(dID);
                             }
                             break;
-                        case ReportType.eFuelLevel:
+                        case ReportType.ETanks:
                             foreach (string strTbID in ((XmlRepManager)objDocument).GetArraySubNodes("tank_page"))
                             {
                                 int tID = 0;
@@ -445,13 +445,13 @@ namespace Smart_Tracker_Reports
                                 }
                             }
                             break;
-                        case ReportType.eTachoEvents:
+                        case ReportType.ECompareFuelExpencse:
                             break;
-                        case ReportType.eGraphics:
+                        case ReportType.EGraphicalRpt:
                             ((IRPTGraphics)objRptman).TimeStamp = ((XmlRepManager)objDocument).GetValueFromNode("graphic_page", "unique_key");
                             ((IRPTGraphics)objRptman).TemporaryFolder = STConstants.APP_RPT_FOLDER;
                             break;
-                        case ReportType.eMapRoute:
+                        case ReportType.ESmarttrackerConnect:
                             break;
                         default:
                             // An unknown type only shows a message. The report is still generated

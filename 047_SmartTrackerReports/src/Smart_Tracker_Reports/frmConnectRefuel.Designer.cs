@@ -26,8 +26,8 @@ namespace Smart_Tracker_Reports
             this.lbDate = new System.Windows.Forms.Label();
             this.lbRefuel = new System.Windows.Forms.Label();
             this.lbDevice = new System.Windows.Forms.Label();
-            this.cmdConnect = new MideTo.DalbezaButton();
-            this.cmdCancel = new MideTo.DalbezaButton();
+            this.cmdConnect = new MideTo.IcomButton();
+            this.cmdCancel = new MideTo.IcomButton();
             this.pnlTitle = new System.Windows.Forms.Panel();
             this.lblTitle = new System.Windows.Forms.Label();
             this.dvRefuelConnectInfo = new System.Windows.Forms.DataGridView();
@@ -270,8 +270,8 @@ namespace Smart_Tracker_Reports
         private System.Windows.Forms.Label lbDate;
         private System.Windows.Forms.Label lbRefuel;
         private System.Windows.Forms.Label lbDevice;
-        internal MideTo.DalbezaButton cmdConnect;
-        internal MideTo.DalbezaButton cmdCancel;
+        internal MideTo.IcomButton cmdConnect;
+        internal MideTo.IcomButton cmdCancel;
         private System.Windows.Forms.Panel pnlTitle;
         public System.Windows.Forms.Label lbDateValue;
         public System.Windows.Forms.Label lbRefuelValue;

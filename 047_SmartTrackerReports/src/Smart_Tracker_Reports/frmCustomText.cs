@@ -51,8 +51,8 @@ namespace Smart_Tracker_Reports
 		{
             this.lblEnterEmail = new System.Windows.Forms.Label();
             this.textBoxCustom = new System.Windows.Forms.TextBox();
-            this.btnOK = new MideTo.DalbezaButton();
-            this.btnCancel = new MideTo.DalbezaButton();
+            this.btnOK = new MideTo.IcomButton();
+            this.btnCancel = new MideTo.IcomButton();
             ((System.ComponentModel.ISupportInitialize)(this.title)).BeginInit();
             this.SuspendLayout();
             // 
@@ -133,8 +133,8 @@ namespace Smart_Tracker_Reports
 		private System.Windows.Forms.Label lblEnterEmail;
         
         private System.Windows.Forms.TextBox textBoxCustom;
-        private MideTo.DalbezaButton btnOK;
-        private MideTo.DalbezaButton btnCancel;
+        private MideTo.IcomButton btnOK;
+        private MideTo.IcomButton btnCancel;
         
         #region Properties
         public string CustomText 

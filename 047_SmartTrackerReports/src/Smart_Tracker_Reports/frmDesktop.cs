@@ -13,13 +13,12 @@ using CrystalDecisions.CrystalReports.Engine;
 using Smart_Tracker_Reports.Properties;
 
 using STmodConstants;
-using STModCommonFunctions;
 using MideTo;
 
 
 namespace Smart_Tracker_Reports
 {
-    public partial class frmDesktop : MideTo.IcomForm
+    public partial class frmDesktop : MideTo.DalbezaForm
     {
         #region Global Variables
 

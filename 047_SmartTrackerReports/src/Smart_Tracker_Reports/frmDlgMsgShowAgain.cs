@@ -1,4 +1,3 @@
-using STConstants=STmodConstants.STConstants;
 using System.Drawing;
 using System.Drawing.Imaging;
 using System.Drawing.Text;
@@ -20,6 +19,11 @@ namespace Smart_Tracker_Reports
 		private string m_Message;
 		private string m_MessageCode;
 		private bool m_bResizeToText;
+		/// <summary>
+		/// frmDlgMSG, the plain message box of the same layout, hides the check box and keeps
+		/// its state out of the registry.
+		/// </summary>
+		protected bool m_bShowCheckBox = true;
 		public string strDataTag1;
 		public enum DialogResultEx
 		{
@@ -273,6 +277,7 @@ namespace Smart_Tracker_Reports
 				checkBoxDontShowAgain.Text = CommonMethods.GetCommonResourceString("CHECK_BOX_DONT_SHOW_AGAIN");
 				// The check box sits cBtnDelta px below the measured message.
 				checkBoxDontShowAgain.Location = new Point(checkBoxDontShowAgain.Location.X, lblMSG.Location.Y + lblMSG.Height + cBtnDelta);
+				checkBoxDontShowAgain.Visible = m_bShowCheckBox;
 				
 				int msgHeight = picIndicator.Height;
 				if (lblMSG.Height > picIndicator.Height)
@@ -281,7 +286,7 @@ namespace Smart_Tracker_Reports
 				// The layout stacks the title, then the taller of icon and message, then the check
 				// box, then buttons, with 10 px gaps. Example: 25 + max(40, 31) + 17 + 10 + 30 +
 				// 10 = 132.
-				msgHeight += checkBoxDontShowAgain.Height + 10;
+				msgHeight += (m_bShowCheckBox ? checkBoxDontShowAgain.Height : 0) + 10;
 				this.Height = pnlTitle.Height + msgHeight + pnlButtons.Height + 10;// 10 is some extra space
 				// This is the message width plus the 53 px icon column plus a 15 px margin.
 				// Example: 422 + 53 + 15 = 490.
@@ -520,6 +525,8 @@ namespace Smart_Tracker_Reports
 
 		private void SaveCheckState()
 		{
+			if (!m_bShowCheckBox)
+				return;
 
 			Microsoft.Win32.RegistryKey rk = Microsoft.Win32.Registry.CurrentUser;
 			//we create the SOFTWARE\\YOUR COMPANY subkey

@@ -34,8 +34,8 @@ namespace Smart_Tracker_Reports
             System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(frmFuelAdd));
             this.lbAddRefuel = new System.Windows.Forms.Label();
             this.tbAmount = new System.Windows.Forms.TextBox();
-            this.cmdCancel = new MideTo.DalbezaButton();
-            this.cmdOK = new MideTo.DalbezaButton();
+            this.cmdCancel = new MideTo.IcomButton();
+            this.cmdOK = new MideTo.IcomButton();
             this.pnlTitle = new System.Windows.Forms.Panel();
             this.lblTitle = new System.Windows.Forms.Label();
             this.tbPrice = new System.Windows.Forms.TextBox();
@@ -169,8 +169,8 @@ namespace Smart_Tracker_Reports
         #endregion
 
         private System.Windows.Forms.Label lbAddRefuel;
-        internal MideTo.DalbezaButton cmdCancel;
-        internal MideTo.DalbezaButton cmdOK;
+        internal MideTo.IcomButton cmdCancel;
+        internal MideTo.IcomButton cmdOK;
         private System.Windows.Forms.Panel pnlTitle;
         public System.Windows.Forms.TextBox tbAmount;
         private System.Windows.Forms.Label lblTitle;

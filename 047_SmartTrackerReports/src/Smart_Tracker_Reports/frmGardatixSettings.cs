@@ -86,19 +86,19 @@ namespace Smart_Tracker_Reports
         public List<string> devices;
 
         private string m_strHelpPage = "Mainscreen.htm";
-        private MideTo.IcomCheckBox checkBoxValid;
+        private MideTo.DalbezaCheckBox checkBoxValid;
         private System.Windows.Forms.Label lblArea;
         private System.Windows.Forms.TextBox textBoxPercents;
         private System.Windows.Forms.Label lblPercentage;
         private System.Windows.Forms.Label lblKilometers;
         private System.Windows.Forms.TextBox textBoxKilometers;
         private System.Windows.Forms.Label lblDriver;
-        private MideTo.IcomComboBox comboBoxDriver;
+        private MideTo.DalbezaComboBox comboBoxDriver;
         private MideTo.IcomButton btnSave;
         private MideTo.IcomButton btnCancel;
         private System.Windows.Forms.Panel pnlTitle;
         private System.Windows.Forms.Label lblTitle;
-        private IcomComboBox comboBoxDevice;
+        private DalbezaComboBox comboBoxDevice;
         private System.Windows.Forms.Label lblDevice;
         private System.ComponentModel.IContainer components = null;
 
@@ -302,19 +302,19 @@ namespace Smart_Tracker_Reports
         /// </summary>
         private void InitializeComponent()
         {
-            this.checkBoxValid = new MideTo.IcomCheckBox();
+            this.checkBoxValid = new MideTo.DalbezaCheckBox();
             this.lblArea = new System.Windows.Forms.Label();
             this.textBoxPercents = new System.Windows.Forms.TextBox();
             this.lblPercentage = new System.Windows.Forms.Label();
             this.lblKilometers = new System.Windows.Forms.Label();
             this.textBoxKilometers = new System.Windows.Forms.TextBox();
             this.lblDriver = new System.Windows.Forms.Label();
-            this.comboBoxDriver = new MideTo.IcomComboBox();
+            this.comboBoxDriver = new MideTo.DalbezaComboBox();
             this.btnSave = new MideTo.IcomButton();
             this.btnCancel = new MideTo.IcomButton();
             this.pnlTitle = new System.Windows.Forms.Panel();
             this.lblTitle = new System.Windows.Forms.Label();
-            this.comboBoxDevice = new MideTo.IcomComboBox();
+            this.comboBoxDevice = new MideTo.DalbezaComboBox();
             this.lblDevice = new System.Windows.Forms.Label();
             ((System.ComponentModel.ISupportInitialize)(this.title)).BeginInit();
             this.pnlTitle.SuspendLayout();

@@ -16,7 +16,7 @@ using Microsoft.Win32;
 using MideTo;
 using STmodConstants;
 
-using UDT;
+using static UDT;
 
 namespace Smart_Tracker_Reports
 {
@@ -310,92 +310,92 @@ namespace Smart_Tracker_Reports
 
                 foreach (STReport objRep in objAllReports2)
                 {
-                    if (objRep.eTypeReport == ReportType.RT_COMMON)
+                    if (objRep.eTypeReport == ReportType.EGeneralRpt)
                     {
                         mnuCommonReports.Visible = true;
                         mnuCommonReports.Tag = "available";
                     }
-                    if (objRep.eTypeReport == ReportType.RT_CURRENT_TIME)
+                    if (objRep.eTypeReport == ReportType.ECurrentTimeReport)
                     {
                         mnuCurrentMoment.Visible = true;
                         mnuCurrentMoment.Tag = "available";
                     }
-                    if (objRep.eTypeReport == ReportType.RT_DUSTBIN)
+                    if (objRep.eTypeReport == ReportType.EDustbinSystemsRpt)
                     {
                         mnuDustbinReports.Visible = true;
                         mnuDustbinReports.Tag = "available";
                     }
-					if(objRep.eTypeReport == ReportType.RT_GRAPHICAL)
+					if(objRep.eTypeReport == ReportType.EGraphicalRpt)
 					{
 						mnuGraphicalReports.Visible = true;
 						mnuGraphicalReports.Tag = "available";
 					}
-                    if (objRep.eTypeReport == ReportType.RT_REGIONS)
+                    if (objRep.eTypeReport == ReportType.ERegionalReportsRpt)
                     {
                         mnuRegionReport.Visible = true;
                         mnuRegionReport.Tag = "available";
                     }
-                    if (objRep.eTypeReport == ReportType.RT_DELTA_TIME)
+                    if (objRep.eTypeReport == ReportType.ETimeDeltaReport)
                     {
                         mnuDayPart.Visible = true;
                         mnuDayPart.Tag = "available";
                     }
-                    if (objRep.eTypeReport == ReportType.RT_FUEL)
+                    if (objRep.eTypeReport == ReportType.EFuelRpt)
                     {
                         mnuFuelReport.Visible = true;
                         mnuFuelReport.Tag = "available";
                     }
-                    if (objRep.eTypeReport == ReportType.RT_ASG_DATA)
+                    if (objRep.eTypeReport == ReportType.EGardatixRpt)
                     {
                         mnuGardatix.Visible = true;
                         mnuGardatix.Tag = "available";
                     }
-                    if (objRep.eTypeReport == ReportType.RT_ROUTES2)
+                    if (objRep.eTypeReport == ReportType.ERoutes2Reports)
                     {
                         mnuRoutes2Reports.Visible = true;
                         mnuRoutes2Reports.Tag = "available";
                     }
-                    if (objRep.eTypeReport == ReportType.RT_TRANSPORT_ROUTE_STATUS)
+                    if (objRep.eTypeReport == ReportType.EPublicTransport)
                     {
                         publicTransportToolStripMenuItem.Visible = true;
                         publicTransportToolStripMenuItem.Tag = "available";
                     }
-                    if (objRep.eTypeReport == ReportType.RT_AUTOMOBILE_CONCENTRATION)
+                    if (objRep.eTypeReport == ReportType.EVehicleConcentrationReport)
                     {
                         AutomobileGetheringToolStripMenuItem.Visible = true;
                         AutomobileGetheringToolStripMenuItem.Tag = "available";
                     }
-                    if (objRep.eTypeReport == ReportType.RT_COMBINED_ALERTS)
+                    if (objRep.eTypeReport == ReportType.ECombinedAlerts)
                     {
                         mnuCombinedAlerts.Visible = true;
                         mnuCombinedAlerts.Tag = "available";
                     }
-                    if (objRep.eTypeReport == ReportType.RT_TANKS)
+                    if (objRep.eTypeReport == ReportType.ETanks)
                     {
                         mnuTanks.Visible = true;
                         mnuTanks.Tag = "available";
                     }
-                    if (objRep.eTypeReport == ReportType.RT_REFUEL_COMPARE)
+                    if (objRep.eTypeReport == ReportType.ECompareFuelExpencse)
                     {
                         mnuCompareFuelReport.Visible = true;
                         mnuCompareFuelReport.Tag = "available";
                     }
-                    if (objRep.eTypeReport == ReportType.RT_PUBLIC_TRANSPORT)
+                    if (objRep.eTypeReport == ReportType.EPublicTransportSubsidies)
                     {
                         mnuSubsidiesAndCompensations.Visible = true;
                         mnuSubsidiesAndCompensations.Tag = "available";
                     }
-                    if (objRep.eTypeReport == ReportType.RT_SMARTTRACKER_CONNECT)
+                    if (objRep.eTypeReport == ReportType.ESmarttrackerConnect)
                     {
                         mnuConnectReports.Visible = true;
                         mnuConnectReports.Tag = "available";
                     }
-                    if (objRep.eTypeReport == ReportType.RT_AUTOPARK)
+                    if (objRep.eTypeReport == ReportType.EAutopark)
                     {
                         mnuAutoparkReport.Visible = true;
                         mnuAutoparkReport.Tag = "available";
                     }
-                    if (objRep.eTypeReport == ReportType.RT_TRANSPORT_ROUTE_STATUS_2)
+                    if (objRep.eTypeReport == ReportType.EPublicTransport2)
                     {
                         publicTransport2ToolStripMenuItem.Visible = true;
                         publicTransport2ToolStripMenuItem.Tag = "available";
@@ -580,7 +580,7 @@ namespace Smart_Tracker_Reports
                     int lStyle = GetWindowLong(this.Handle, GWL_STYLE);
 
                     if ((lStyle & 0x20000000) != 0)
-                        SendMessage(this.Handle, WM_SYSCOMMAND, 0xF120, 0);
+                        SendMessage(this.Handle, CommonWindowsMessages.WM_SYSCOMMAND, 0xF120, 0);
 
                     frmDlgMSG frm = new frmDlgMSG("", "MSG_APP_EXIT", STConstants.MsgBoxStyle.Question);
                     frm.ShowDialog();
@@ -983,7 +983,7 @@ namespace Smart_Tracker_Reports
                 m_objDeviceReports = new Hashtable();
 
                 // A fuel run without a loader ends here with an empty result table.
-                if (eRprType == ReportType.RT_FUEL && objRptDataLoader == null) return;
+                if (eRprType == ReportType.EFuelRpt && objRptDataLoader == null) return;
 
 
                 //trying to get login options
@@ -1012,7 +1012,7 @@ namespace Smart_Tracker_Reports
 
                 switch (eRprType)
                 {
-                    case ReportType.RT_REFUEL_COMPARE:
+                    case ReportType.ECompareFuelExpencse:
                         // Begin and end are parsed with the current culture. A malformed value
                         // throws and ends the run.
                         dtFrom = DateTime.Parse(((XmlRepManager)objDocument).GetValueFromNode("times_page", "begin"));
@@ -1026,7 +1026,7 @@ namespace Smart_Tracker_Reports
                         }
                         break;
 
-                    case ReportType.RT_CURRENT_TIME:
+                    case ReportType.ECurrentTimeReport:
                         // A current-moment run has a single instant, so both bounds start at that
                         // time. dtFrom is moved to midnight further down.
                         dtFrom = DateTime.Parse(((XmlRepManager)objDocument).GetValueFromNode("cur_times_page", "curtime"));
@@ -1082,7 +1082,7 @@ namespace Smart_Tracker_Reports
                 List<DateTime> dtParts = new List<DateTime>();
                 List<DateTime> dtEndParts = new List<DateTime>();
 
-                if (eRprType == ReportType.RT_TRANSPORT_ROUTE_STATUS || eRprType == ReportType.RT_TRANSPORT_ROUTE_STATUS_2)
+                if (eRprType == ReportType.EPublicTransport || eRprType == ReportType.EPublicTransport2)
                 {
                     
                     // Transport route reports are split into windows of at most 3 days, and each
@@ -1109,7 +1109,7 @@ namespace Smart_Tracker_Reports
                 }
                 else 
                 {
-                    if (eRprType == ReportType.RT_CURRENT_TIME) dtFrom = new DateTime(dtFrom.Year, dtFrom.Month, dtFrom.Day); // the from attribute has to be the begining of the day for "current" reports to load the analyse the whole day
+                    if (eRprType == ReportType.ECurrentTimeReport) dtFrom = new DateTime(dtFrom.Year, dtFrom.Month, dtFrom.Day); // the from attribute has to be the begining of the day for "current" reports to load the analyse the whole day
 
                     // Every other type gets one window covering the whole chosen period.
                     dtParts.Add(dtFrom);
@@ -1158,7 +1158,7 @@ namespace Smart_Tracker_Reports
                             // In a console routes run, an unknown device turns reloading off for
                             // this device and every later one. Other console runs skip the unknown
                             // device. Interactive runs continue with objDevice null.
-                            if(eRprType == ReportType.RT_ROUTES2 && ReportHelper.IsConsole)
+                            if(eRprType == ReportType.ERoutes2Reports && ReportHelper.IsConsole)
                                 reloadData = false;
                             else if (ReportHelper.IsConsole)
                                 continue;
@@ -1166,7 +1166,7 @@ namespace Smart_Tracker_Reports
 
 						if (reloadData)
 							{
-								if (eRprType == ReportType.RT_REFUEL_COMPARE)
+								if (eRprType == ReportType.ECompareFuelExpencse)
 									{
 										// Compares two one-month windows, one starting at the
 										// period begin and one at the period end. Each window is
@@ -1206,9 +1206,9 @@ namespace Smart_Tracker_Reports
 							{
 								// Without a reload, only report types outside this list are
 								// analysed up front.
-								if(objDevice != null && eRprType != ReportType.RT_FUEL && eRprType != ReportType.RT_ROUTES2 && eRprType != ReportType.RT_ASG_DATA
-								   && eRprType != ReportType.RT_REFUEL_COMPARE && eRprType != ReportType.RT_TANKS && eRprType != ReportType.RT_AUTOPARK
-                                   && eRprType != ReportType.RT_SMARTTRACKER_CONNECT)
+								if(objDevice != null && eRprType != ReportType.EFuelRpt && eRprType != ReportType.ERoutes2Reports && eRprType != ReportType.EGardatixRpt
+								   && eRprType != ReportType.ECompareFuelExpencse && eRprType != ReportType.ETanks && eRprType != ReportType.EAutopark
+                                   && eRprType != ReportType.ESmarttrackerConnect)
 									{
 										// A false result stops the whole run at once. Auto export,
 										// the warnings and the progress reset below are then
@@ -1275,7 +1275,7 @@ namespace Smart_Tracker_Reports
 							            STReport objRptReport = objRptInfo;
 
 							            string strProcessType = "";
-							            if (objRptReport.eTypeReport == ReportType.RT_SMARTTRACKER_CONNECT || objRptReport.eTypeReport == ReportType.RT_AUTOPARK)
+							            if (objRptReport.eTypeReport == ReportType.ESmarttrackerConnect || objRptReport.eTypeReport == ReportType.EAutopark)
 							                strProcessType = CommonMethods.GetCommonResourceString("frmProgress_loadingTextCreate_allDev");
 							            else
 							                strProcessType = CommonMethods.GetCommonResourceString("frmProgress_loadingTextCreate");
@@ -1292,7 +1292,7 @@ namespace Smart_Tracker_Reports
 
 							                    string devStr = counter.ToString() + "/" + xlsDevXmlList.Count.ToString();
 
-							                    if(objRptReport.eTypeReport != ReportType.RT_SMARTTRACKER_CONNECT)
+							                    if(objRptReport.eTypeReport != ReportType.ESmarttrackerConnect)
 							                        frmProcessIndicator.ProgressText = frmProcessIndicator.ProgressText.Replace("|S2", devStr + ": " + devMask);
 							                }
 							            }
@@ -1474,12 +1474,12 @@ namespace Smart_Tracker_Reports
 
                         // Tank and autopark runs build their reports only for the first device of
                         // each window.
-                        if (eRprType == UDT.ReportType.RT_TANKS)
+                        if (eRprType == UDT.ReportType.ETanks)
                         {
                             break;
                         }
 
-                        if (eRprType == UDT.ReportType.RT_AUTOPARK)
+                        if (eRprType == UDT.ReportType.EAutopark)
                         {
                             break;
                         }
@@ -1585,27 +1585,27 @@ namespace Smart_Tracker_Reports
                                 break;
                             }
 
-                            DALBEZAExportFormatType eTypeFormat = (DALBEZAExportFormatType)eType;
+                            ICOMExportFormatType eTypeFormat = (ICOMExportFormatType)eType;
                             switch (eTypeFormat)
                             {
-                                case DALBEZAExportFormatType.WordForWindows:
+                                case ICOMExportFormatType.eIcomWordForWindows:
                                     filePath += ".doc";
                                     break;
 
-                                case DALBEZAExportFormatType.Excel:
-                                case DALBEZAExportFormatType.ExcelRecord:
+                                case ICOMExportFormatType.eIcomExcel:
+                                case ICOMExportFormatType.eIcomExcelRecord:
                                     filePath += ".xls";
                                     break;
 
-                                case DALBEZAExportFormatType.PortableDocFormat:
+                                case ICOMExportFormatType.eIcomPortableDocFormat:
                                     filePath += ".pdf";
                                     break;
 
-                                case DALBEZAExportFormatType.Text:
+                                case ICOMExportFormatType.eIcomTabDelimited:
                                     filePath += ".txt";
                                     break;
 
-                                case DALBEZAExportFormatType.CharacterSeparatedValues:
+                                case ICOMExportFormatType.eIcomCSV:
                                     filePath += ".csv";
                                     break;
                             }
@@ -1888,7 +1888,7 @@ namespace Smart_Tracker_Reports
             /// </summary>
             private void mnuRegionReport_Click(object sender, System.EventArgs e)
             {
-                var frm = new frmWizard(UDT.ReportType.RT_REGIONS, m_xmlcRegionData);
+                var frm = new frmWizard(UDT.ReportType.ERegionalReportsRpt, m_xmlcRegionData);
                 List<STReport> objRepList = new List<STReport>();
 
                 Cursor = Cursors.WaitCursor;
@@ -1914,7 +1914,7 @@ namespace Smart_Tracker_Reports
                 {
                     Thread inThread = new Thread(new ThreadStart(ShowIndicator));
                     inThread.Start();
-                    ShowReportsEx(frm.Reports, ReportType.RT_REGIONS, frm.ObjRptDataLoader, frm.WizardXml);
+                    ShowReportsEx(frm.Reports, ReportType.ERegionalReportsRpt, frm.ObjRptDataLoader, frm.WizardXml);
                     inThread.Abort();
 
                     ShowDoneMessage();
@@ -1924,7 +1924,7 @@ namespace Smart_Tracker_Reports
             }
             private void mnuCommonReports_Click(object sender, System.EventArgs e) 
             {
-                var frm = new frmWizard(UDT.ReportType.RT_COMMON, m_xmlcCommonData);
+                var frm = new frmWizard(UDT.ReportType.EGeneralRpt, m_xmlcCommonData);
                 List<STReport> objRepList = new List<STReport>();
 
 
@@ -1949,7 +1949,7 @@ namespace Smart_Tracker_Reports
                 {
                     Thread inThread = new Thread(new ThreadStart(ShowIndicator));
                     inThread.Start();
-                    ShowReportsEx(frm.Reports, ReportType.RT_COMMON, frm.ObjRptDataLoader, frm.WizardXml);
+                    ShowReportsEx(frm.Reports, ReportType.EGeneralRpt, frm.ObjRptDataLoader, frm.WizardXml);
                     inThread.Abort();
 
                     ShowDoneMessage();
@@ -1966,7 +1966,7 @@ namespace Smart_Tracker_Reports
             }
             private void mnuFuelReport_Click(object sender, System.EventArgs e)
             {
-                var frm = new frmWizard(UDT.ReportType.RT_FUEL, m_xmlcFuelData);
+                var frm = new frmWizard(UDT.ReportType.EFuelRpt, m_xmlcFuelData);
                 List<STReport> objRepList = new List<STReport>();
 
                 Cursor = Cursors.WaitCursor;
@@ -1991,7 +1991,7 @@ namespace Smart_Tracker_Reports
                 {
                     Thread inThread = new Thread(new ThreadStart(ShowIndicator));
                     inThread.Start();
-                    ShowReportsEx(frm.Reports, ReportType.RT_FUEL, frm.ObjRptDataLoader, frm.WizardXml);
+                    ShowReportsEx(frm.Reports, ReportType.EFuelRpt, frm.ObjRptDataLoader, frm.WizardXml);
                     inThread.Abort();
 
                     ShowDoneMessage();
@@ -2001,7 +2001,7 @@ namespace Smart_Tracker_Reports
             }
             private void mnuCurrentMoment_Click(object sender, System.EventArgs e) 
             {
-                var frm = new frmWizard(UDT.ReportType.RT_CURRENT_TIME, m_xmlcCurrentTimeData);
+                var frm = new frmWizard(UDT.ReportType.ECurrentTimeReport, m_xmlcCurrentTimeData);
                 List<STReport> objRepList = new List<STReport>();
 
                 Cursor = Cursors.WaitCursor;
@@ -2024,7 +2024,7 @@ namespace Smart_Tracker_Reports
                 {
                     Thread inThread = new Thread(new ThreadStart(ShowIndicator));
                     inThread.Start();
-                    ShowReportsEx(frm.Reports, ReportType.RT_CURRENT_TIME, frm.ObjRptDataLoader, frm.WizardXml);
+                    ShowReportsEx(frm.Reports, ReportType.ECurrentTimeReport, frm.ObjRptDataLoader, frm.WizardXml);
                     inThread.Abort();
                     ShowDoneMessage();
                 }
@@ -2033,7 +2033,7 @@ namespace Smart_Tracker_Reports
             }
             private void mnuDayPart_Click(object sender, System.EventArgs e)
             {
-                var frm = new frmWizard(UDT.ReportType.RT_DELTA_TIME, m_xmlcDeltaTimeData);
+                var frm = new frmWizard(UDT.ReportType.ETimeDeltaReport, m_xmlcDeltaTimeData);
                 List<STReport> objRepList = new List<STReport>();
 
                 Cursor = Cursors.WaitCursor;
@@ -2058,7 +2058,7 @@ namespace Smart_Tracker_Reports
                 {
                     Thread inThread = new Thread(new ThreadStart(ShowIndicator));
                     inThread.Start();
-                    ShowReportsEx(frm.Reports, ReportType.RT_DELTA_TIME, frm.ObjRptDataLoader, frm.WizardXml);
+                    ShowReportsEx(frm.Reports, ReportType.ETimeDeltaReport, frm.ObjRptDataLoader, frm.WizardXml);
                     inThread.Abort();
                     ShowDoneMessage();
                 }
@@ -2272,7 +2272,7 @@ namespace Smart_Tracker_Reports
 
         private void mnuGardatix_Click(object sender, EventArgs e)
         {
-            var frm = new frmWizard(UDT.ReportType.RT_ASG_DATA, m_xmlcGardatixData);
+            var frm = new frmWizard(UDT.ReportType.EGardatixRpt, m_xmlcGardatixData);
             List<STReport> objRepList = new List<STReport>();
 
             Cursor = Cursors.WaitCursor;
@@ -2297,7 +2297,7 @@ namespace Smart_Tracker_Reports
             {
                 Thread inThread = new Thread(new ThreadStart(ShowIndicator));
                 inThread.Start();
-                ShowReportsEx(frm.Reports, ReportType.RT_ASG_DATA, frm.ObjRptDataLoader, frm.WizardXml);
+                ShowReportsEx(frm.Reports, ReportType.EGardatixRpt, frm.ObjRptDataLoader, frm.WizardXml);
                 inThread.Abort();
 
                 ShowDoneMessage();
@@ -2308,7 +2308,7 @@ namespace Smart_Tracker_Reports
 
         private void mnuRoutes2Reports_Click(object sender, EventArgs e)
         {
-            var frm = new frmWizard(UDT.ReportType.RT_ROUTES2, m_xmlcRoutes2Data);
+            var frm = new frmWizard(UDT.ReportType.ERoutes2Reports, m_xmlcRoutes2Data);
             List<STReport> objRepList = new List<STReport>();
 
             Cursor = Cursors.WaitCursor;
@@ -2329,7 +2329,7 @@ namespace Smart_Tracker_Reports
             {
                 Thread inThread = new Thread(new ThreadStart(ShowIndicator));
                 inThread.Start();
-                ShowReportsEx(frm.Reports, ReportType.RT_ROUTES2, frm.ObjRptDataLoader, frm.WizardXml);
+                ShowReportsEx(frm.Reports, ReportType.ERoutes2Reports, frm.ObjRptDataLoader, frm.WizardXml);
                 inThread.Abort();
 
                 ShowDoneMessage();
@@ -2435,27 +2435,27 @@ namespace Smart_Tracker_Reports
             // Win32 system command SC_MINIMIZE (0xF020) sent to this window. The handlers below
             // send SC_RESTORE (0xF120), SC_MOVE (0xF010), SC_SIZE (0xF000) and SC_MAXIMIZE
             // (0xF030) the same way.
-            DalbezaForm.SendMessage(this.Handle, WM_SYSCOMMAND, (int)0xF020, (int)0);
+            DalbezaForm.SendMessage(this.Handle, CommonWindowsMessages.WM_SYSCOMMAND, (int)0xF020, (int)0);
         }
 
         private void mnuRestore_Click(object sender, EventArgs e)
         {
-            DalbezaForm.SendMessage(this.Handle, WM_SYSCOMMAND, 0xF120, 0);
+            DalbezaForm.SendMessage(this.Handle, CommonWindowsMessages.WM_SYSCOMMAND, 0xF120, 0);
         }
 
         private void mnuMove_Click(object sender, EventArgs e)
         {
-            DalbezaForm.SendMessage(this.Handle, WM_SYSCOMMAND, 0xF010, 0);
+            DalbezaForm.SendMessage(this.Handle, CommonWindowsMessages.WM_SYSCOMMAND, 0xF010, 0);
         }
 
         private void mnuSize_Click(object sender, EventArgs e)
         {
-            DalbezaForm.SendMessage(this.Handle, WM_SYSCOMMAND, 0xF000, 0);
+            DalbezaForm.SendMessage(this.Handle, CommonWindowsMessages.WM_SYSCOMMAND, 0xF000, 0);
         }
 
         private void mnuMaximize_Click(object sender, EventArgs e)
         {
-            DalbezaForm.SendMessage(this.Handle, WM_SYSCOMMAND, 0xF030, 0);
+            DalbezaForm.SendMessage(this.Handle, CommonWindowsMessages.WM_SYSCOMMAND, 0xF030, 0);
         }
 
         private void clientStatusToolStripMenuItem_Click(object sender, EventArgs e)
@@ -2535,7 +2535,7 @@ namespace Smart_Tracker_Reports
             Thread inThread = new Thread(new ThreadStart(ShowIndicator));
             inThread.Start();
             // Runs as a common report with only ClientStatusRpt selected and split 0.
-            ShowReportsEx(objRepList, ReportType.RT_COMMON, objRptDataLoader, xmlConnectRepDataManager);
+            ShowReportsEx(objRepList, ReportType.EGeneralRpt, objRptDataLoader, xmlConnectRepDataManager);
             inThread.Abort();
 
             // The done message is always shown here, centred on screen in a narrower box.
@@ -2548,7 +2548,7 @@ namespace Smart_Tracker_Reports
 
         private void publicTransportToolStripMenuItem_Click(object sender, EventArgs e)
         {
-            var frm = new frmWizard(UDT.ReportType.RT_TRANSPORT_ROUTE_STATUS, m_xmlcPublicTransport);
+            var frm = new frmWizard(UDT.ReportType.EPublicTransport, m_xmlcPublicTransport);
             List<STReport> objRepList = new List<STReport>();
 
             Cursor = Cursors.WaitCursor;
@@ -2571,7 +2571,7 @@ namespace Smart_Tracker_Reports
             {
                 Thread inThread = new Thread(new ThreadStart(ShowIndicator));
                 inThread.Start();
-                ShowReportsEx(frm.Reports, ReportType.RT_TRANSPORT_ROUTE_STATUS, frm.ObjRptDataLoader, frm.WizardXml);
+                ShowReportsEx(frm.Reports, ReportType.EPublicTransport, frm.ObjRptDataLoader, frm.WizardXml);
                 inThread.Abort();
 
                 ShowDoneMessage();
@@ -2587,7 +2587,7 @@ namespace Smart_Tracker_Reports
 
         private void AutomobileGetheringToolStripMenuItem_Click(object sender, EventArgs e)
         {
-            var frm = new frmWizard(UDT.ReportType.RT_AUTOMOBILE_CONCENTRATION, m_xmlcVehicleConcentration);
+            var frm = new frmWizard(UDT.ReportType.EVehicleConcentrationReport, m_xmlcVehicleConcentration);
             List<STReport> objRepList = new List<STReport>();
 
             Cursor = Cursors.WaitCursor;
@@ -2610,7 +2610,7 @@ namespace Smart_Tracker_Reports
             {
                 Thread inThread = new Thread(new ThreadStart(ShowIndicator));
                 inThread.Start();
-                ShowReportsEx(frm.Reports, ReportType.RT_AUTOMOBILE_CONCENTRATION, frm.ObjRptDataLoader, frm.WizardXml);
+                ShowReportsEx(frm.Reports, ReportType.EVehicleConcentrationReport, frm.ObjRptDataLoader, frm.WizardXml);
                 inThread.Abort();
 
                 ShowDoneMessage();
@@ -2626,7 +2626,7 @@ namespace Smart_Tracker_Reports
 
         private void mnuCombinedAlerts_Click(object sender, EventArgs e)
         {
-            var frm = new frmWizard(UDT.ReportType.RT_COMBINED_ALERTS, m_xmlcCombinedAlerts);
+            var frm = new frmWizard(UDT.ReportType.ECombinedAlerts, m_xmlcCombinedAlerts);
             List<STReport> objRepList = new List<STReport>();
 
             Cursor = Cursors.WaitCursor;
@@ -2651,7 +2651,7 @@ namespace Smart_Tracker_Reports
             {
                 Thread inThread = new Thread(new ThreadStart(ShowIndicator));
                 inThread.Start();
-                ShowReportsEx(frm.Reports, ReportType.RT_COMBINED_ALERTS, frm.ObjRptDataLoader, frm.WizardXml);
+                ShowReportsEx(frm.Reports, ReportType.ECombinedAlerts, frm.ObjRptDataLoader, frm.WizardXml);
                 inThread.Abort();
 
                 ShowDoneMessage();
@@ -2668,7 +2668,7 @@ namespace Smart_Tracker_Reports
 
         private void mnuTanks_Click(object sender, EventArgs e)
         {
-            var frm = new frmWizard(ReportType.RT_TANKS, m_xmlcTanks);
+            var frm = new frmWizard(ReportType.ETanks, m_xmlcTanks);
             List<STReport> objRepList = new List<STReport>();
 
             Cursor = Cursors.WaitCursor;
@@ -2693,7 +2693,7 @@ namespace Smart_Tracker_Reports
             {
                 Thread inThread = new Thread(new ThreadStart(ShowIndicator));
                 inThread.Start();
-                ShowReportsEx(frm.Reports, ReportType.RT_TANKS, frm.ObjRptDataLoader, frm.WizardXml);
+                ShowReportsEx(frm.Reports, ReportType.ETanks, frm.ObjRptDataLoader, frm.WizardXml);
                 inThread.Abort();
 
                 ShowDoneMessage();
@@ -2842,7 +2842,7 @@ namespace Smart_Tracker_Reports
 
         private void mnuCompareFuelReport_Click(object sender, EventArgs e)
         {
-            var frm = new frmWizard(UDT.ReportType.RT_REFUEL_COMPARE, m_xmlcCompareFuelExpense);
+            var frm = new frmWizard(UDT.ReportType.ECompareFuelExpencse, m_xmlcCompareFuelExpense);
             List<STReport> objRepList = new List<STReport>();
 
             Cursor = Cursors.WaitCursor;
@@ -2867,7 +2867,7 @@ namespace Smart_Tracker_Reports
             {
                 Thread inThread = new Thread(new ThreadStart(ShowIndicator));
                 inThread.Start();
-                ShowReportsEx(frm.Reports, ReportType.RT_REFUEL_COMPARE, frm.ObjRptDataLoader, frm.WizardXml);
+                ShowReportsEx(frm.Reports, ReportType.ECompareFuelExpencse, frm.ObjRptDataLoader, frm.WizardXml);
                 inThread.Abort();
 
                 ShowDoneMessage();
@@ -2878,7 +2878,7 @@ namespace Smart_Tracker_Reports
 
         private void graphicReportsToolStripMenuItem_Click(object sender, EventArgs e)
         {
-            var frm = new frmWizard(ReportType.RT_GRAPHICAL, m_xmlcGraphicalReport);
+            var frm = new frmWizard(ReportType.EGraphicalRpt, m_xmlcGraphicalReport);
             List<STReport> objRepList = new List<STReport>();
 
             Cursor = Cursors.WaitCursor;
@@ -2905,7 +2905,7 @@ namespace Smart_Tracker_Reports
             {
                 Thread inThread = new Thread(new ThreadStart(ShowIndicator));
                 inThread.Start();
-                ShowReportsEx(frm.Reports, ReportType.RT_GRAPHICAL, frm.ObjRptDataLoader, frm.WizardXml);
+                ShowReportsEx(frm.Reports, ReportType.EGraphicalRpt, frm.ObjRptDataLoader, frm.WizardXml);
                 inThread.Abort();
 
                 ShowDoneMessage();
@@ -2918,7 +2918,7 @@ namespace Smart_Tracker_Reports
         {
             Cursor = Cursors.WaitCursor;
 
-            var frm = new frmWizard(UDT.ReportType.RT_DUSTBIN, m_xmlcDustbinReport);
+            var frm = new frmWizard(UDT.ReportType.EDustbinSystemsRpt, m_xmlcDustbinReport);
             List<STReport> objRepList = new List<STReport>();
 
             frm.Reports = CommonMethods.GetInstalledReports(ref objRepList);
@@ -2941,7 +2941,7 @@ namespace Smart_Tracker_Reports
             {
                 Thread inThread = new Thread(new ThreadStart(ShowIndicator));
                 inThread.Start();
-                ShowReportsEx(frm.Reports, ReportType.RT_DUSTBIN, frm.ObjRptDataLoader, frm.WizardXml);
+                ShowReportsEx(frm.Reports, ReportType.EDustbinSystemsRpt, frm.ObjRptDataLoader, frm.WizardXml);
                 inThread.Abort();
 
                 ShowDoneMessage();
@@ -2952,7 +2952,7 @@ namespace Smart_Tracker_Reports
 
         private void mnuPublicTransportSubsidies_Click(object sender, EventArgs e)
         {
-            var frm = new frmWizard(UDT.ReportType.RT_PUBLIC_TRANSPORT, m_xmlcTransportSubsidies);
+            var frm = new frmWizard(UDT.ReportType.EPublicTransportSubsidies, m_xmlcTransportSubsidies);
             List<STReport> objRepList = new List<STReport>();
 
             Cursor = Cursors.WaitCursor;
@@ -2974,7 +2974,7 @@ namespace Smart_Tracker_Reports
             {
                 Thread inThread = new Thread(new ThreadStart(ShowIndicator));
                 inThread.Start();
-                ShowReportsEx(frm.Reports, ReportType.RT_PUBLIC_TRANSPORT, frm.ObjRptDataLoader, frm.WizardXml);
+                ShowReportsEx(frm.Reports, ReportType.EPublicTransportSubsidies, frm.ObjRptDataLoader, frm.WizardXml);
                 inThread.Abort();
 
                 ShowDoneMessage();
@@ -2990,7 +2990,7 @@ namespace Smart_Tracker_Reports
 
         private void mnuConnectReports_Click(object sender, EventArgs e)
         {
-            var frm = new frmWizard(UDT.ReportType.RT_SMARTTRACKER_CONNECT, m_xmlcSmarttrackerConnect);
+            var frm = new frmWizard(UDT.ReportType.ESmarttrackerConnect, m_xmlcSmarttrackerConnect);
             List<STReport> objRepList = new List<STReport>();
 
             Cursor = Cursors.WaitCursor;
@@ -3017,7 +3017,7 @@ namespace Smart_Tracker_Reports
             {
                 Thread inThread = new Thread(new ThreadStart(ShowIndicator));
                 inThread.Start();
-                ShowReportsEx(frm.Reports, ReportType.RT_SMARTTRACKER_CONNECT, frm.ObjRptDataLoader, frm.WizardXml);
+                ShowReportsEx(frm.Reports, ReportType.ESmarttrackerConnect, frm.ObjRptDataLoader, frm.WizardXml);
                 inThread.Abort();
 
                 ShowDoneMessage();
@@ -3033,7 +3033,7 @@ namespace Smart_Tracker_Reports
 
         private void mnuAutoparkReport_Click(object sender, EventArgs e)
         {
-            var frm = new frmWizard(UDT.ReportType.RT_AUTOPARK, m_xmlcAutopark);
+            var frm = new frmWizard(UDT.ReportType.EAutopark, m_xmlcAutopark);
             List<STReport> objRepList = new List<STReport>();
 
             Cursor = Cursors.WaitCursor;
@@ -3059,7 +3059,7 @@ namespace Smart_Tracker_Reports
             {
                 Thread inThread = new Thread(new ThreadStart(ShowIndicator));
                 inThread.Start();
-                ShowReportsEx(frm.Reports, ReportType.RT_AUTOPARK, frm.ObjRptDataLoader, frm.WizardXml);
+                ShowReportsEx(frm.Reports, ReportType.EAutopark, frm.ObjRptDataLoader, frm.WizardXml);
                 inThread.Abort();
 
                 ShowDoneMessage();
@@ -3111,7 +3111,7 @@ namespace Smart_Tracker_Reports
 
             Thread inThread = new Thread(new ThreadStart(ShowIndicator));
             inThread.Start();
-            ShowReportsEx(objAllReports, UDT.ReportType.RT_COMMON, objRptDataLoader, objXmlDataManager);
+            ShowReportsEx(objAllReports, UDT.ReportType.EGeneralRpt, objRptDataLoader, objXmlDataManager);
             inThread.Abort();
             ShowDoneMessage();
 
@@ -3121,7 +3121,7 @@ namespace Smart_Tracker_Reports
 
         private void publicTransport2ToolStripMenuItem_Click(object sender, EventArgs e)
         {
-            var frm = new frmWizard(UDT.ReportType.RT_TRANSPORT_ROUTE_STATUS_2, m_xmlcPublicTransport);
+            var frm = new frmWizard(UDT.ReportType.EPublicTransport2, m_xmlcPublicTransport);
             List<STReport> objRepList = new List<STReport>();
 
             Cursor = Cursors.WaitCursor;
@@ -3144,7 +3144,7 @@ namespace Smart_Tracker_Reports
             {
                 Thread inThread = new Thread(new ThreadStart(ShowIndicator));
                 inThread.Start();
-                ShowReportsEx(frm.Reports, ReportType.RT_TRANSPORT_ROUTE_STATUS_2, frm.ObjRptDataLoader, frm.WizardXml);
+                ShowReportsEx(frm.Reports, ReportType.EPublicTransport2, frm.ObjRptDataLoader, frm.WizardXml);
                 inThread.Abort();
 
                 ShowDoneMessage();

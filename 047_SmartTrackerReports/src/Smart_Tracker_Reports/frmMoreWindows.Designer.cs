@@ -21,8 +21,8 @@ namespace Smart_Tracker_Reports
         private void InitializeComponent()
         {
             System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(frmMoreWindows));
-            this.cmdOK = new MideTo.DalbezaButton();
-            this.cmdCancel = new MideTo.DalbezaButton();
+            this.cmdOK = new MideTo.IcomButton();
+            this.cmdCancel = new MideTo.IcomButton();
             this.pnlTitle = new System.Windows.Forms.Panel();
             this.lblTitle = new System.Windows.Forms.Label();
             this.listBoxWindows = new System.Windows.Forms.ListBox();

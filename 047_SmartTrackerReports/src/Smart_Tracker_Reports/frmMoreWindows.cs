@@ -4,8 +4,6 @@ using System.Drawing;
 using System.Windows.Forms;
 using STmodConstants;
 using MideTo;
-using STmodUtils;
-using STReportInterfaces;
 
 using CrystalDecisions.CrystalReports.Engine;
 using RentaTro;
@@ -15,8 +13,8 @@ namespace Smart_Tracker_Reports
     public partial class frmMoreWindows : frmBase
     {
         #region Component Designer generated code
-        internal DalbezaButton cmdOK;
-        internal DalbezaButton cmdCancel;
+        internal IcomButton cmdOK;
+        internal IcomButton cmdCancel;
         private Panel pnlTitle;
         private Label lblTitle;
         private ListBox listBoxWindows;

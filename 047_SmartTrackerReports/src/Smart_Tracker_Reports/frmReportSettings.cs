@@ -7,7 +7,7 @@ using System.IO;
 using System.Reflection;
 using System.Xml;
 using STReportIntrfc;
-using UDT;
+using static UDT;
 
 namespace Smart_Tracker_Reports
 {
@@ -72,9 +72,9 @@ namespace Smart_Tracker_Reports
         internal System.Windows.Forms.Label lblReports;
         internal System.Windows.Forms.Label lblTitle;
         internal System.Windows.Forms.Panel pnlTitle;
-        internal MideTo.DalbezaButton cmdExit;
-        internal MideTo.DalbezaButton cmdOK;
-        internal MideTo.DalbezaButton btnPrefs;
+        internal MideTo.IcomButton cmdExit;
+        internal MideTo.IcomButton cmdOK;
+        internal MideTo.IcomButton btnPrefs;
         //NOTE: The following procedure is required by the Windows Form Designer
         //It can be modified using the Windows Form Designer.  
         //Do not modify it using the code editor.
@@ -84,14 +84,14 @@ namespace Smart_Tracker_Reports
             System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(frmReportSettings));
             this.lvReports = new System.Windows.Forms.ListView();
             this.ColumnHeader1 = new System.Windows.Forms.ColumnHeader();
-            this.cmdExit = new MideTo.DalbezaButton();
+            this.cmdExit = new MideTo.IcomButton();
             this.dlgOpenFile = new System.Windows.Forms.OpenFileDialog();
             this.Panel1 = new System.Windows.Forms.Panel();
             this.lblReports = new System.Windows.Forms.Label();
             this.lblTitle = new System.Windows.Forms.Label();
             this.pnlTitle = new System.Windows.Forms.Panel();
-            this.cmdOK = new MideTo.DalbezaButton();
-            this.btnPrefs = new MideTo.DalbezaButton();
+            this.cmdOK = new MideTo.IcomButton();
+            this.btnPrefs = new MideTo.IcomButton();
             ((System.ComponentModel.ISupportInitialize)(this.title)).BeginInit();
             this.Panel1.SuspendLayout();
             this.pnlTitle.SuspendLayout();

@@ -9,6 +9,7 @@ using CrystalDecisions.Shared;
 using CrystalDecisions.Windows.Forms;
 using Microsoft.Win32;
 using STmodConstants;
+using STReportIntrfc;
 
 namespace Smart_Tracker_Reports
 {
@@ -207,30 +208,30 @@ namespace Smart_Tracker_Reports
             {
                 ExportOptions CrExportOptions;
                 DiskFileDestinationOptions CrDiskFileDestinationOptions = new DiskFileDestinationOptions();
-                STmodConstants.DALBEZAExportFormatType xPortType = DALBEZAExportFormatType.Invalid;
+                STmodConstants.ICOMExportFormatType xPortType = ICOMExportFormatType.eIcomNoFormat;
                 int fType = fileUI.FilterIndex;
 
                 switch (fType)
                 {
                     case 1:
-                        xPortType = DALBEZAExportFormatType.WORD;
+                        xPortType = ICOMExportFormatType.eIcomWordForWindows;
                         break;
                     case 2:
-                        xPortType = DALBEZAExportFormatType.EXCEL;
+                        xPortType = ICOMExportFormatType.eIcomExcel;
                         break;
                     case 3:
-                        xPortType = DALBEZAExportFormatType.ADOBE;
+                        xPortType = ICOMExportFormatType.eIcomPortableDocFormat;
                         break;
                     case 4:
-                        xPortType = DALBEZAExportFormatType.EXCELDATA;
+                        xPortType = ICOMExportFormatType.eIcomExcelRecord;
                         break;
                     case 5:
                         // Index 5 means CSV for the lifts work report and tab-delimited text for
                         // the others.
-                        xPortType = isLiftsWorkReport ? DALBEZAExportFormatType.CSV : DALBEZAExportFormatType.USV;
+                        xPortType = isLiftsWorkReport ? ICOMExportFormatType.eIcomCSV : ICOMExportFormatType.eIcomTabDelimited;
                         break;
                     default:
-                        xPortType = DALBEZAExportFormatType.Invalid;
+                        xPortType = ICOMExportFormatType.eIcomNoFormat;
                         break;
                 }
                 CrDiskFileDestinationOptions.DiskFileName = fileUI.FileName;
@@ -245,7 +246,7 @@ namespace Smart_Tracker_Reports
                     // Crystal document, and only tables named "action" are exported.
                     switch (xPortType)
                     {
-                        case DALBEZAExportFormatType.USV:
+                        case ICOMExportFormatType.eIcomTabDelimited:
                             DataSet dsReport = new DataSet();
                             TextWriter SWText;
                             using (XmlReader xmlReader = XmlReader.Create(this.m_ReportPath, new XmlReaderSettings { DtdProcessing = DtdProcessing.Ignore, XmlResolver = null }))
@@ -280,7 +281,7 @@ namespace Smart_Tracker_Reports
                             }
                             SWText.Close();
                             break;
-                        case DALBEZAExportFormatType.CSV:
+                        case ICOMExportFormatType.eIcomCSV:
                             DataSet ds = new DataSet();
                             using (XmlReader xmlReader = XmlReader.Create(this.m_ReportPath, new XmlReaderSettings { DtdProcessing = DtdProcessing.Ignore, XmlResolver = null }))
                             {
@@ -336,10 +337,10 @@ namespace Smart_Tracker_Reports
                             break;
                         default:
                             // The remaining values are cast straight to the Crystal
-                            // ExportFormatType, so their numbers in DALBEZAExportFormatType must
+                            // ExportFormatType, so their numbers in ICOMExportFormatType must
                             // equal Crystal's for the same format.
                             CrExportOptions.ExportFormatType = (CrystalDecisions.Shared.ExportFormatType)xPortType;
-                            if (xPortType == DALBEZAExportFormatType.EXCELDATA)
+                            if (xPortType == ICOMExportFormatType.eIcomExcelRecord)
                             {
                                 ExcelDataOnlyFormatOptions excelOptions = ExportOptions.CreateDataOnlyExcelFormatOptions();
                                 excelOptions.MaintainColumnAlignment = true;

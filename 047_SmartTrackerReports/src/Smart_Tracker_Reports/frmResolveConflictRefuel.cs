@@ -9,11 +9,11 @@ namespace Smart_Tracker_Reports
 {
 	public class frmResolveConflictRefuel : MideTo.frmBase
 	{
-		private MideTo.DalbezaButton btnCancel;
+		private MideTo.IcomButton btnCancel;
 
-		private MideTo.DalbezaButton btnResolve;
+		private MideTo.IcomButton btnResolve;
 
-		private MideTo.DalbezaButton btnTryAgain;
+		private MideTo.IcomButton btnTryAgain;
 
 		private TextBox editMessage;
 		private enum WindowShowStyle : uint
@@ -55,9 +55,9 @@ namespace Smart_Tracker_Reports
 		private void InitializeComponent()
 		{
 			ComponentResourceManager resources = new ComponentResourceManager(typeof(frmResolveConflictRefuel));
-			btnCancel = new MideTo.DalbezaButton();
-			btnResolve = new MideTo.DalbezaButton();
-			btnTryAgain = new MideTo.DalbezaButton();
+			btnCancel = new MideTo.IcomButton();
+			btnResolve = new MideTo.IcomButton();
+			btnTryAgain = new MideTo.IcomButton();
 			editMessage = new TextBox();
 			((ISupportInitialize)title).BeginInit();
 			SuspendLayout();

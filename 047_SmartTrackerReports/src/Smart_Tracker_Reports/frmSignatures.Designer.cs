@@ -35,7 +35,7 @@ namespace Smart_Tracker_Reports
             this.textPosition = new System.Windows.Forms.TextBox();
             this.textName = new System.Windows.Forms.TextBox();
             this.labelName = new System.Windows.Forms.Label();
-            this.listViewReports = new MideTo.IcomListView(this.components);
+            this.listViewReports = new MideTo.DalbezaListView(this.components);
             this.labelReports = new System.Windows.Forms.Label();
             this.labelUseSignature = new System.Windows.Forms.Label();
             this.radioButtonDriver = new System.Windows.Forms.RadioButton();
@@ -199,7 +199,7 @@ namespace Smart_Tracker_Reports
         private System.Windows.Forms.TextBox textPosition;
         private System.Windows.Forms.TextBox textName;
         private System.Windows.Forms.Label labelName;
-        private MideTo.IcomListView listViewReports;
+        private MideTo.DalbezaListView listViewReports;
         private System.Windows.Forms.Label labelReports;
         private System.Windows.Forms.Label labelUseSignature;
         private System.Windows.Forms.RadioButton radioButtonDriver;

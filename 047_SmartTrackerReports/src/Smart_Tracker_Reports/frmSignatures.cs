@@ -3,8 +3,8 @@ using System.Collections.Generic;
 using System.Linq;
 using System.Windows.Forms;
 using STmodConstants;
-using UDT;
-using STConstants;
+using static UDT;
+using static Smart_Tracker_Reports.STConstants;
 
 using System.IO;
 using System.Xml;
@@ -54,7 +54,7 @@ namespace Smart_Tracker_Reports
                 textPosition.Text = s.strPosition;
             }
 
-            Configure(this, STConstants.STConstants.CURRENT_LANGUAGE, false, null);
+            Configure(this, STConstants.CURRENT_LANGUAGE, false, null);
         }
 
         private void fillReports(bool bDriver)
@@ -112,7 +112,7 @@ namespace Smart_Tracker_Reports
                 {
                     // Private mode lists visible GENERAL reports plus the named travel-pass
                     // reports. PlatenNalogRpt is not listed itself but split into two role items.
-                    if ((rep.eTypeReport == ReportType.GENERAL || rep.Name == "FuelTravelPassRpt" || rep.Name == "PlatenNalogRpt" || rep.Name
+                    if ((rep.eTypeReport == ReportType.EGeneralRpt || rep.Name == "FuelTravelPassRpt" || rep.Name == "PlatenNalogRpt" || rep.Name
                         == "TravelPassRegulation33Rpt" || rep.Name == "TravelPass1Rpt" || rep.Name == "TravelPass2Rpt" || rep.Name == "TravelPassDriverCheckRpt") &&
                         rep.bVisible)
                     {
@@ -210,7 +210,7 @@ namespace Smart_Tracker_Reports
                             string strErrMsg = string.Format(CommonMethods.GetCommonResourceString("ErrReportIsSetToSignature")
                                 , CommonMethods.GetCommonResourceString(strReport), value.strName);
 
-                            frmDlgMSG frm = new frmDlgMSG("", STConstants.STConstants.MsgBoxStyle.Exclamation,
+                            frmDlgMSG frm = new frmDlgMSG("", STConstants.MsgBoxStyle.Exclamation,
                                 strErrMsg);
                             frm.ShowDialog();
                             return;
@@ -228,7 +228,7 @@ namespace Smart_Tracker_Reports
                         string strErrMsg = string.Format(CommonMethods.GetCommonResourceString("ErrReportIsSetToDriver"),
                             CommonMethods.GetCommonResourceString(strReport));
                         
-                        frmDlgMSG frm = new frmDlgMSG("", STConstants.STConstants.MsgBoxStyle.Exclamation,
+                        frmDlgMSG frm = new frmDlgMSG("", STConstants.MsgBoxStyle.Exclamation,
                             strErrMsg);
                         frm.ShowDialog();
                         return;
@@ -263,7 +263,7 @@ namespace Smart_Tracker_Reports
                         // signature.
                         if (bOtg && value.arrReports.Contains("PlatenNalogRpt1") || bOvl && value.arrReports.Contains("PlatenNalogRpt2"))
                         {
-                            frmDlgMSG fmsg = new frmDlgMSG("", STConstants.STConstants.MsgBoxStyle.Exclamation, "Таков потпис е веќе внесен во системот. Ви молиме, изменете го него.");
+                            frmDlgMSG fmsg = new frmDlgMSG("", STConstants.MsgBoxStyle.Exclamation, "Таков потпис е веќе внесен во системот. Ви молиме, изменете го него.");
                             fmsg.ShowDialog();
                             return;
                         }

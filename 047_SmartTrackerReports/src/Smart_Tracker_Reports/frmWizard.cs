@@ -3,14 +3,14 @@ using System.Collections.Generic;
 using System.Drawing;
 using System.Windows.Forms;
 using STReportIntrfc;
-using UDT;
+using static UDT;
 using Smart_Tracker_Reports.WizardPages;
 using MideTo;
 using RentaTro;
 using System.Data.SqlClient;
 using STmodConstants;
 using System.Xml;
-using STConstants;
+using static Smart_Tracker_Reports.STConstants;
 
 namespace Smart_Tracker_Reports
 {
@@ -76,7 +76,7 @@ namespace Smart_Tracker_Reports
             InitializeComponent();
 
             if (STmodConstants.ReportHelper.TestPrivilege(PRIVILEGE_PROFIT_VISION_TMBL))
-                this.panelBackground.BackgroundImage = Smart_Tracker_Reports.Properties.Resources.BackGroundR1_TMBL;
+                this.panelBackground.BackgroundImage = Smart_Tracker_Reports.Properties.Resources.BackGroundR1_VELMELIA;
 
             // This check comes after the TMBL one, so if both privileges are held the VC
             // background is the one kept.
@@ -247,7 +247,7 @@ namespace Smart_Tracker_Reports
             catch (Exception ex)
             {
                 // Each ". " in the message starts a new line in the dialog.
-                new MideTo.frmDlgMSG("", STConstants.MsgBoxStyle.Critical, ex.Message.Replace(". ", ".\n\r")).ShowDialog();
+                new frmDlgMSG("", STConstants.MsgBoxStyle.Critical, ex.Message.Replace(". ", ".\n\r")).ShowDialog();
             }
         }
 
@@ -353,7 +353,7 @@ namespace Smart_Tracker_Reports
             }
             catch (Exception ex)
             {
-                new MideTo.frmDlgMSG("", STConstants.MsgBoxStyle.Critical, ex.Message.Replace(". ", ".\n\r")).ShowDialog();
+                new frmDlgMSG("", STConstants.MsgBoxStyle.Critical, ex.Message.Replace(". ", ".\n\r")).ShowDialog();
             }
         }
 

@@ -37,7 +37,7 @@ namespace ReportsConfigurator.AddTaskWizardPages
             this.lblMinAutos = new System.Windows.Forms.Label();
             this.txtReports = new System.Windows.Forms.TextBox();
             this.lblReports = new System.Windows.Forms.Label();
-            this.btnAddDevices = new MideTo.DalbezaButton();
+            this.btnAddDevices = new MideTo.IcomButton();
             this.listBoxDevices = new System.Windows.Forms.ListBox();
             this.lblDevices = new System.Windows.Forms.Label();
             this.lblReportsInfo = new System.Windows.Forms.Label();
@@ -191,7 +191,7 @@ namespace ReportsConfigurator.AddTaskWizardPages
         private System.Windows.Forms.Label lblMinAutos;
         private System.Windows.Forms.TextBox txtReports;
         private System.Windows.Forms.Label lblReports;
-        private MideTo.DalbezaButton btnAddDevices;
+        private MideTo.IcomButton btnAddDevices;
         private System.Windows.Forms.ListBox listBoxDevices;
         private System.Windows.Forms.Label lblDevices;
         private System.Windows.Forms.TextBox txtMinStop;

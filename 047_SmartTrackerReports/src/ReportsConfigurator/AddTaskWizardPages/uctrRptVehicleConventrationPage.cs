@@ -110,7 +110,7 @@ namespace ReportsConfigurator.AddTaskWizardPages
             {
                 frmDlgMSG dlgMsg = new frmDlgMSG("", STConstants.MsgBoxStyle.Exclamation, CommonMethods.GetCommonResourceString("MSG_THREE_DEVICES_CHOICE_CONFIRMATION"));
                 dlgMsg.ShowDialog();
-                return ENextValidationType.Cancel;
+                return ENextValidationType.VALIDATION_STAY;
             }
 
 
@@ -119,7 +119,7 @@ namespace ReportsConfigurator.AddTaskWizardPages
             {
                 frmDlgMSG dlgMsg = new frmDlgMSG("", STConstants.MsgBoxStyle.Exclamation, CommonMethods.GetCommonResourceString("MSG_THREE_DEVICES_CHOICE_CONFIRMATION"));
                 dlgMsg.ShowDialog();
-                return ENextValidationType.Cancel;
+                return ENextValidationType.VALIDATION_STAY;
             }
 
 
@@ -160,7 +160,7 @@ namespace ReportsConfigurator.AddTaskWizardPages
                 {
                     frmDlgMSG dlgMsg = new frmDlgMSG("", STConstants.MsgBoxStyle.Information, szMessage);
                     dlgMsg.ShowDialog();
-                    return ENextValidationType.Cancel;
+                    return ENextValidationType.VALIDATION_STAY;
                 }
 
             }
@@ -168,7 +168,7 @@ namespace ReportsConfigurator.AddTaskWizardPages
             {
                 frmDlgMSG dlgMsg = new frmDlgMSG("", STConstants.MsgBoxStyle.Information, szMessage);
                 dlgMsg.ShowDialog();
-                return ENextValidationType.Cancel;
+                return ENextValidationType.VALIDATION_STAY;
             }
 
 
@@ -182,14 +182,14 @@ namespace ReportsConfigurator.AddTaskWizardPages
                 {
                     frmDlgMSG dlgMsg = new frmDlgMSG("", STConstants.MsgBoxStyle.Information, szMessage);
                     dlgMsg.ShowDialog();
-                    return ENextValidationType.Cancel;
+                    return ENextValidationType.VALIDATION_STAY;
                 }
             }
             else
             {
                 frmDlgMSG dlgMsg = new frmDlgMSG("", STConstants.MsgBoxStyle.Information, szMessage);
                 dlgMsg.ShowDialog();
-                return ENextValidationType.Cancel;
+                return ENextValidationType.VALIDATION_STAY;
             }
 
 
@@ -201,14 +201,14 @@ namespace ReportsConfigurator.AddTaskWizardPages
                 {
                     frmDlgMSG dlgMsg = new frmDlgMSG("", STConstants.MsgBoxStyle.Information, szMessage);
                     dlgMsg.ShowDialog();
-                    return ENextValidationType.Cancel;
+                    return ENextValidationType.VALIDATION_STAY;
                 }
             }
             else
             {
                 frmDlgMSG dlgMsg = new frmDlgMSG("", STConstants.MsgBoxStyle.Information, szMessage);
                 dlgMsg.ShowDialog();
-                return ENextValidationType.Cancel;
+                return ENextValidationType.VALIDATION_STAY;
             }
 
             XmlNode reportPage = m_reportsTask.XmlWizard.GetCleanPageTag("rep_page");
@@ -223,7 +223,7 @@ namespace ReportsConfigurator.AddTaskWizardPages
             m_reportsTask.XmlWizard.AddValue(motionConcentrationNode, "minutes", txtMinStop.Text);
             m_reportsTask.XmlWizard.AddValue(motionConcentrationNode, "meters", txtMinRaduis.Text);
 
-            return STReportIntrfc.ENextValidationType.Ok;
+            return STReportIntrfc.ENextValidationType.VALIDATION_OK;
         }
 
         public void SetXmlContainer(XmlDocument container)

@@ -53,7 +53,7 @@ namespace ReportsConfigurator.AddTaskWizardPages
             pgLst.Add(new uctrlGenerationPage(m_reportsTask));
             pgLst.Add(new uctrlResplitGenerationPage(m_reportsTask));
 
-            m_htRptTypePages.Add(UDT.ReportType.RPT_GENERAL, pgLst);
+            m_htRptTypePages.Add(UDT.ReportType.EGeneralRpt, pgLst);
         }
 
         private void AddFuelTypePages()
@@ -63,7 +63,7 @@ namespace ReportsConfigurator.AddTaskWizardPages
             pgLst0.Add(new uctrlGenerationPage(m_reportsTask));
             pgLst0.Add(new uctrlResplitGenerationPage(m_reportsTask));
 
-            m_htRptTypePages.Add(UDT.ReportType.RPT_FUEL, pgLst0);
+            m_htRptTypePages.Add(UDT.ReportType.EFuelRpt, pgLst0);
         }
 
         private void AddRegionalTypePages()
@@ -73,7 +73,7 @@ namespace ReportsConfigurator.AddTaskWizardPages
             pgLst.Add(new uctrlGenerationPage(m_reportsTask));
             pgLst.Add(new uctrlResplitGenerationPage(m_reportsTask));
 
-            m_htRptTypePages.Add(UDT.ReportType.RPT_REGIONS, pgLst);
+            m_htRptTypePages.Add(UDT.ReportType.ERegionalReportsRpt, pgLst);
         }
 
         private void AddAlertsTypePages()
@@ -83,7 +83,7 @@ namespace ReportsConfigurator.AddTaskWizardPages
             pgLst.Add(new uctrlGenerationPage(m_reportsTask));
             pgLst.Add(new uctrlResplitGenerationPage(m_reportsTask));
 
-            m_htRptTypePages.Add(UDT.ReportType.RPT_ALERTS, pgLst);
+            m_htRptTypePages.Add(UDT.ReportType.ECombinedAlerts, pgLst);
         }
 
         private void AddVehicleConcentrationTypePages()
@@ -93,14 +93,14 @@ namespace ReportsConfigurator.AddTaskWizardPages
             pgLst.Add(new uctrlGenerationPage(m_reportsTask));
             pgLst.Add(new uctrlResplitGenerationPage(m_reportsTask));
 
-            m_htRptTypePages.Add(UDT.ReportType.RPT_VEHICLE_CONCENTRATION, pgLst);
+            m_htRptTypePages.Add(UDT.ReportType.EVehicleConcentrationReport, pgLst);
         }
 
         private void AddPTransportTypePages()
         {
             List<UserControl> pgLst = new List<UserControl>();
             uctrlReportsPage reportsPage = new uctrlReportsPage(m_reportsTask);
-            reportsPage.SetReportsType(UDT.ReportType.RPT_PTRANSPORT);
+            reportsPage.SetReportsType(UDT.ReportType.EPublicTransport);
             pgLst.Add(reportsPage);
             // Unlike the other types, the resplit page comes before the lines page here and the
             // generation page comes last.
@@ -108,7 +108,7 @@ namespace ReportsConfigurator.AddTaskWizardPages
             pgLst.Add(new uctrlPTransportLinesPage(m_reportsTask));
             pgLst.Add(new uctrlGenerationPage(m_reportsTask));
 
-            m_htRptTypePages.Add(UDT.ReportType.RPT_PTRANSPORT, pgLst);
+            m_htRptTypePages.Add(UDT.ReportType.EPublicTransport, pgLst);
         }
 
         private void AddTanksTypePages()
@@ -118,7 +118,7 @@ namespace ReportsConfigurator.AddTaskWizardPages
             pgLst.Add(new uctrlGenerationPage(m_reportsTask));
             pgLst.Add(new uctrlResplitGenerationPage(m_reportsTask));
 
-            m_htRptTypePages.Add(UDT.ReportType.RPT_TANKS, pgLst);
+            m_htRptTypePages.Add(UDT.ReportType.ETanks, pgLst);
         }
 
         private void InitReportTypePages()
@@ -224,17 +224,17 @@ namespace ReportsConfigurator.AddTaskWizardPages
             comboReportsType.Items.Add(item);
 
             item = new ComboItem();
-            item.nItemData = (int) UDT.ReportType.RPT_TANKS;
+            item.nItemData = (int) UDT.ReportType.ETanks;
             item.strText = CommonMethods.GetCommonResourceString("ID_STR_TANKS_REPORTS");
             comboReportsType.Items.Add(item);
 
             item = new ComboItem();
-            item.nItemData = (int)UDT.ReportType.RPT_AUTOPARK;
+            item.nItemData = (int)UDT.ReportType.EAutopark;
             item.strText = CommonMethods.GetCommonResourceString("Autopark");
             comboReportsType.Items.Add(item);
 
             item = new ComboItem();
-            item.nItemData = (int)UDT.ReportType.RPT_ROUTES;
+            item.nItemData = (int)UDT.ReportType.ERoutes2Reports;
             item.strText = CommonMethods.GetCommonResourceString("Routes2ReportsTitle");
             comboReportsType.Items.Add(item);
 
@@ -253,7 +253,7 @@ namespace ReportsConfigurator.AddTaskWizardPages
                     m_rptType = (UDT.ReportType)newItem.nItemData;
                     // Fuel tasks always run with no repeat period: the period is forced to eNone
                     // and the combo is locked.
-                    if (m_rptType == UDT.ReportType.RPT_FUEL)
+                    if (m_rptType == UDT.ReportType.EFuelRpt)
                     {
                         for (int iPeriodIndex = 0; iPeriodIndex < comboPeriod.Items.Count; ++iPeriodIndex)
                         {
@@ -285,13 +285,13 @@ namespace ReportsConfigurator.AddTaskWizardPages
             {
                 frmDlgMSG dlg = new frmDlgMSG("", STConstants.MsgBoxStyle.Exclamation, CommonMethods.GetCommonResourceString("ID_STR_AUTOGENERATION_ENTER_TASK_NAME_MSG"));
                 dlg.ShowDialog();
-                return ENextValidationType.CHECK_ERROR;
+                return ENextValidationType.VALIDATION_STAY;
             }
             else if (!ReportHelper.CheckFileName(txtTaskName.Text))
             {
                 frmDlgMSG dlg = new frmDlgMSG("", STConstants.MsgBoxStyle.Exclamation, CommonMethods.GetCommonResourceString("ID_STR_AUTOGENERATION_UNKNOWN_SYMBOLS_TASK_NAME_MSG"));
                 dlg.ShowDialog();
-                return ENextValidationType.CHECK_ERROR;
+                return ENextValidationType.VALIDATION_STAY;
             }
             else
             {
@@ -305,7 +305,7 @@ namespace ReportsConfigurator.AddTaskWizardPages
                     {
                         frmDlgMSG dlg = new frmDlgMSG("", STConstants.MsgBoxStyle.Exclamation, CommonMethods.GetCommonResourceString("ID_STR_AUTOGENERATION_NAME_ALREADY_EXISTS_MSG"));
                         dlg.ShowDialog();
-                        return ENextValidationType.CHECK_ERROR;
+                        return ENextValidationType.VALIDATION_STAY;
                     }
                 }
 
@@ -324,7 +324,7 @@ namespace ReportsConfigurator.AddTaskWizardPages
                 }
                 else
                 {
-                    return ENextValidationType.CHECK_ERROR;
+                    return ENextValidationType.VALIDATION_STAY;
                 }
 
                 if (comboReportsType.SelectedItem != null)
@@ -335,12 +335,12 @@ namespace ReportsConfigurator.AddTaskWizardPages
                 }
                 else
                 {
-                    return ENextValidationType.CHECK_ERROR;
+                    return ENextValidationType.VALIDATION_STAY;
                 }
 
                 
 
-                return  ENextValidationType.NAVIGATE_NEXT_PAGE;
+                return  ENextValidationType.VALIDATION_OK;
             }
         }
 
@@ -390,7 +390,7 @@ namespace ReportsConfigurator.AddTaskWizardPages
 
                 // This only enables or disables the period combo and leaves the current period
                 // selection as it is.
-                if (m_rptType == UDT.ReportType.RPT_FUEL)
+                if (m_rptType == UDT.ReportType.EFuelRpt)
                     comboPeriod.Enabled = false;
                 else
                     comboPeriod.Enabled = true;
@@ -404,7 +404,7 @@ namespace ReportsConfigurator.AddTaskWizardPages
             pgLst.Add(new uctrlGenerationPage(m_reportsTask));
             pgLst.Add(new uctrlResplitGenerationPage(m_reportsTask));
 
-            m_htRptTypePages.Add(UDT.ReportType.RPT_ROUTES, pgLst);
+            m_htRptTypePages.Add(UDT.ReportType.ERoutes2Reports, pgLst);
         }
 
 

@@ -30,7 +30,7 @@ namespace ReportsConfigurator.AddTaskWizardPages
 
         private System.Windows.Forms.GroupBox groupGenerationSettings;
         private System.Windows.Forms.Label lblGenerationSettings;
-        private DalbezaButton btnExportPath;
+        private IcomButton btnExportPath;
         private DalbezaComboBox comboDate;
         private DalbezaComboBox comboLng;
         private System.Windows.Forms.Label lblDate;
@@ -226,14 +226,14 @@ namespace ReportsConfigurator.AddTaskWizardPages
             if (this.comboLng.SelectedItem != null) {
                 this.m_reportsTask.Language = ((ComboItem)this.comboLng.SelectedItem).strItemData;
             } else {
-                return ENextValidationType.Error;
+                return ENextValidationType.VALIDATION_STAY;
             }
 
             // Export Path
             if (this.txtExport.Text == "") {
                 frmDlgMSG frmMsg = new frmDlgMSG("", Smart_Tracker_Reports.STConstants.MsgBoxStyle.Exclamation, "Моля въведете папка, в която да бъдат изнесени справките.");
                 frmMsg.ShowDialog(); // MODAL
-                return ENextValidationType.Error;
+                return ENextValidationType.VALIDATION_STAY;
             } else {
                 this.m_reportsTask.Export_path = this.txtExport.Text;
             }
@@ -264,7 +264,7 @@ namespace ReportsConfigurator.AddTaskWizardPages
             if (listExportTypes.Count > 0) {
                 m_reportsTask.listExportTypes = listExportTypes;
             } else { 
-                return ENextValidationType.Error;
+                return ENextValidationType.VALIDATION_STAY;
             }
 
             // Date position
@@ -273,10 +273,10 @@ namespace ReportsConfigurator.AddTaskWizardPages
                 // these two strings.
                 this.m_reportsTask.Date_pos = ((ComboItem) this.comboDate.SelectedItem).nItemData.ToString();
             } else {
-                return ENextValidationType.Error;
+                return ENextValidationType.VALIDATION_STAY;
             }
 
-			return ENextValidationType.Ok;
+			return ENextValidationType.VALIDATION_OK;
 		}
 
 		public void SetXmlContainer(XmlDocument container)
@@ -391,7 +391,7 @@ namespace ReportsConfigurator.AddTaskWizardPages
             this.checkBoxExcelRecord = new MideTo.DalbezaCheckBox(this.components);
             this.checkBoxExcel = new MideTo.DalbezaCheckBox(this.components);
             this.checkBoxWord = new MideTo.DalbezaCheckBox(this.components);
-            this.btnExportPath = new MideTo.DalbezaButton();
+            this.btnExportPath = new MideTo.IcomButton();
             this.comboDate = new MideTo.DalbezaComboBox();
             this.comboLng = new MideTo.DalbezaComboBox();
             this.lblDate = new System.Windows.Forms.Label();

@@ -26,10 +26,10 @@ namespace ReportsConfigurator.AddTaskWizardPages {
         private void InitializeComponent() {
             this.components = new System.ComponentModel.Container();
             this.lblOwner = new System.Windows.Forms.Label();
-            this.comboBoxOwner = new MideTo.IcomComboBox();
-            this.lvAllLines = new MideTo.IcomListView( this.components );
+            this.comboBoxOwner = new MideTo.DalbezaComboBox();
+            this.lvAllLines = new MideTo.DalbezaListView( this.components );
             this.columnHeader1 = new System.Windows.Forms.ColumnHeader();
-            this.lvLines = new MideTo.IcomListView( this.components );
+            this.lvLines = new MideTo.DalbezaListView( this.components );
             this.ColumnHeader3 = new System.Windows.Forms.ColumnHeader();
             this.Panel1 = new System.Windows.Forms.Panel();
             this.lblLines = new System.Windows.Forms.Label();
@@ -181,9 +181,9 @@ namespace ReportsConfigurator.AddTaskWizardPages {
         }
         #endregion
 
-        internal MideTo.IcomListView lvAllLines;
+        internal MideTo.DalbezaListView lvAllLines;
         internal System.Windows.Forms.ColumnHeader columnHeader1;
-        internal MideTo.IcomListView lvLines;
+        internal MideTo.DalbezaListView lvLines;
         internal System.Windows.Forms.ColumnHeader ColumnHeader3;
         internal System.Windows.Forms.Panel Panel1;
         internal System.Windows.Forms.Label lblLines;
@@ -194,7 +194,7 @@ namespace ReportsConfigurator.AddTaskWizardPages {
         private DataAnalysatorTestN.ReportDataLoader m_loader = null;
         private TransportRouteManager m_transportManager = null;
         private Label lblOwner;
-        private MideTo.IcomComboBox comboBoxOwner;
+        private MideTo.DalbezaComboBox comboBoxOwner;
 
         /// <summary>
         /// One (line, owner) pair seen in the period's courses, used by the owner filter. Pairs are
@@ -247,7 +247,7 @@ namespace ReportsConfigurator.AddTaskWizardPages {
             if(lvLines.Items.Count == 0 ) {
                 frmDlgMSG msg = new frmDlgMSG( "", STConstants.MsgBoxStyle.Exclamation, CommonMethods.GetCommonResourceString( "ID_SELECT_LINE_MSG" ) );
                 msg.ShowDialog( );
-                return ENextValidationType.PREVENT_NEXT;
+                return ENextValidationType.VALIDATION_STAY;
             }
             XmlNode nodeTask = m_reportTask.XmlWizard.GetCleanPageTag( "lines_page" );
             ListViewItem item;
@@ -279,7 +279,7 @@ namespace ReportsConfigurator.AddTaskWizardPages {
                 }
             }
 
-            return ENextValidationType.NEXT_OK;
+            return ENextValidationType.VALIDATION_OK;
         }
 
         public void SetXmlContainer(XmlDocument container) {

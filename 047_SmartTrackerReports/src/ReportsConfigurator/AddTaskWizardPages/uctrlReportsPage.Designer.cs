@@ -13,7 +13,7 @@ namespace ReportsConfigurator.AddTaskWizardPages
         private System.ComponentModel.IContainer components = null;
         private UDT.ReportType m_eReportType;
         private System.Windows.Forms.GroupBox groupBoxRptSettings;
-        private MideTo.DalbezaButton btnAddReports;
+        private MideTo.IcomButton btnAddReports;
         private System.Windows.Forms.ListBox listBoxReports;
         private System.Windows.Forms.Label lblReports;
         private STmodConstants.ReportsTask m_reportTask = null;
@@ -40,7 +40,7 @@ namespace ReportsConfigurator.AddTaskWizardPages
         private void InitializeComponent()
         {
             this.groupBoxRptSettings = new System.Windows.Forms.GroupBox();
-            this.btnAddReports = new MideTo.DalbezaButton();
+            this.btnAddReports = new MideTo.IcomButton();
             this.listBoxReports = new System.Windows.Forms.ListBox();
             this.lblReports = new System.Windows.Forms.Label();
             this.groupBoxRptSettings.SuspendLayout();
@@ -158,7 +158,7 @@ namespace ReportsConfigurator.AddTaskWizardPages
                 Smart_Tracker_Reports.frmDlgMSG frm = new Smart_Tracker_Reports.frmDlgMSG("", Smart_Tracker_Reports.STConstants.MsgBoxStyle.Exclamation
                         , Smart_Tracker_Reports.CommonMethods.GetCommonResourceString("MSG_REPORT_CHOICE_CONFIRMATION"));
                 frm.ShowDialog();
-                return STReportIntrfc.ENextValidationType.ERepeatValidate;
+                return STReportIntrfc.ENextValidationType.VALIDATION_STAY;
             }
             else
             if (lstRep.Count == 0)
@@ -166,7 +166,7 @@ namespace ReportsConfigurator.AddTaskWizardPages
                 Smart_Tracker_Reports.frmDlgMSG frm = new Smart_Tracker_Reports.frmDlgMSG("", Smart_Tracker_Reports.STConstants.MsgBoxStyle.Exclamation
                         , Smart_Tracker_Reports.CommonMethods.GetCommonResourceString("MSG_REPORT_CHOICE_CONFIRMATION"));
                 frm.ShowDialog();
-                return STReportIntrfc.ENextValidationType.ERepeatValidate;
+                return STReportIntrfc.ENextValidationType.VALIDATION_STAY;
             }
             else
             {
@@ -178,7 +178,7 @@ namespace ReportsConfigurator.AddTaskWizardPages
                                 
                 SetLoadParam(ConfigWizardSettings.ELoadType.eRptFromTag);
 
-                return STReportIntrfc.ENextValidationType.EAdvance;
+                return STReportIntrfc.ENextValidationType.VALIDATION_OK;
             }
         }
 

@@ -68,15 +68,15 @@ namespace ReportsConfigurator.AddTaskWizardPages
         private void LoadGenerationPeriodCombo()
         {
             // Day
-            ComboItem cmbItem = new ComboItem(); cmbItem.nItemData = (int)ReportsTask.EPeriod.cnstDay; cmbItem.strText = CommonMethods.GetCommonResourceString("strDay");
+            ComboItem cmbItem = new ComboItem(); cmbItem.nItemData = (int)ReportsTask.EPeriod.eDay; cmbItem.strText = CommonMethods.GetCommonResourceString("strDay");
             comboGenerationPeriod.Items.Add(cmbItem);
 
             // Week
-            cmbItem = new ComboItem(); cmbItem.nItemData = (int)ReportsTask.EPeriod.cnstWeek; cmbItem.strText = CommonMethods.GetCommonResourceString("strWeek");
+            cmbItem = new ComboItem(); cmbItem.nItemData = (int)ReportsTask.EPeriod.eWeek; cmbItem.strText = CommonMethods.GetCommonResourceString("strWeek");
             comboGenerationPeriod.Items.Add(cmbItem);
 
             //Month
-            cmbItem = new ComboItem(); cmbItem.nItemData = (int)ReportsTask.EPeriod.cnstMonth; cmbItem.strText = CommonMethods.GetCommonResourceString("strMonth");
+            cmbItem = new ComboItem(); cmbItem.nItemData = (int)ReportsTask.EPeriod.eMonth; cmbItem.strText = CommonMethods.GetCommonResourceString("strMonth");
             comboGenerationPeriod.Items.Add(cmbItem);
 
             // Select the proper combo item
@@ -127,7 +127,7 @@ namespace ReportsConfigurator.AddTaskWizardPages
             if (Int32.TryParse(txtDelay.Text, out day_count))
                 m_reportsTask.Delay_days = day_count;
             else
-                return ENextValidationType.cnstNotValid;
+                return ENextValidationType.VALIDATION_STAY;
 
 
             // generation time
@@ -147,22 +147,22 @@ namespace ReportsConfigurator.AddTaskWizardPages
 
                 // DayCount is stored only for a daily period. For week and month, the task keeps
                 // whatever DayCount it already had.
-                if (m_reportsTask.Period == ReportsTask.EPeriod.cnstDay)
+                if (m_reportsTask.Period == ReportsTask.EPeriod.eDay)
                 {
                     if (Int32.TryParse(txtDaysCount.Text, out day_count))
                         m_reportsTask.DayCount = day_count;
                     else
-                        return ENextValidationType.cnstNotValid;
+                        return ENextValidationType.VALIDATION_STAY;
                 }
             }
             else
             {
                 // Delay_days, Start_time and Last_generate_time have already been written above,
                 // so a NotValid result can leave them changed.
-                return ENextValidationType.cnstNotValid;
+                return ENextValidationType.VALIDATION_STAY;
             }
 
-            return ENextValidationType.cnstCanContinue;
+            return ENextValidationType.VALIDATION_OK;
         }
 
         /// <summary>
@@ -212,7 +212,7 @@ namespace ReportsConfigurator.AddTaskWizardPages
                 ReportsTask.EPeriod period = (ReportsTask.EPeriod)cmbPeriodItem.nItemData;
 
                 // days count visibility
-                if (period == ReportsTask.EPeriod.cnstDay)
+                if (period == ReportsTask.EPeriod.eDay)
                     txtDaysCount.Enabled = true;
                 else
                     txtDaysCount.Enabled = false;
@@ -248,7 +248,7 @@ namespace ReportsConfigurator.AddTaskWizardPages
 
 
                 // enable/disable days count control
-                if (period != ReportsTask.EPeriod.cnstDay)
+                if (period != ReportsTask.EPeriod.eDay)
                     txtDaysCount.Enabled = false;
 
                 // get delay

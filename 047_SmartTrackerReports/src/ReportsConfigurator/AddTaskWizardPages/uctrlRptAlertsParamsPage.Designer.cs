@@ -18,13 +18,13 @@ namespace ReportsConfigurator.AddTaskWizardPages
         private void InitializeComponent()
         {
             this.groupReportsParams = new System.Windows.Forms.GroupBox();
-            this.btnAddAlerts = new MideTo.DalbezaButton();
+            this.btnAddAlerts = new MideTo.IcomButton();
             this.listBoxAlerts = new System.Windows.Forms.ListBox();
             this.lblAlerts = new System.Windows.Forms.Label();
-            this.btnAddDevices = new MideTo.DalbezaButton();
+            this.btnAddDevices = new MideTo.IcomButton();
             this.listBoxDevices = new System.Windows.Forms.ListBox();
             this.lblDevices = new System.Windows.Forms.Label();
-            this.btnAddReports = new MideTo.DalbezaButton();
+            this.btnAddReports = new MideTo.IcomButton();
             this.listBoxReports = new System.Windows.Forms.ListBox();
             this.lblReports = new System.Windows.Forms.Label();
             this.lblReportsInfo = new System.Windows.Forms.Label();
@@ -162,12 +162,12 @@ namespace ReportsConfigurator.AddTaskWizardPages
         private System.Windows.Forms.GroupBox groupReportsParams;
         private System.Windows.Forms.Label lblReportsInfo;
         private System.Windows.Forms.Label lblReports;
-        private MideTo.DalbezaButton btnAddDevices;
+        private MideTo.IcomButton btnAddDevices;
         private System.Windows.Forms.ListBox listBoxDevices;
         private System.Windows.Forms.Label lblDevices;
-        private MideTo.DalbezaButton btnAddReports;
+        private MideTo.IcomButton btnAddReports;
         private System.Windows.Forms.ListBox listBoxReports;
-        private MideTo.DalbezaButton btnAddAlerts;
+        private MideTo.IcomButton btnAddAlerts;
         private System.Windows.Forms.ListBox listBoxAlerts;
         private System.Windows.Forms.Label lblAlerts;
     }

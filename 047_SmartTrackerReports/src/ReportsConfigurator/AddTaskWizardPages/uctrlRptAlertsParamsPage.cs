@@ -3,7 +3,7 @@ using System.Collections.Generic;
 using System.Windows.Forms;
 using System.Xml;
 
-using UDT;
+using static UDT;
 using DataAnalysatorTestN;
 
 using STReportIntrfc;
@@ -81,13 +81,13 @@ namespace ReportsConfigurator.AddTaskWizardPages
             {
                 frmDlgMSG msgbox = new frmDlgMSG("", STConstants.MsgBoxStyle.Exclamation, CommonMethods.GetCommonResourceString("MSG_REPORT_CHOICE_CONFIRMATION"));
                 msgbox.ShowDialog();
-                return ENextValidationType.eInvalidCurrentPage;
+                return ENextValidationType.VALIDATION_STAY;
             }
             else if(list.Count == 0)
             {
                 frmDlgMSG msgbox = new frmDlgMSG("", STConstants.MsgBoxStyle.Exclamation, CommonMethods.GetCommonResourceString("MSG_REPORT_CHOICE_CONFIRMATION"));
                 msgbox.ShowDialog();
-                return ENextValidationType.eInvalidCurrentPage;
+                return ENextValidationType.VALIDATION_STAY;
             }
             else
             {
@@ -106,13 +106,13 @@ namespace ReportsConfigurator.AddTaskWizardPages
                 {
                     frmDlgMSG msgbox = new frmDlgMSG("", STConstants.MsgBoxStyle.Exclamation, CommonMethods.GetCommonResourceString("MSG_DEVICE_CHOICE_CONFIRMATION"));
                     msgbox.ShowDialog();
-                    return ENextValidationType.eInvalidCurrentPage;
+                    return ENextValidationType.VALIDATION_STAY;
                 }
                 else if (devlist.Count == 0)
                 {
                     frmDlgMSG msgbox = new frmDlgMSG("", STConstants.MsgBoxStyle.Exclamation, CommonMethods.GetCommonResourceString("MSG_DEVICE_CHOICE_CONFIRMATION"));
                     msgbox.ShowDialog();
-                    return ENextValidationType.eInvalidCurrentPage;
+                    return ENextValidationType.VALIDATION_STAY;
                 }
                 else
                 {
@@ -140,13 +140,13 @@ namespace ReportsConfigurator.AddTaskWizardPages
                     {
                         frmDlgMSG msgbox = new frmDlgMSG("", STConstants.MsgBoxStyle.Exclamation, CommonMethods.GetCommonResourceString("MSG_ALERT_NO_SELECTION"));
                         msgbox.ShowDialog();
-                        return ENextValidationType.eInvalidCurrentPage;
+                        return ENextValidationType.VALIDATION_STAY;
                     }
                     else if (al.Count == 0)
                     {
                         frmDlgMSG msgbox = new frmDlgMSG("", STConstants.MsgBoxStyle.Exclamation, CommonMethods.GetCommonResourceString("MSG_ALERT_NO_SELECTION"));
                         msgbox.ShowDialog();
-                        return ENextValidationType.eInvalidCurrentPage;
+                        return ENextValidationType.VALIDATION_STAY;
                     }
                     else
                     {
@@ -156,7 +156,7 @@ namespace ReportsConfigurator.AddTaskWizardPages
                             m_reportsTask.XmlWizard.AddValue(alertPageNode, "alert", al1.AlertID.ToString());
                     }
 
-                    return ENextValidationType.eValidCurrentPage;
+                    return ENextValidationType.VALIDATION_OK;
                 }
             }
 
@@ -385,7 +385,7 @@ namespace ReportsConfigurator.AddTaskWizardPages
         private void btnAddReports_Click(object sender, EventArgs e)
         {
             frmAddReports form = new frmAddReports();
-            form.RptType = ReportType.eReportPeriod;
+            form.RptType = ReportType.ECombinedAlerts;
             form.StartPosition = FormStartPosition.CenterScreen;
             // The dialog opens with the current selection. On OK, its list replaces the Tag and
             // the list box is refilled.

@@ -7,7 +7,7 @@ using System.Xml;
 using STReportIntrfc;
 using System.Security.Permissions;
 
-using UDT;
+using static UDT;
 using Smart_Tracker_Reports;
 using DataAnalysatorTestN;
 
@@ -18,10 +18,10 @@ namespace ReportsConfigurator.AddTaskWizardPages
         private System.Windows.Forms.GroupBox groupReportsParams;
         private System.Windows.Forms.Label lblReportsInfo;
         private System.Windows.Forms.Label lblReports;
-        private MideTo.DalbezaButton btnAddDevices;
+        private MideTo.IcomButton btnAddDevices;
         private System.Windows.Forms.ListBox listBoxDevices;
         private System.Windows.Forms.Label lblDevices;
-        private MideTo.DalbezaButton btnAddReports;
+        private MideTo.IcomButton btnAddReports;
         private System.Windows.Forms.ListBox listBoxReports;
 
         /// <summary>
@@ -46,10 +46,10 @@ namespace ReportsConfigurator.AddTaskWizardPages
         private void InitializeComponent()
         {
             this.groupReportsParams = new System.Windows.Forms.GroupBox();
-            this.btnAddDevices = new MideTo.DalbezaButton();
+            this.btnAddDevices = new MideTo.IcomButton();
             this.listBoxDevices = new System.Windows.Forms.ListBox();
             this.lblDevices = new System.Windows.Forms.Label();
-            this.btnAddReports = new MideTo.DalbezaButton();
+            this.btnAddReports = new MideTo.IcomButton();
             this.listBoxReports = new System.Windows.Forms.ListBox();
             this.lblReports = new System.Windows.Forms.Label();
             this.lblReportsInfo = new System.Windows.Forms.Label();
@@ -174,7 +174,7 @@ namespace ReportsConfigurator.AddTaskWizardPages
         /// </summary>
         private System.ComponentModel.IContainer components = null;
         public ReportDataLoader m_loader = null;
-        public ReportType m_rptType = ReportType.eRTyp_GeneralSingleN;
+        public ReportType m_rptType = ReportType.EGeneralRpt;
         public STmodConstants.ReportsTask m_reportsTask;
 
         private ConfigWizardSettings.ELoadType m_enterLoadType = ConfigWizardSettings.ELoadType.eRptFromXML;
@@ -244,25 +244,25 @@ namespace ReportsConfigurator.AddTaskWizardPages
             {
                 frmDlgMSG dlg = new frmDlgMSG(String.Empty, STConstants.MsgBoxStyle.Exclamation, CommonMethods.GetCommonResourceString("MSG_REPORT_CHOICE_CONFIRMATION"));
                 dlg.ShowDialog();
-                return ENextValidationType.NVAL_STOP_NEXT;
+                return ENextValidationType.VALIDATION_STAY;
             }
             if (rptList.Count == 0)
             {
                 frmDlgMSG dlg = new frmDlgMSG(String.Empty, STConstants.MsgBoxStyle.Exclamation, CommonMethods.GetCommonResourceString("MSG_REPORT_CHOICE_CONFIRMATION"));
                 dlg.ShowDialog();
-                return ENextValidationType.NVAL_STOP_NEXT;
+                return ENextValidationType.VALIDATION_STAY;
             }
             if (devList == null)
             {
                 frmDlgMSG dlg = new frmDlgMSG(String.Empty, STConstants.MsgBoxStyle.Exclamation, CommonMethods.GetCommonResourceString("MSG_DEVICE_CHOICE_CONFIRMATION"));
                 dlg.ShowDialog();
-                return ENextValidationType.NVAL_STOP_NEXT;
+                return ENextValidationType.VALIDATION_STAY;
             }
             if (devList.Count == 0)
             {
                 frmDlgMSG dlg = new frmDlgMSG(String.Empty, STConstants.MsgBoxStyle.Exclamation, CommonMethods.GetCommonResourceString("MSG_DEVICE_CHOICE_CONFIRMATION"));
                 dlg.ShowDialog();
-                return ENextValidationType.NVAL_STOP_NEXT;
+                return ENextValidationType.VALIDATION_STAY;
             }
             // A device is saved as its BoxID and a group as "g" plus its groupid, e.g. device 345
             // -> "345", group 12 -> "g12". LoadDevicesInfo reads this format back, so both places
@@ -287,7 +287,7 @@ namespace ReportsConfigurator.AddTaskWizardPages
                 if (rpt.Name != String.Empty)
                     m_reportsTask.XmlWizard.AddValue(rep_tag, "rpt", rpt.Name);
             }
-            return ENextValidationType.NVAL_CAN_NEXT;
+            return ENextValidationType.VALIDATION_OK;
         }
 
         ///<summary>
@@ -359,7 +359,8 @@ namespace ReportsConfigurator.AddTaskWizardPages
         {
             List<STReport> rptList = new List<STReport>();
             List<STReport> installedReports = new List<STReport>();
-            installedReports = STmodConstants.ReportHelper.GetInstalledReports(frmAddReports.FilePath, Application.StartupPath, frmAddReports.FileName);
+            List<STReport> corruptedReports = new List<STReport>();
+            installedReports = STmodConstants.ReportHelper.GetInstalledReports(ref corruptedReports, frmAddReports.FilePath, Application.StartupPath, frmAddReports.FileName);
 
             // Saved names keep their stored order. A name with no matching installed report is
             // dropped without a message.

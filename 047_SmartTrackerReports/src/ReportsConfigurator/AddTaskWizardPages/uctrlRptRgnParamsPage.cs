@@ -6,7 +6,6 @@ using System.Windows.Forms;
 using STReportIntrfc;
 using DataAnalysatorTestN;
 using System.Xml;
-using ReportsConfigurator.frmAddElements;
 using MideTo;
 using System.Drawing;
 using Smart_Tracker_Reports;
@@ -22,12 +21,12 @@ namespace ReportsConfigurator.AddTaskWizardPages
         private GroupBox groupReportsParams;
         private Label lblReportsInfo;
         private Label lblReports;
-        private DalbezaButton btnAddDevices;
+        private IcomButton btnAddDevices;
         private System.Windows.Forms.ListBox listBoxDevices;
         private Label lblDevices;
-        private DalbezaButton btnAddReports;
+        private IcomButton btnAddReports;
         private System.Windows.Forms.ListBox listBoxReports;
-        private DalbezaButton btnAddRegions;
+        private IcomButton btnAddRegions;
         private System.Windows.Forms.ListBox listBoxRegions;
         private Label lblRegions;
         public STmodConstants.ReportsTask m_reportsTask = null;
@@ -97,7 +96,7 @@ namespace ReportsConfigurator.AddTaskWizardPages
                             CommonMethods.GetCommonResourceString("MSG_REPORT_CHOICE_CONFIRMATION"));
                 msg.ShowDialog();
 
-                return ENextValidationType.eStayCurrPage;
+                return ENextValidationType.VALIDATION_STAY;
             }
             else if (reps.Count == 0)
             {
@@ -105,7 +104,7 @@ namespace ReportsConfigurator.AddTaskWizardPages
                             CommonMethods.GetCommonResourceString("MSG_REPORT_CHOICE_CONFIRMATION"));
                 msg.ShowDialog();
 
-                return ENextValidationType.eStayCurrPage;
+                return ENextValidationType.VALIDATION_STAY;
             }
             else
             {
@@ -125,7 +124,7 @@ namespace ReportsConfigurator.AddTaskWizardPages
                             CommonMethods.GetCommonResourceString("MSG_DEVICE_CHOICE_CONFIRMATION"));
                     msg.ShowDialog();
                    
-                    return ENextValidationType.eStayCurrPage;
+                    return ENextValidationType.VALIDATION_STAY;
                 }
                 else if (devs.Count == 0)
                 {
@@ -133,7 +132,7 @@ namespace ReportsConfigurator.AddTaskWizardPages
                             CommonMethods.GetCommonResourceString("MSG_DEVICE_CHOICE_CONFIRMATION"));
                     msg.ShowDialog();
                     
-                    return ENextValidationType.eStayCurrPage;
+                    return ENextValidationType.VALIDATION_STAY;
                 }
                 else
                 {
@@ -165,7 +164,7 @@ namespace ReportsConfigurator.AddTaskWizardPages
                             CommonMethods.GetCommonResourceString("MSG_NO_REGIONS_SELECTED"));
                         msg.ShowDialog();
                         
-                        return ENextValidationType.eStayCurrPage;
+                        return ENextValidationType.VALIDATION_STAY;
                     }
                     else if (rgns.Count == 0)
                     {
@@ -173,14 +172,14 @@ namespace ReportsConfigurator.AddTaskWizardPages
                             CommonMethods.GetCommonResourceString("MSG_NO_REGIONS_SELECTED"));
                         msg.ShowDialog();
                         
-                        return ENextValidationType.eStayCurrPage;
+                        return ENextValidationType.VALIDATION_STAY;
                     }
                     else
                     {
                         foreach (GeoContainer.Region rgn in rgns)
                             m_reportsTask.XmlWizard.AddValue(reg_page, "rgn", rgn.GeoID.ToString()+" "+((int) rgn.GeoType).ToString());
                     }
-                    return ENextValidationType.eGoNextPage;
+                    return ENextValidationType.VALIDATION_OK;
                 }
             }
         }
@@ -208,7 +207,7 @@ namespace ReportsConfigurator.AddTaskWizardPages
         private void btnAddReports_Click(object sender, EventArgs e)
         {
             frmAddReports frmReports = new frmAddReports();
-            frmReports.RptType = UDT.ReportType.BOTH;
+            frmReports.RptType = UDT.ReportType.ERegionalReportsRpt;
             frmReports.StartPosition = FormStartPosition.CenterScreen;
             // The dialog is given the current selection so that it starts from it.
             if (listBoxReports.Tag != null)
@@ -505,13 +504,13 @@ namespace ReportsConfigurator.AddTaskWizardPages
         private void InitializeComponent()
         {
             this.groupReportsParams = new System.Windows.Forms.GroupBox();
-            this.btnAddRegions = new MideTo.DalbezaButton();
+            this.btnAddRegions = new MideTo.IcomButton();
             this.listBoxRegions = new System.Windows.Forms.ListBox();
             this.lblRegions = new System.Windows.Forms.Label();
-            this.btnAddDevices = new MideTo.DalbezaButton();
+            this.btnAddDevices = new MideTo.IcomButton();
             this.listBoxDevices = new System.Windows.Forms.ListBox();
             this.lblDevices = new System.Windows.Forms.Label();
-            this.btnAddReports = new MideTo.DalbezaButton();
+            this.btnAddReports = new MideTo.IcomButton();
             this.listBoxReports = new System.Windows.Forms.ListBox();
             this.lblReports = new System.Windows.Forms.Label();
             this.lblReportsInfo = new System.Windows.Forms.Label();

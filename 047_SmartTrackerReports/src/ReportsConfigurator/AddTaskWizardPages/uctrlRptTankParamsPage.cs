@@ -4,9 +4,8 @@ using System.Drawing;
 using System.Windows.Forms;
 using DataAnalysatorTestN;
 using STmodConstants;
-using Obvazo;
 using STReportIntrfc;
-using UDT;
+using static UDT;
 using RentaTro;
 using MideTo;
 using Smart_Tracker_Reports;
@@ -77,7 +76,7 @@ namespace ReportsConfigurator.AddTaskWizardPages
                                           )
                                       );
             msg.ShowDialog();
-            return ENextValidationType.eNotValid;
+            return ENextValidationType.VALIDATION_STAY;
         }
         if (listReports.Count == 0)
         {
@@ -89,7 +88,7 @@ namespace ReportsConfigurator.AddTaskWizardPages
                                            )
                                        );
             msg.ShowDialog();
-            return ENextValidationType.eNotValid;
+            return ENextValidationType.VALIDATION_STAY;
         }
         #endregion
 
@@ -119,7 +118,7 @@ namespace ReportsConfigurator.AddTaskWizardPages
                                        CommonMethods.GetCommonResourceString("MSG_DEVICE_CHOICE_CONFIRMATION")
                                        );
             msg.ShowDialog();
-            return ENextValidationType.eNotValid;
+            return ENextValidationType.VALIDATION_STAY;
         }
         if (listTanks.Count == 0)
         {
@@ -129,7 +128,7 @@ namespace ReportsConfigurator.AddTaskWizardPages
                                        CommonMethods.GetCommonResourceString("MSG_DEVICE_CHOICE_CONFIRMATION")
                                        );
             msg.ShowDialog();
-            return ENextValidationType.eNotValid;
+            return ENextValidationType.VALIDATION_STAY;
         }
         #endregion
 
@@ -159,7 +158,7 @@ namespace ReportsConfigurator.AddTaskWizardPages
         }
         #endregion
 
-        return ENextValidationType.eValid;
+        return ENextValidationType.VALIDATION_OK;
     }
 
     public void SetXmlContainer(System.Xml.XmlDocument container)
@@ -183,7 +182,7 @@ namespace ReportsConfigurator.AddTaskWizardPages
     {
       frmAddReports addReports = new frmAddReports();
       // The dialog offers only tank reports.
-      addReports.RptType = ReportType.eTanksReport;
+      addReports.RptType = ReportType.ETanks;
       addReports.StartPosition = FormStartPosition.CenterScreen;
 
       // The current selection is handed to the dialog so it opens with those reports already

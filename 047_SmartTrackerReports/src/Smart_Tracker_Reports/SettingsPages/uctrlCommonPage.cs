@@ -3,7 +3,7 @@ using System.Windows.Forms;
 using RentaTro;
 using MideTo;
 using System.Drawing;
-using STConstants;
+using static Smart_Tracker_Reports.STConstants;
 using STmodConstants;
 
 namespace Smart_Tracker_Reports.SettingsPages
@@ -147,14 +147,14 @@ namespace Smart_Tracker_Reports.SettingsPages
             comboItem.strText = CommonMethods.GetCommonResourceString("uctrlCommonPage_comboMaskDid");
             comboItem.nItemData = 2;
             comboBox1.Items.Add(comboItem);
-            if (m_commonSettingsManager.CommonSettingsObj.eCombo1 == RentaTro.CommonSettingsManager.MaskType.Did)
+            if (m_commonSettingsManager.CommonSettingsObj.eCombo1 == RentaTro.CommonSettingsManager.MaskType.eDevId)
                 comboBox1.SelectedItem = comboItem;
 
             comboItem = new ComboItem();
             comboItem.strText = CommonMethods.GetCommonResourceString("uctrlCommonPage_comboMaskName");
             comboItem.nItemData = 3;
             comboBox1.Items.Add(comboItem);
-            if (m_commonSettingsManager.CommonSettingsObj.eCombo1 == RentaTro.CommonSettingsManager.MaskType.VehicleName)
+            if (m_commonSettingsManager.CommonSettingsObj.eCombo1 == RentaTro.CommonSettingsManager.MaskType.eName)
                 comboBox1.SelectedItem = comboItem;
 
 
@@ -162,7 +162,7 @@ namespace Smart_Tracker_Reports.SettingsPages
             comboItem.strText = CommonMethods.GetCommonResourceString("uctrlCommonPage_comboMaskDriver");
             comboItem.nItemData = 4;
             comboBox1.Items.Add(comboItem);
-            if (m_commonSettingsManager.CommonSettingsObj.eCombo1 == RentaTro.CommonSettingsManager.MaskType.DriverName)
+            if (m_commonSettingsManager.CommonSettingsObj.eCombo1 == RentaTro.CommonSettingsManager.MaskType.eDriver)
                 comboBox1.SelectedItem = comboItem;
         }
 
@@ -182,7 +182,7 @@ namespace Smart_Tracker_Reports.SettingsPages
             comboItem.strText = CommonMethods.GetCommonResourceString("uctrlCommonPage_comboMaskRegNum");
             comboItem.nItemData = 1;
             combo.Items.Add(comboItem);
-            if (eComboType == RentaTro.CommonSettingsManager.MaskType.RegistrationNumber)
+            if (eComboType == RentaTro.CommonSettingsManager.MaskType.eRegNumber)
                 combo.SelectedItem = comboItem;
 
 
@@ -190,14 +190,14 @@ namespace Smart_Tracker_Reports.SettingsPages
             comboItem.strText = CommonMethods.GetCommonResourceString("uctrlCommonPage_comboMaskDid");
             comboItem.nItemData = 2;
             combo.Items.Add(comboItem);
-            if (eComboType == RentaTro.CommonSettingsManager.MaskType.Did)
+            if (eComboType == RentaTro.CommonSettingsManager.MaskType.eDevId)
                 combo.SelectedItem = comboItem;
 
             comboItem = new ComboItem();
             comboItem.strText = CommonMethods.GetCommonResourceString("uctrlCommonPage_comboMaskName");
             comboItem.nItemData = 3;
             combo.Items.Add(comboItem);
-            if (eComboType == RentaTro.CommonSettingsManager.MaskType.VehicleName)
+            if (eComboType == RentaTro.CommonSettingsManager.MaskType.eName)
                 combo.SelectedItem = comboItem;
 
 
@@ -205,7 +205,7 @@ namespace Smart_Tracker_Reports.SettingsPages
             comboItem.strText = CommonMethods.GetCommonResourceString("uctrlCommonPage_comboMaskDriver");
             comboItem.nItemData = 4;
             combo.Items.Add(comboItem);
-            if (eComboType == RentaTro.CommonSettingsManager.MaskType.DriverName)
+            if (eComboType == RentaTro.CommonSettingsManager.MaskType.eDriver)
                 combo.SelectedItem = comboItem;
 
         }
@@ -228,7 +228,7 @@ namespace Smart_Tracker_Reports.SettingsPages
             comboItem.strText = "Space";
             comboItem.nItemData = 1;
             comboDelimiter.Items.Add(comboItem);
-            if (m_commonSettingsManager.CommonSettingsObj.eDelimiter == RentaTro.CommonSettingsManager.MaskDelimiter.Space)
+            if (m_commonSettingsManager.CommonSettingsObj.eDelimiter == RentaTro.CommonSettingsManager.MaskDelimiter.eSpace)
                 comboDelimiter.SelectedItem = comboItem;
 
 
@@ -236,7 +236,7 @@ namespace Smart_Tracker_Reports.SettingsPages
             comboItem.strText = ";";
             comboItem.nItemData = 2;
             comboDelimiter.Items.Add(comboItem);
-            if (m_commonSettingsManager.CommonSettingsObj.eDelimiter == RentaTro.CommonSettingsManager.MaskDelimiter.Semicolon)
+            if (m_commonSettingsManager.CommonSettingsObj.eDelimiter == RentaTro.CommonSettingsManager.MaskDelimiter.eSemicolon)
                 comboDelimiter.SelectedItem = comboItem;
 
 
@@ -244,7 +244,7 @@ namespace Smart_Tracker_Reports.SettingsPages
             comboItem.strText = ":";
             comboItem.nItemData = 3;
             comboDelimiter.Items.Add(comboItem);
-            if (m_commonSettingsManager.CommonSettingsObj.eDelimiter == RentaTro.CommonSettingsManager.MaskDelimiter.Colon)
+            if (m_commonSettingsManager.CommonSettingsObj.eDelimiter == RentaTro.CommonSettingsManager.MaskDelimiter.eColon)
                 comboDelimiter.SelectedItem = comboItem;
 
 
@@ -252,7 +252,7 @@ namespace Smart_Tracker_Reports.SettingsPages
             comboItem.strText = ",";
             comboItem.nItemData = 4;
             comboDelimiter.Items.Add(comboItem);
-            if (m_commonSettingsManager.CommonSettingsObj.eDelimiter == RentaTro.CommonSettingsManager.MaskDelimiter.Comma)
+            if (m_commonSettingsManager.CommonSettingsObj.eDelimiter == RentaTro.CommonSettingsManager.MaskDelimiter.eComma)
                 comboDelimiter.SelectedItem = comboItem;
 
 
@@ -260,7 +260,7 @@ namespace Smart_Tracker_Reports.SettingsPages
             comboItem.strText = "/";
             comboItem.nItemData = 5;
             comboDelimiter.Items.Add(comboItem);
-            if (m_commonSettingsManager.CommonSettingsObj.eDelimiter == RentaTro.CommonSettingsManager.MaskDelimiter.Slash)
+            if (m_commonSettingsManager.CommonSettingsObj.eDelimiter == RentaTro.CommonSettingsManager.MaskDelimiter.eSlash)
                 comboDelimiter.SelectedItem = comboItem;
 
 
@@ -268,7 +268,7 @@ namespace Smart_Tracker_Reports.SettingsPages
             comboItem.strText = "\\";
             comboItem.nItemData = 6;
             comboDelimiter.Items.Add(comboItem);
-            if (m_commonSettingsManager.CommonSettingsObj.eDelimiter == RentaTro.CommonSettingsManager.MaskDelimiter.BackSlash)
+            if (m_commonSettingsManager.CommonSettingsObj.eDelimiter == RentaTro.CommonSettingsManager.MaskDelimiter.eBackslash)
                 comboDelimiter.SelectedItem = comboItem;
 
         }

@@ -15,7 +15,7 @@ using MideTo;
 
 // ObvaZorary
 using ObvaZo;
-using STConstants = STmodConstants.STConstants;
+using STConstants = Smart_Tracker_Reports.STConstants;
 
 namespace Smart_Tracker_Reports.SettingsPages
 {

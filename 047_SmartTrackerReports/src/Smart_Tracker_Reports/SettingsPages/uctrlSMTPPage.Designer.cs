@@ -12,8 +12,8 @@ namespace Smart_Tracker_Reports.SettingsPages
         private System.Windows.Forms.Label lblServer;
         private System.Windows.Forms.GroupBox groupBoxEMailSettings;
         private MideTo.DalbezaCheckBox checkBoxSendInfo;
-        private MideTo.DalbezaButton btnDelete;
-        private MideTo.DalbezaButton btnAddEMail;
+        private MideTo.IcomButton btnDelete;
+        private MideTo.IcomButton btnAddEMail;
         private MideTo.DalbezaListView listViewEMails;
         private System.Windows.Forms.ColumnHeader columnHeader1;
 
@@ -40,8 +40,8 @@ namespace Smart_Tracker_Reports.SettingsPages
             this.lblEMail = new System.Windows.Forms.Label();
             this.lblServer = new System.Windows.Forms.Label();
             this.groupBoxEMailSettings = new System.Windows.Forms.GroupBox();
-            this.btnDelete = new MideTo.DalbezaButton();
-            this.btnAddEMail = new MideTo.DalbezaButton();
+            this.btnDelete = new MideTo.IcomButton();
+            this.btnAddEMail = new MideTo.IcomButton();
             this.listViewEMails = new MideTo.DalbezaListView(this.components);
             this.checkBoxSendInfo = new MideTo.DalbezaCheckBox(this.components);
             this.columnHeader1 = new System.Windows.Forms.ColumnHeader();

@@ -1,7 +1,6 @@
 using System;
 using System.Windows.Forms;
 using RentaTro;
-using STReportInterfaces;
 using STmodConstants;
 using MideTo;
 using System.Collections.Generic;

@@ -18,9 +18,9 @@ namespace Smart_Tracker_Reports.SettingsPages
         private System.Windows.Forms.ColumnHeader colName;
         private System.Windows.Forms.ColumnHeader colCount;
         public System.Windows.Forms.ColumnHeader colPosition;
-        private MideTo.DalbezaButton buttonAdd;
-        private MideTo.DalbezaButton buttonEdit;
-        private MideTo.DalbezaButton buttonRemove;
+        private MideTo.IcomButton buttonAdd;
+        private MideTo.IcomButton buttonEdit;
+        private MideTo.IcomButton buttonRemove;
         private System.Windows.Forms.GroupBox groupBox1;
 
         protected override void Dispose(bool disposing)
@@ -44,9 +44,9 @@ namespace Smart_Tracker_Reports.SettingsPages
             this.colPosition = new System.Windows.Forms.ColumnHeader();
             this.colName = new System.Windows.Forms.ColumnHeader();
             this.colCount = new System.Windows.Forms.ColumnHeader();
-            this.buttonAdd = new MideTo.DalbezaButton();
-            this.buttonEdit = new MideTo.DalbezaButton();
-            this.buttonRemove = new MideTo.DalbezaButton();
+            this.buttonAdd = new MideTo.IcomButton();
+            this.buttonEdit = new MideTo.IcomButton();
+            this.buttonRemove = new MideTo.IcomButton();
             this.groupBox1 = new System.Windows.Forms.GroupBox();
             this.groupBox1.SuspendLayout();
             this.SuspendLayout();

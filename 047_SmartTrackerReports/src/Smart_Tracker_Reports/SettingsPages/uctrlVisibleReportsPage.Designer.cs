@@ -304,7 +304,7 @@ namespace Smart_Tracker_Reports
 					{
 						if (sensorDefinitionID == definition.SensorID)
 						{
-							if (definition.Type == DataAnalysatorTestN.SensorDefinition.ESensorType.StateSensor)
+							if (definition.Type == DataAnalysatorTestN.SensorDefinition.ESensorType.eDigital)
 							{
 								cb = new frmSelectInventar.ComboItems
 								{

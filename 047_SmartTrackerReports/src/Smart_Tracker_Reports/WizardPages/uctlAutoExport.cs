@@ -64,7 +64,7 @@ namespace Smart_Tracker_Reports.WizardPages
             this.components = new System.ComponentModel.Container();
             this.GroupBox3 = new System.Windows.Forms.GroupBox();
             this.GroupBox7 = new System.Windows.Forms.GroupBox();
-            this.btnBrowse = new MideTo.DalbezaButton();
+            this.btnBrowse = new MideTo.IcomButton();
             this.tbSavePath = new System.Windows.Forms.TextBox();
             this.comboSaveType = new MideTo.DalbezaComboBox();
             this.lblSaveType = new System.Windows.Forms.Label();
@@ -203,7 +203,7 @@ namespace Smart_Tracker_Reports.WizardPages
 		#region Base Methods
 
         private MideTo.DalbezaCheckBox cbEnableAuto;
-        private MideTo.DalbezaButton btnBrowse;
+        private MideTo.IcomButton btnBrowse;
         private System.Windows.Forms.TextBox tbSavePath;
         private MideTo.DalbezaComboBox comboSaveType;
         private System.Windows.Forms.Label lblSaveType;
@@ -239,42 +239,42 @@ namespace Smart_Tracker_Reports.WizardPages
 
             // The switch below maps formats to these positions 0 to 5, so this order and the
             // indices must change together.
-            comboSaveType.Items.Add(new ComboBoxItem("Word (*.doc)", STmodConstants.DALBEZAExportFormatType.DALBEZA_EXPT_WORD));
-            comboSaveType.Items.Add(new ComboBoxItem("Excel (*.xls)", STmodConstants.DALBEZAExportFormatType.DALBEZA_EXPT_EXCEL));
-            comboSaveType.Items.Add(new ComboBoxItem("Excel Record (*.xls)", STmodConstants.DALBEZAExportFormatType.DALBEZA_EXPT_EXCEL_RECORD));
-            comboSaveType.Items.Add(new ComboBoxItem("Acrobat Reader (*.pdf)", STmodConstants.DALBEZAExportFormatType.DALBEZA_EXPT_ACROBAT));
-            comboSaveType.Items.Add (new ComboBoxItem("Tab delimited text (*.txt)", STmodConstants.DALBEZAExportFormatType.DALBEZA_EXPT_TEXT));
-            comboSaveType.Items.Add (new ComboBoxItem("Comma-separated values(*.csv)", STmodConstants.DALBEZAExportFormatType.DALBEZA_EXPT_CSV));
+            comboSaveType.Items.Add(new ComboBoxItem("Word (*.doc)", STmodConstants.ICOMExportFormatType.eIcomWordForWindows));
+            comboSaveType.Items.Add(new ComboBoxItem("Excel (*.xls)", STmodConstants.ICOMExportFormatType.eIcomExcel));
+            comboSaveType.Items.Add(new ComboBoxItem("Excel Record (*.xls)", STmodConstants.ICOMExportFormatType.eIcomExcelRecord));
+            comboSaveType.Items.Add(new ComboBoxItem("Acrobat Reader (*.pdf)", STmodConstants.ICOMExportFormatType.eIcomPortableDocFormat));
+            comboSaveType.Items.Add (new ComboBoxItem("Tab delimited text (*.txt)", STmodConstants.ICOMExportFormatType.eIcomTabDelimited));
+            comboSaveType.Items.Add (new ComboBoxItem("Comma-separated values(*.csv)", STmodConstants.ICOMExportFormatType.eIcomCSV));
 
-            int i_type = (int)STmodConstants.DALBEZAExportFormatType.DALBEZA_EXPT_WORD;
+            int i_type = (int)STmodConstants.ICOMExportFormatType.eIcomWordForWindows;
             // A failed parse sets i_type to 0, so the Word default is assigned again. A number
             // that matches no case leaves the selection as it is.
             if (!int.TryParse(CommonMethods.GetRegOption("autoType"), out i_type))
-                i_type = (int)STmodConstants.DALBEZAExportFormatType.DALBEZA_EXPT_WORD;
+                i_type = (int)STmodConstants.ICOMExportFormatType.eIcomWordForWindows;
 
-            switch ((STmodConstants.DALBEZAExportFormatType)(i_type))
+            switch ((STmodConstants.ICOMExportFormatType)(i_type))
             {
-                case STmodConstants.DALBEZAExportFormatType.DALBEZA_EXPT_WORD:
+                case STmodConstants.ICOMExportFormatType.eIcomWordForWindows:
                     comboSaveType.SelectedIndex = 0;
                     break;
 
-                case STmodConstants.DALBEZAExportFormatType.DALBEZA_EXPT_EXCEL:
+                case STmodConstants.ICOMExportFormatType.eIcomExcel:
                     comboSaveType.SelectedIndex = 1;
                     break;
 
-                case STmodConstants.DALBEZAExportFormatType.DALBEZA_EXPT_EXCEL_RECORD:
+                case STmodConstants.ICOMExportFormatType.eIcomExcelRecord:
                     comboSaveType.SelectedIndex = 2;
                     break;
 
-                case STmodConstants.DALBEZAExportFormatType.DALBEZA_EXPT_ACROBAT:
+                case STmodConstants.ICOMExportFormatType.eIcomPortableDocFormat:
                     comboSaveType.SelectedIndex = 3;
                     break;
 
-                case STmodConstants.DALBEZAExportFormatType.DALBEZA_EXPT_TEXT:
+                case STmodConstants.ICOMExportFormatType.eIcomTabDelimited:
                     comboSaveType.SelectedIndex = 4;
                     break;
 
-                case STmodConstants.DALBEZAExportFormatType.DALBEZA_EXPT_CSV:
+                case STmodConstants.ICOMExportFormatType.eIcomCSV:
                     comboSaveType.SelectedIndex = 5;
                     break;
             }
@@ -328,21 +328,21 @@ namespace Smart_Tracker_Reports.WizardPages
                 // add the option
                 foreach (ComboBoxItem cbTemp in comboSaveType.Items)
                 {
-                    if (cbTemp.type == STmodConstants.DALBEZAExportFormatType.DALBEZA_EXPT_TEXT)
+                    if (cbTemp.type == STmodConstants.ICOMExportFormatType.eIcomTabDelimited)
                         return;
                 }
 
                 // A re-added item goes to the end, so its position no longer matches the indices
                 // used in InitForm.
                 comboSaveType.Items.Add(new ComboBoxItem("Tab delimited text (*.txt)",
-                                            STmodConstants.DALBEZAExportFormatType.DALBEZA_EXPT_TEXT));
+                                            STmodConstants.ICOMExportFormatType.eIcomTabDelimited));
             }
             else
             {
                 // remove the option
                 foreach (ComboBoxItem cbTemp in comboSaveType.Items)
                 {
-                    if (cbTemp.type == STmodConstants.DALBEZAExportFormatType.DALBEZA_EXPT_TEXT)
+                    if (cbTemp.type == STmodConstants.ICOMExportFormatType.eIcomTabDelimited)
                     {
                         // The method returns straight after Remove, so the loop does not go on
                         // over the changed list. Selection falls back to index 0.
@@ -358,19 +358,19 @@ namespace Smart_Tracker_Reports.WizardPages
                 // add the option
                 foreach (ComboBoxItem cbTemp in comboSaveType.Items)
                 {
-                    if (cbTemp.type == STmodConstants.DALBEZAExportFormatType.DALBEZA_EXPT_TEXT)
+                    if (cbTemp.type == STmodConstants.ICOMExportFormatType.eIcomTabDelimited)
                         return;
                 }
 
                 comboSaveType.Items.Add(new ComboBoxItem("Tab delimited text (*.txt)",
-                                            STmodConstants.DALBEZAExportFormatType.DALBEZA_EXPT_TEXT));
+                                            STmodConstants.ICOMExportFormatType.eIcomTabDelimited));
             }
             else
             {
                 // remove the option
                 foreach (ComboBoxItem cbTemp in comboSaveType.Items)
                 {
-                    if (cbTemp.type == STmodConstants.DALBEZAExportFormatType.DALBEZA_EXPT_TEXT)
+                    if (cbTemp.type == STmodConstants.ICOMExportFormatType.eIcomTabDelimited)
                     {
                         comboSaveType.Items.Remove(cbTemp);
                         comboSaveType.SelectedIndex = 0;
@@ -388,7 +388,7 @@ namespace Smart_Tracker_Reports.WizardPages
         {
             // check if we have chosen Tabular export
             if (((ComboBoxItem)comboSaveType.SelectedItem).type !=
-                STmodConstants.DALBEZAExportFormatType.DALBEZA_EXPT_TEXT)
+                STmodConstants.ICOMExportFormatType.eIcomTabDelimited)
             {
                 return true; // not chosen
             }
@@ -404,7 +404,7 @@ namespace Smart_Tracker_Reports.WizardPages
                     // show dlg
                     string strMsg = CommonMethods.GetCommonResourceString("WrongExportFormatMsg");
                     string strType = CommonMethods.GetCommonResourceString(_strType_);
-                    frmDlgMSG dlg = new frmDlgMSG("", STmodConstants.STConstants.MsgBoxStyle.OkCancel, strMsg);
+                    frmDlgMSG dlg = new frmDlgMSG("", STConstants.MsgBoxStyle.OkCancel, strMsg);
                     dlg.ShowDialog();
 
                     if (dlg.dlgResult == frmDlgMSG.DialogResultEx.OK)
@@ -443,19 +443,19 @@ namespace Smart_Tracker_Reports.WizardPages
                 // add the option
                 foreach (ComboBoxItem cbTemp in comboSaveType.Items)
                 {
-                    if (cbTemp.type == STmodConstants.DALBEZAExportFormatType.DALBEZA_EXPT_CSV)
+                    if (cbTemp.type == STmodConstants.ICOMExportFormatType.eIcomCSV)
                         return;
                 }
 
                 comboSaveType.Items.Add(new ComboBoxItem("Comma-separated values(*.csv)",
-                                            STmodConstants.DALBEZAExportFormatType.DALBEZA_EXPT_CSV));
+                                            STmodConstants.ICOMExportFormatType.eIcomCSV));
             }
             else
             {
                 // remove the option
                 foreach (ComboBoxItem cbTemp in comboSaveType.Items)
                 {
-                    if (cbTemp.type == STmodConstants.DALBEZAExportFormatType.DALBEZA_EXPT_CSV)
+                    if (cbTemp.type == STmodConstants.ICOMExportFormatType.eIcomCSV)
                     {
                         comboSaveType.Items.Remove(cbTemp);
                         comboSaveType.SelectedIndex = 0;
@@ -470,19 +470,19 @@ namespace Smart_Tracker_Reports.WizardPages
                 // add the option
                 foreach (ComboBoxItem cbTemp in comboSaveType.Items)
                 {
-                    if (cbTemp.type == STmodConstants.DALBEZAExportFormatType.DALBEZA_EXPT_CSV)
+                    if (cbTemp.type == STmodConstants.ICOMExportFormatType.eIcomCSV)
                         return;
                 }
 
                 comboSaveType.Items.Add(new ComboBoxItem("Comma-separated values(*.csv)",
-                                            STmodConstants.DALBEZAExportFormatType.DALBEZA_EXPT_CSV));
+                                            STmodConstants.ICOMExportFormatType.eIcomCSV));
             }
             else
             {
                 // remove the option
                 foreach (ComboBoxItem cbTemp in comboSaveType.Items)
                 {
-                    if (cbTemp.type == STmodConstants.DALBEZAExportFormatType.DALBEZA_EXPT_CSV)
+                    if (cbTemp.type == STmodConstants.ICOMExportFormatType.eIcomCSV)
                     {
                         comboSaveType.Items.Remove(cbTemp);
                         comboSaveType.SelectedIndex = 0;
@@ -499,7 +499,7 @@ namespace Smart_Tracker_Reports.WizardPages
         private bool CheckCSVExport()
         {
             if (((ComboBoxItem)comboSaveType.SelectedItem).type !=
-                STmodConstants.DALBEZAExportFormatType.DALBEZA_EXPT_CSV)
+                STmodConstants.ICOMExportFormatType.eIcomCSV)
             {
                 return true; // not chosen
             }
@@ -514,7 +514,7 @@ namespace Smart_Tracker_Reports.WizardPages
                     // show dlg
                     string strMsg = CommonMethods.GetCommonResourceString("WrongExportFormatMsg");
                     string strType = CommonMethods.GetCommonResourceString(_strType_);
-                    frmDlgMSG dlg = new frmDlgMSG("", STmodConstants.STConstants.MsgBoxStyle.OkCancel, strMsg);
+                    frmDlgMSG dlg = new frmDlgMSG("", STConstants.MsgBoxStyle.OkCancel, strMsg);
                     dlg.ShowDialog();
 
                     if (dlg.dlgResult == frmDlgMSG.DialogResultEx.OK)
@@ -540,11 +540,11 @@ namespace Smart_Tracker_Reports.WizardPages
             string strDateTo = m_container.GetValueFromNode("times_page", "end");
 
             if (_reportTypeList_ == null)
-                return ENextValidationType.Abort;
+                return ENextValidationType.VALIDATION_CANCEL;
             if (m_loader == null)
-                return ENextValidationType.Abort;
+                return ENextValidationType.VALIDATION_CANCEL;
             if (strDateFrom == null || strDateTo == null)
-                return ENextValidationType.Abort;
+                return ENextValidationType.VALIDATION_CANCEL;
 
             // DateTime.Parse uses the current culture and throws on text it cannot read.
             // ToUniversalTime treats a value without a zone as local time and shifts it to UTC
@@ -581,7 +581,7 @@ namespace Smart_Tracker_Reports.WizardPages
 
                     // When the registry flag is set, AreAllDaysDefined is not called at all.
                     if (bConsider || m_loader.AreAllDaysDefined(i_date_from, i_date_to))
-                        return ENextValidationType.Proceed;
+                        return ENextValidationType.VALIDATION_OK;
 
                     // report hasn't all data for this interval
                     DateTime     dt_fresh = new DateTime();
@@ -625,15 +625,15 @@ namespace Smart_Tracker_Reports.WizardPages
 
                         strMsg = strMsg.Replace("|S2", strDays);
 
-                        frmDlgMSG dlg = new frmDlgMSG("", STmodConstants.STConstants.MsgBoxStyle.Exclamation, strMsg);
+                        frmDlgMSG dlg = new frmDlgMSG("", STConstants.MsgBoxStyle.Exclamation, strMsg);
                         dlg.ShowDialog();
                     }
 
-                    return ENextValidationType.Recalculate;
+                    return ENextValidationType.VALIDATION_STAY;
                 }
             }
 
-            return ENextValidationType.Proceed; // nothing to check
+            return ENextValidationType.VALIDATION_OK; // nothing to check
         }
 
         STmodConstants.XmlRepManager m_container = null;
@@ -747,13 +747,13 @@ namespace Smart_Tracker_Reports.WizardPages
         public class ComboBoxItem
         {
             public string strText;
-            public STmodConstants.DALBEZAExportFormatType type;
+            public STmodConstants.ICOMExportFormatType type;
 
             public ComboBoxItem()
             {
             }
 
-            public ComboBoxItem(string strT, STmodConstants.DALBEZAExportFormatType t)
+            public ComboBoxItem(string strT, STmodConstants.ICOMExportFormatType t)
             {
                 this.strText = strT;
                 this.type = t;

@@ -27,8 +27,8 @@ namespace Smart_Tracker_Reports.WizardPages
             this.listView_All = new MideTo.DalbezaListView();
             this.columnHeader1 = new System.Windows.Forms.ColumnHeader();
             this.lblTitleAlerts = new System.Windows.Forms.Label();
-            this.cmdDeselectAlert = new MideTo.DalbezaButton();
-            this.cmdSelectAlert = new MideTo.DalbezaButton();
+            this.cmdDeselectAlert = new MideTo.IcomButton();
+            this.cmdSelectAlert = new MideTo.IcomButton();
             this.Panel1.SuspendLayout();
             this.panel2.SuspendLayout();
             this.SuspendLayout();
@@ -181,7 +181,7 @@ namespace Smart_Tracker_Reports.WizardPages
         internal MideTo.DalbezaListView listView_All;
         internal System.Windows.Forms.ColumnHeader columnHeader1;
         internal System.Windows.Forms.Label lblTitleAlerts;
-        internal MideTo.DalbezaButton cmdSelectAlert;
-        internal MideTo.DalbezaButton cmdDeselectAlert;
+        internal MideTo.IcomButton cmdSelectAlert;
+        internal MideTo.IcomButton cmdDeselectAlert;
     }
 }

@@ -71,7 +71,7 @@ namespace Smart_Tracker_Reports.WizardPages
                 frmDlgMSG dlgMSG = new frmDlgMSG("", "MSG_ALERT_NO_SELECTION", STConstants.MsgBoxStyle.Exclamation);
                 dlgMSG.StartPosition = FormStartPosition.CenterScreen;
                 dlgMSG.ShowDialog();
-                return STReportIntrfc.ENextValidationType.EBlockMove;
+                return STReportIntrfc.ENextValidationType.VALIDATION_STAY;
             }
             //Here we check if the report is 3 alerts summary report
             List<string> reps = m_container.GetArraySubNodes("rep_page");
@@ -86,7 +86,7 @@ namespace Smart_Tracker_Reports.WizardPages
                         frmDlgMSG dlgMSG = new frmDlgMSG("", "MSG_ALERT_MORE_THEN_THREE", STConstants.MsgBoxStyle.Exclamation);
                         dlgMSG.StartPosition = FormStartPosition.CenterScreen;
                         dlgMSG.ShowDialog();
-                        return STReportIntrfc.ENextValidationType.EBlockMove;
+                        return STReportIntrfc.ENextValidationType.VALIDATION_STAY;
                     }
                 }
             }
@@ -94,7 +94,7 @@ namespace Smart_Tracker_Reports.WizardPages
             XmlNode newNode = m_container.GetCleanPageTag("alert_page");
             foreach (ListViewItem item in listView_Selected.Items)
                 m_container.AddValue(newNode, "alert", ((int)item.Tag).ToString());
-            return STReportIntrfc.ENextValidationType.EAllowMove;
+            return STReportIntrfc.ENextValidationType.VALIDATION_OK;
         }
 
         public void SetXmlContainer(XmlDocument container)

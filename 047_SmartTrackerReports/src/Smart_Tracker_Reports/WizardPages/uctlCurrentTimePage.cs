@@ -4,7 +4,6 @@ using System.Drawing;
 using System.Windows.Forms;
 using RentaTro;
 
-using UDT = RentaTro.UtilDefines;
 using DAT = DataAnalysatorTestN;
 using STReportIntrfc;
 using System.Xml;
@@ -25,7 +24,7 @@ namespace Smart_Tracker_Reports.WizardPages
             this.InitializeComponent();
 
             if (STmodConstants.ReportHelper.TestPrivilege(PrivilegeBltReports))
-                this.BackgroundImage = Smart_Tracker_Reports.Properties.Resources.BackGround_21_TMBL;
+                this.BackgroundImage = Smart_Tracker_Reports.Properties.Resources.BackGround_21_VELMELIA;
             else if (STmodConstants.ReportHelper.TestPrivilege(PrivilegeVcReports))
                 this.BackgroundImage = Smart_Tracker_Reports.Properties.Resources.BackGround_21_VC;
         }
@@ -66,7 +65,7 @@ namespace Smart_Tracker_Reports.WizardPages
             // so both must run under the same culture.
             m_container.AddValue(timePage, "curtime", dtDateFrom.Value.ToString());
 
-            return ENextValidationType.EValidationOk;
+            return ENextValidationType.VALIDATION_OK;
         }
 
         #endregion

@@ -6,7 +6,7 @@ using System.Resources;
 using System.Windows.Forms;
 using System.Xml;
 using STmodConstants;
-using STConstants;
+using static Smart_Tracker_Reports.STConstants;
 using DataAnalysatorTestN;
 using System.Collections.Generic;
 
@@ -21,9 +21,9 @@ namespace Smart_Tracker_Reports.WizardPages
         /// Wizard Page Help File Name.
         /// </summary>
         private const string strWizardPageHelp = "selectdevice.htm";
-        internal MideTo.DalbezaButton  cmdDeselectDevice;
+        internal MideTo.IcomButton  cmdDeselectDevice;
         internal System.Windows.Forms.Label lblDevices;
-        internal MideTo.DalbezaButton cmdSelectDevice;
+        internal MideTo.IcomButton cmdSelectDevice;
         internal System.Windows.Forms.Panel Panel1;
         internal System.Windows.Forms.TreeView trvDevices;
         internal MideTo.DalbezaListView lvDevices;
@@ -33,7 +33,7 @@ namespace Smart_Tracker_Reports.WizardPages
         internal System.Windows.Forms.ImageList imglImages;
         private TextBox textFind;
         private Label labelFindDevice;
-        private MideTo.DalbezaButton buttonFind;
+        private MideTo.IcomButton buttonFind;
         private Label labelCalibrationInfo;
         /// <summary>
         /// Xml document containing the information of the reports and selected info on the wizards. 
@@ -72,14 +72,14 @@ namespace Smart_Tracker_Reports.WizardPages
             this.imglImages = new System.Windows.Forms.ImageList(this.components);
             this.GroupBox1 = new System.Windows.Forms.GroupBox();
             this.labelCalibrationInfo = new System.Windows.Forms.Label();
-            this.buttonFind = new MideTo.DalbezaButton();
+            this.buttonFind = new MideTo.IcomButton();
             this.textFind = new System.Windows.Forms.TextBox();
             this.labelFindDevice = new System.Windows.Forms.Label();
             this.lvDevices = new MideTo.DalbezaListView(this.components);
             this.ColumnHeader3 = new System.Windows.Forms.ColumnHeader();
             this.lblTitle1 = new System.Windows.Forms.Label();
-            this.cmdDeselectDevice = new MideTo.DalbezaButton();
-            this.cmdSelectDevice = new MideTo.DalbezaButton();
+            this.cmdDeselectDevice = new MideTo.IcomButton();
+            this.cmdSelectDevice = new MideTo.IcomButton();
             this.Panel1.SuspendLayout();
             this.GroupBox1.SuspendLayout();
             this.SuspendLayout();
@@ -341,7 +341,7 @@ namespace Smart_Tracker_Reports.WizardPages
             InitializeComponent();
             //The background image depends on the user's privileges
             if (ReportHelper.TestPrivilege((Int64)ConfigMenu.FullPriveleges))
-            { this.BackgroundImage = global::Smart_Tracker_Reports.Properties.Resources.BackGround_21_TMBL; }
+            { this.BackgroundImage = global::Smart_Tracker_Reports.Properties.Resources.BackGround_21_VELMELIA; }
             else if (ReportHelper.TestPrivilege((Int64)ConfigMenu.MenuMapView)) { this.BackgroundImage = global::Smart_Tracker_Reports.Properties.Resources.BackGround_21_VC; }
             cmdDeselectDevice.SetButtonImages(ReportHelper.GetImageResource("ButtonLeft0"), ReportHelper.GetImageResource("ButtonLeft1"),
                 ReportHelper.GetImageResource("ButtonLeft2"), ReportHelper.GetImageResource("ButtonLeft3"));
@@ -399,14 +399,14 @@ namespace Smart_Tracker_Reports.WizardPages
                     frmDlgMSG msg = new frmDlgMSG("", "MSG_THREE_DEVICES_CHOICE_CONFIRMATION", MsgBoxStyle.Exclamation);
                     msg.StartPosition = FormStartPosition.CenterScreen;
                     msg.ShowDialog();
-                    return STReportIntrfc.ENextValidationType.vtNOT_EMPTY_MESSAGE;
+                    return STReportIntrfc.ENextValidationType.VALIDATION_STAY;
                 }
                 else
                 {
                     frmDlgMSG msg = new frmDlgMSG("", "MSG_DEVICE_CHOICE_CONFIRMATION", MsgBoxStyle.Exclamation);
                     msg.StartPosition = FormStartPosition.CenterScreen;
                     msg.ShowDialog();
-                    return STReportIntrfc.ENextValidationType.vtNOT_EMPTY_MESSAGE;
+                    return STReportIntrfc.ENextValidationType.VALIDATION_STAY;
                 }
             }
 
@@ -415,7 +415,7 @@ namespace Smart_Tracker_Reports.WizardPages
             System.Xml.XmlNode cleanNode = m_container.GetCleanPageTag("dev_page");
             foreach (ListViewItem item in this.lvDevices.Items)
                 m_container.AddValue(cleanNode,  "device", ((STDevice)item.Tag).BoxID.ToString());
-            return STReportIntrfc.ENextValidationType.vtOK;
+            return STReportIntrfc.ENextValidationType.VALIDATION_OK;
         }
 
         public void SetXmlContainer(System.Xml.XmlDocument container)
@@ -476,7 +476,7 @@ namespace Smart_Tracker_Reports.WizardPages
                         {
                             // Only devices reported as never calibrated are left out. The same
                             // check is repeated for root devices and filter members.
-                            if (loader.GetCalibration(dev.BoxID) == ECalibrationType.ctNOT_CALIBRATED)
+                            if (loader.GetCalibration(dev.BoxID) == ECalibrationType.eNotCalibrated)
                             {
                                 //Never calibrated device are filtered 
                                 continue;
@@ -516,7 +516,7 @@ namespace Smart_Tracker_Reports.WizardPages
                 {
                     if (this.bFilterCalibrated)
                     {
-                        if (loader.GetCalibration(dev.BoxID) == ECalibrationType.ctNOT_CALIBRATED)
+                        if (loader.GetCalibration(dev.BoxID) == ECalibrationType.eNotCalibrated)
                         {
                             //Never calibrated device are filtered 
                             continue;
@@ -581,7 +581,7 @@ namespace Smart_Tracker_Reports.WizardPages
                         }
                         if (this.bFilterCalibrated)
                         {
-                            if (loader.GetCalibration(dev.BoxID) == ECalibrationType.ctNOT_CALIBRATED)
+                            if (loader.GetCalibration(dev.BoxID) == ECalibrationType.eNotCalibrated)
                             {
                                 //Never calibrated device are filtered 
                                 continue;

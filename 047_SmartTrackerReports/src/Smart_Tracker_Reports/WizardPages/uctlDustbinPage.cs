@@ -2,7 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.Drawing;
 using System.Windows.Forms;
-using STConstants;
+using static Smart_Tracker_Reports.STConstants;
 using DataAnalysatorTestN;
 using MideTo;
 using STmodConstants;
@@ -28,7 +28,7 @@ namespace Smart_Tracker_Reports.WizardPages
             // The first matching privilege picks the background. With neither, the designer's
             // default image stays.
             if (ReportHelper.TestPrivilege(4294967296L))
-                base.BackgroundImage = global::Smart_Tracker_Reports.Properties.Resources.BackGround_21_TMBL;
+                base.BackgroundImage = global::Smart_Tracker_Reports.Properties.Resources.BackGround_21_VELMELIA;
             else if (ReportHelper.TestPrivilege(2199023255552L))
                 base.BackgroundImage = global::Smart_Tracker_Reports.Properties.Resources.BackGround_21_VC;
 
@@ -129,11 +129,11 @@ namespace Smart_Tracker_Reports.WizardPages
         {
             // The please-select status entry uses STATUS_UNDEFINED, which SetFilterValues treats
             // as nothing to restore.
-            AddStatusComboItem(CommonMethods.GetCommonResourceString("please_select"), (int)Dustbin.EStatus.STATUS_UNDEFINED);
-            AddStatusComboItem(CommonMethods.GetCommonResourceString("status_in_use"), (int)Dustbin.EStatus.STATUS_IN_USE);
-            AddStatusComboItem(CommonMethods.GetCommonResourceString("status_in_service"), (int)Dustbin.EStatus.STATUS_IN_SERVICE);
-            AddStatusComboItem(CommonMethods.GetCommonResourceString("status_in_stock"), (int)Dustbin.EStatus.STATUS_IN_STOCK);
-            AddStatusComboItem(CommonMethods.GetCommonResourceString("satus_wasted"), (int)Dustbin.EStatus.STATUS_WASTED);
+            AddStatusComboItem(CommonMethods.GetCommonResourceString("please_select"), (int)Dustbin.EStatus.eNone);
+            AddStatusComboItem(CommonMethods.GetCommonResourceString("status_in_use"), (int)Dustbin.EStatus.eNormal);
+            AddStatusComboItem(CommonMethods.GetCommonResourceString("status_in_service"), (int)Dustbin.EStatus.eStartRepair);
+            AddStatusComboItem(CommonMethods.GetCommonResourceString("status_in_stock"), (int)Dustbin.EStatus.eNotUse);
+            AddStatusComboItem(CommonMethods.GetCommonResourceString("satus_wasted"), (int)Dustbin.EStatus.eBroken);
 
             comboStatus.SelectedIndex = 0;
         }
@@ -233,7 +233,7 @@ namespace Smart_Tracker_Reports.WizardPages
             {
                 frmDlgMSG msg = new frmDlgMSG("", MsgBoxStyle.Exclamation, CommonMethods.GetCommonResourceString("MSG_NO_DUSTBINS_SELECTED"));
                 msg.ShowDialog();
-                return ENextValidationType.VTYPE_ERROR;
+                return ENextValidationType.VALIDATION_STAY;
             }
             // This is the same page tag that InitForm reads back. One dustbin value is written per
             // selected item.
@@ -246,7 +246,7 @@ namespace Smart_Tracker_Reports.WizardPages
 
             // Filter settings are remembered only when the page is left with a valid selection.
             SaveFilterValues();
-            return ENextValidationType.VTYPE_OK;
+            return ENextValidationType.VALIDATION_OK;
         }
 
         public void SetXmlContainer(System.Xml.XmlDocument container)
@@ -359,7 +359,7 @@ namespace Smart_Tracker_Reports.WizardPages
             nKindId = -1;
             nUserId = -1;
             nAreaId = -1;
-            eStatus = Dustbin.EStatus.STATUS_UNDEFINED;
+            eStatus = Dustbin.EStatus.eNone;
 
             // Any combo without a selection, as happens during LoadCombos, returns false with the
             // -1 and STATUS_UNDEFINED defaults.
@@ -410,7 +410,7 @@ namespace Smart_Tracker_Reports.WizardPages
 
             // STATUS_UNDEFINED is the please-select status item, so there is nothing to restore
             // for it.
-            if (eStatus != Dustbin.EStatus.STATUS_UNDEFINED)
+            if (eStatus != Dustbin.EStatus.eNone)
             {
                 foreach (ComboItem item in comboStatus.Items)
                     if (item.nItemData == (int)eStatus)

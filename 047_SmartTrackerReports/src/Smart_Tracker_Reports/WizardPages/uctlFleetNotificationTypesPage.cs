@@ -17,13 +17,13 @@ namespace Smart_Tracker_Reports.WizardPages
         
         private System.ComponentModel.IContainer components = null;
 
-        internal MideTo.DalbezaButton cmdDeselectType;
+        internal MideTo.IcomButton cmdDeselectType;
         internal System.Windows.Forms.Label lblTitleAlerts;
         internal System.Windows.Forms.ColumnHeader columnHeader1;
         internal MideTo.DalbezaListView listView_All;
         internal System.Windows.Forms.Panel Panel1;
         internal System.Windows.Forms.Label lblAlerts_Selected;
-        internal MideTo.DalbezaButton cmdSelectType;
+        internal MideTo.IcomButton cmdSelectType;
         internal System.Windows.Forms.Panel panel2;
         internal System.Windows.Forms.Label lblAlerts_All;
         internal MideTo.DalbezaListView listView_Selected;
@@ -79,7 +79,7 @@ namespace Smart_Tracker_Reports.WizardPages
                 frmDlgMSG msg = new frmDlgMSG("", "MSG_FLEET_TYPE_NO_SELECTION", STConstants.MsgBoxStyle.Exclamation);
                 msg.StartPosition = FormStartPosition.CenterScreen;
                 msg.ShowDialog();
-                return ENextValidationType.Fail;
+                return ENextValidationType.VALIDATION_STAY;
             }
             else
             {
@@ -87,7 +87,7 @@ namespace Smart_Tracker_Reports.WizardPages
                 foreach (ListViewItem item in listView_Selected.Items)
                     m_container.AddValue(AutoparkNode, "notification_type", ((int)item.Tag).ToString());
 
-                return ENextValidationType.NoError;
+                return ENextValidationType.VALIDATION_OK;
             }
         }
 
@@ -181,8 +181,8 @@ namespace Smart_Tracker_Reports.WizardPages
         {
             this.components               = new System.ComponentModel.Container();
             this.Panel1                   = new System.Windows.Forms.Panel();
-            this.cmdSelectType            = new MideTo.DalbezaButton();
-            this.cmdDeselectType          = new MideTo.DalbezaButton();
+            this.cmdSelectType            = new MideTo.IcomButton();
+            this.cmdDeselectType          = new MideTo.IcomButton();
             this.lblAlerts_Selected       = new System.Windows.Forms.Label();
             this.panel2                   = new System.Windows.Forms.Panel();
             this.lblAlerts_All            = new System.Windows.Forms.Label();

@@ -84,7 +84,7 @@ namespace Smart_Tracker_Reports.WizardPages
                 // trailing space.
                 m_container.AddValue(container, "device", gardatixDevInv.nDeviceID + " " + gardatixDevInv.bUseRFID + " " + sensInvPairs);
             }
-            return ENextValidationType.EAdvance;
+            return ENextValidationType.VALIDATION_OK;
         }
 
 

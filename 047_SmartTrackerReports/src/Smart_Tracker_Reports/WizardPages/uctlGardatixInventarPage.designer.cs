@@ -27,8 +27,8 @@ namespace Smart_Tracker_Reports.WizardPages
         private System.Windows.Forms.ColumnHeader colDevice;
         private System.Windows.Forms.ColumnHeader colUse;
         private System.Windows.Forms.ColumnHeader colInventar;
-        internal MideTo.DalbezaButton uctlGardatixInventarPage_btnSetSensor;
-        internal MideTo.DalbezaButton uctlGardatixInventarPage_btnUseRFID;
+        internal MideTo.IcomButton uctlGardatixInventarPage_btnSetSensor;
+        internal MideTo.IcomButton uctlGardatixInventarPage_btnUseRFID;
 
         private void InitializeComponent()
         {
@@ -39,8 +39,8 @@ namespace Smart_Tracker_Reports.WizardPages
             this.colDevice = new System.Windows.Forms.ColumnHeader();
             this.colInventar = new System.Windows.Forms.ColumnHeader();
             this.colUse = new System.Windows.Forms.ColumnHeader();
-            this.uctlGardatixInventarPage_btnSetSensor = new MideTo.DalbezaButton();
-            this.uctlGardatixInventarPage_btnUseRFID = new MideTo.DalbezaButton();
+            this.uctlGardatixInventarPage_btnSetSensor = new MideTo.IcomButton();
+            this.uctlGardatixInventarPage_btnUseRFID = new MideTo.IcomButton();
 
             this.GroupBox3.SuspendLayout();
             this.GroupBox5.SuspendLayout();

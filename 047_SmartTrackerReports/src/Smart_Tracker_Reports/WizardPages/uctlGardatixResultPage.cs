@@ -6,7 +6,7 @@ using System.Drawing;
 using System.Windows.Forms;
 
 using STmodConstants;
-using STConstants;
+using static Smart_Tracker_Reports.STConstants;
 using ObvaZo;
 using STReportIntrfc;
 using DataAnalysatorTestN;
@@ -35,10 +35,10 @@ namespace Smart_Tracker_Reports.WizardPages
 		private System.Windows.Forms.ColumnHeader hdrLineDelta;
 		private System.Windows.Forms.ColumnHeader hdrInventar;
 		private System.Windows.Forms.ColumnHeader hdrDrivers;
-		private DalbezaButton btnDrawInTracker;
-		private DalbezaButton btnValidNotValid;
+		private IcomButton btnDrawInTracker;
+		private IcomButton btnValidNotValid;
 		private DalbezaCheckBox uctlGardatixResultPage_checkBox1;
-		private DalbezaButton btnAdditionalWork;
+		private IcomButton btnAdditionalWork;
 		private System.Windows.Forms.ColumnHeader hdrDuration;
 		private System.Windows.Forms.ColumnHeader hdrArea;
 		private ColumnHeader hdrExtraWork;
@@ -60,7 +60,7 @@ namespace Smart_Tracker_Reports.WizardPages
 		{
             System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(uctlGardatixResultPage));
             this.GroupBox3 = new System.Windows.Forms.GroupBox();
-            this.btnAdditionalWork = new MideTo.DalbezaButton();
+            this.btnAdditionalWork = new MideTo.IcomButton();
             this.uctlGardatixResultPage_checkBox1 = new MideTo.DalbezaCheckBox();
             this.GroupBox5 = new System.Windows.Forms.GroupBox();
             this.listGardatixResult = new System.Windows.Forms.ListView();
@@ -74,8 +74,8 @@ namespace Smart_Tracker_Reports.WizardPages
             this.hdrNumGardatixLines = new System.Windows.Forms.ColumnHeader();
             this.hdrLineDelta = new System.Windows.Forms.ColumnHeader();
             this.hdrExtraWork = new System.Windows.Forms.ColumnHeader();
-            this.btnValidNotValid = new MideTo.DalbezaButton();
-            this.btnDrawInTracker = new MideTo.DalbezaButton();
+            this.btnValidNotValid = new MideTo.IcomButton();
+            this.btnDrawInTracker = new MideTo.IcomButton();
             this.GroupBox3.SuspendLayout();
             this.GroupBox5.SuspendLayout();
             this.SuspendLayout();
@@ -300,7 +300,7 @@ namespace Smart_Tracker_Reports.WizardPages
                 m_container.AddValue(xnListDevices, "device", rfid + " " + rfid);
             }
 
-            return ENextValidationType.nvt_Valid;
+            return ENextValidationType.VALIDATION_OK;
 		}
 
 		/// <summary>

@@ -262,7 +262,7 @@ namespace Smart_Tracker_Reports.WizardPages
             // A stop entered and left in the same hour and minute gets its departure label placed
             // up-left.
             if (timeEnter.Hour == timeLeave.Hour && timeEnter.Minute == timeLeave.Minute)
-                ptBegin.eLabelPos = GraphicTable.ELabelPosition.elpUpLeft;
+                ptBegin.eLabelPos = GraphicTable.ELabelPosition.eTop;
 
             list.Add(line);
         }
@@ -334,7 +334,7 @@ namespace Smart_Tracker_Reports.WizardPages
             }
             else
             {
-                return ENextValidationType.nvtWrong;
+                return ENextValidationType.VALIDATION_STAY;
             }
 
             if (!Directory.Exists(sUnique))
@@ -354,7 +354,7 @@ namespace Smart_Tracker_Reports.WizardPages
             DrawSplitedGraphic(ScaleCoef, nDrawingRectHeight, sUnique, this.PagePictureId);
             this.pictureBoxGraphic.ClientSize = new System.Drawing.Size(imW, imH);
 
-			return ENextValidationType.nvtValid;
+			return ENextValidationType.VALIDATION_OK;
         }
 
         public void DrawSplitedGraphic(int nScaleCoef, int nDrawingRectHeight, String strDirPath, int PagePictureId)

@@ -21,7 +21,7 @@ namespace Smart_Tracker_Reports.WizardPages
 			System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(uctlRefuelsPage));
 			this.GroupBox3 = new System.Windows.Forms.GroupBox();
 			this.lblDrain = new System.Windows.Forms.Label();
-			this.tabControl = new MideTo.IcomTabControl();
+			this.tabControl = new MideTo.DalbezaTabControl();
 			this.tabPage1 = new System.Windows.Forms.TabPage();
 			this.listViewRefuels = new System.Windows.Forms.ListView();
 			this.hdrDate = new System.Windows.Forms.ColumnHeader();
@@ -39,7 +39,7 @@ namespace Smart_Tracker_Reports.WizardPages
 			this.hdrDate2 = new System.Windows.Forms.ColumnHeader();
 			this.hdrLiters = new System.Windows.Forms.ColumnHeader();
 			this.cmdRefreshGridData = new MideTo.IcomButton();
-			this.cbFakeConnect = new MideTo.IcomCheckBox(this.components);
+			this.cbFakeConnect = new MideTo.DalbezaCheckBox(this.components);
 			this.cmdEnterNote = new MideTo.IcomButton();
 			this.hdrNote = new System.Windows.Forms.ColumnHeader();
 			this.hdrNote2 = new System.Windows.Forms.ColumnHeader();
@@ -317,7 +317,7 @@ namespace Smart_Tracker_Reports.WizardPages
 		internal System.Windows.Forms.ToolStripMenuItem mnuGridAdd;
 		internal System.Windows.Forms.ToolStripMenuItem mnuGridDelete;
 		public System.Windows.Forms.ContextMenuStrip mnuGrid;
-		internal MideTo.IcomCheckBox cbFakeConnect;
+		internal MideTo.DalbezaCheckBox cbFakeConnect;
 		private System.Windows.Forms.ListView listViewRefuels;
 		private System.Windows.Forms.ColumnHeader hdrUserRefuel;
 		private System.Windows.Forms.ColumnHeader hdrSystemRefuel;
@@ -325,7 +325,7 @@ namespace Smart_Tracker_Reports.WizardPages
 		private System.Windows.Forms.ColumnHeader hdrDate;
 		private System.Windows.Forms.ToolStripMenuItem mnuGridUse;
 		private System.Windows.Forms.Label lblDrain;
-		private MideTo.IcomTabControl tabControl;
+		private MideTo.DalbezaTabControl tabControl;
 		private System.Windows.Forms.TabPage tabPage1;
 		private System.Windows.Forms.TabPage tabPage2;
 		private System.Windows.Forms.ListView listViewDrains;

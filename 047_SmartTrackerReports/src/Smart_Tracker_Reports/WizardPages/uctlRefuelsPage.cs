@@ -6,7 +6,7 @@ using System.Xml;
 
 using STReportIntrfc;
 using DataAnalysatorTestN;
-using UDT;
+using static UDT;
 using STmodConstants;
 using RentaTro;
 using ObvaZo;
@@ -33,7 +33,7 @@ namespace Smart_Tracker_Reports.WizardPages
             // The first matching privilege picks the background. With neither, the designer
             // default stays.
             if (ReportHelper.TestPrivilege(4294967296L))
-                this.BackgroundImage = Smart_Tracker_Reports.Properties.Resources.BackGround_21_TMBL;
+                this.BackgroundImage = Smart_Tracker_Reports.Properties.Resources.BackGround_21_VELMELIA;
             else if (ReportHelper.TestPrivilege(2199023255552L))
                 this.BackgroundImage = Smart_Tracker_Reports.Properties.Resources.BackGround_21_VC;
 
@@ -125,19 +125,19 @@ namespace Smart_Tracker_Reports.WizardPages
                             continue;
                         switch (refAnal.RefuelType)
                         {
-                            case RefuelAnalyser.ERefuelTypeAnalyser.correct:
+                            case RefuelAnalyser.ERefuelTypeAnalyser.TypeConnect:
                                 ++nCorrectRefuelsEntered;
                                 fCorrectRefuelsEnteredSum += refAnal.Fuel;
                                 bCorrectRefuelsEnteredFound = true;
                                 break;
-                            case RefuelAnalyser.ERefuelTypeAnalyser.only_system:
+                            case RefuelAnalyser.ERefuelTypeAnalyser.TypeSystem:
                                 ++nNotNecessaryRefuels;
                                 fNotNecessaryRefuelsSum += refAnal.Fuel;
                                 bNotNecessaryFound = true;
                                 break;
                             // entered_unnecessary fills placeholders 4 to 6 and only_system fills
                             // 7 to 9, as the format call below shows.
-                            case RefuelAnalyser.ERefuelTypeAnalyser.entered_unnecessary:
+                            case RefuelAnalyser.ERefuelTypeAnalyser.TypeUser:
                                 ++nNecessaryRefuels;
                                 fNecessaryRefuelsSum += refAnal.Fuel;
                                 bNecessaryFound = true;
@@ -177,9 +177,9 @@ namespace Smart_Tracker_Reports.WizardPages
             // Any result other than Cancel, including closing the dialog another way, lets the
             // wizard continue.
             if ( frmDlgMSG.DialogResultEx.Cancel == frmMSG.dlgResult)
-                return ENextValidationType.Cancel;
+                return ENextValidationType.VALIDATION_CANCEL;
 
-            return ENextValidationType.Ok;
+            return ENextValidationType.VALIDATION_OK;
         }
 
         /// <summary>
@@ -221,7 +221,7 @@ namespace Smart_Tracker_Reports.WizardPages
                         // value and one at the "end" value, and each runs exactly one month
                         // (AddMonths keeps the day, or clamps it to the end of a shorter month).
                         // Only the first Load call passes true.
-                        if (m_repType == ReportType.Km1)
+                        if (m_repType == ReportType.ECompareFuelExpencse)
                         {
                             DateTime begin1 = DateTime.Parse(m_container.GetValueFromNode("times_page", "begin"));
                             DateTime end1 = begin1.AddMonths(1);
@@ -379,7 +379,7 @@ namespace Smart_Tracker_Reports.WizardPages
             
             // Each Km1 month is loaded, turned into rows and given its expense figures before the
             // next month is loaded.
-            if (m_repType == ReportType.Km1)
+            if (m_repType == ReportType.ECompareFuelExpencse)
             {
                 FuelExpenseManager expManager = m_loader.CreateExpenseManager();
                 expManager.Initialize(devs);
@@ -472,7 +472,7 @@ namespace Smart_Tracker_Reports.WizardPages
                 // Only system-detected entries are filtered. Those below the IgnoreRefuel setting
                 // are hidden, so with IgnoreRefuel 5 an amount of 3.2 gets no row. User-entered
                 // and linked entries are always listed.
-                if (lstSourceRefuel[nRefAnal].RefuelType == RefuelAnalyser.ERefuelTypeAnalyser.only_system)
+                if (lstSourceRefuel[nRefAnal].RefuelType == RefuelAnalyser.ERefuelTypeAnalyser.TypeSystem)
                 {
                     if (lstSourceRefuel[nRefAnal].Fuel < m_commonSettingsManager.CommonSettingsObj.IgnoreRefuel)
                         continue;
@@ -501,21 +501,21 @@ namespace Smart_Tracker_Reports.WizardPages
 
                 switch (lstSourceRefuel[nRefAnal].RefuelType)
                 {
-                    case RefuelAnalyser.ERefuelTypeAnalyser.correct:
+                    case RefuelAnalyser.ERefuelTypeAnalyser.TypeConnect:
                         activeListItem.SubItems[2].Text = lstSourceRefuel[nRefAnal].SystemRefuel.Fuel.ToString();
                         activeListItem.SubItems[1].Text = lstSourceRefuel[nRefAnal].UserRefuel.Fuel.ToString();
                         activeListItem.ForeColor = Color.Green;
                         activeListItem.SubItems[3].Text = CommonMethods.GetCommonResourceString("RefuelYes");   // "Да";
                         activeListItem.SubItems[4].Text = lstSourceRefuel[nRefAnal].UserRefuel.Note;    // note
                         break;
-                    case RefuelAnalyser.ERefuelTypeAnalyser.entered_unnecessary:
+                    case RefuelAnalyser.ERefuelTypeAnalyser.TypeUser:
                         activeListItem.SubItems[1].Text = lstSourceRefuel[nRefAnal].UserRefuel.Fuel.ToString();
                         activeListItem.ForeColor = Color.Blue;
                         activeListItem.SubItems[2].Text = "";
                         activeListItem.SubItems[3].Text = CommonMethods.GetCommonResourceString("RefuelNo");    // "Не";
                         activeListItem.SubItems[4].Text = lstSourceRefuel[nRefAnal].UserRefuel.Note;    // note
                         break;
-                    case RefuelAnalyser.ERefuelTypeAnalyser.only_system:
+                    case RefuelAnalyser.ERefuelTypeAnalyser.TypeSystem:
                         activeListItem.SubItems[1].Text = "";
                         activeListItem.SubItems[2].Text = lstSourceRefuel[nRefAnal].SystemRefuel.Fuel.ToString();
                         activeListItem.ForeColor = Color.Red;
@@ -547,7 +547,7 @@ namespace Smart_Tracker_Reports.WizardPages
             dt1 = dt1.ToLocalTime();
             frmConnRef.lbDateValue.Text = dt1.ToString();
 
-            if (refuel.RefuelType == RefuelAnalyser.ERefuelTypeAnalyser.entered_unnecessary)
+            if (refuel.RefuelType == RefuelAnalyser.ERefuelTypeAnalyser.TypeUser)
                 frmConnRef.bIsUserSelected = true;
             else
                 frmConnRef.bIsUserSelected = false;
@@ -556,8 +556,8 @@ namespace Smart_Tracker_Reports.WizardPages
             {
                 RefuelAnalyser currentRefuel = (RefuelAnalyser)item.Tag;
                 if (refuel.DeviceID == currentRefuel.DeviceID && refuel.RefuelType != currentRefuel.RefuelType &&
-                    (currentRefuel.RefuelType == RefuelAnalyser.ERefuelTypeAnalyser.entered_unnecessary
-                    || currentRefuel.RefuelType == RefuelAnalyser.ERefuelTypeAnalyser.only_system))
+                    (currentRefuel.RefuelType == RefuelAnalyser.ERefuelTypeAnalyser.TypeUser
+                    || currentRefuel.RefuelType == RefuelAnalyser.ERefuelTypeAnalyser.TypeSystem))
                 {
                     int nRowIndex = frmConnRef.dvRefuelConnectInfo.Rows.Add();
                     DataGridViewCell cell = frmConnRef.dvRefuelConnectInfo.Rows[nRowIndex].Cells["date"];
@@ -815,7 +815,7 @@ namespace Smart_Tracker_Reports.WizardPages
                         mnuGridUse.Visible = false;
                         switch (refuelAnalyser.RefuelType)
                         {
-                            case RefuelAnalyser.ERefuelTypeAnalyser.correct:
+                            case RefuelAnalyser.ERefuelTypeAnalyser.TypeConnect:
                                 mnuGridAdd.Visible = false;
                                 mnuGridConnect.Visible = false;
                                 if (refuelAnalyser.Ignored)
@@ -823,7 +823,7 @@ namespace Smart_Tracker_Reports.WizardPages
                                 else
                                     mnuGridDelete.Visible = true;
                                 break;
-                            case RefuelAnalyser.ERefuelTypeAnalyser.only_system:
+                            case RefuelAnalyser.ERefuelTypeAnalyser.TypeSystem:
                                 mnuGridAdd.Visible = true;
                                 mnuGridConnect.Visible = true;
                                 if (refuelAnalyser.Ignored)
@@ -831,7 +831,7 @@ namespace Smart_Tracker_Reports.WizardPages
                                 else
                                     mnuGridDelete.Visible = true;
                                 break;
-                            case RefuelAnalyser.ERefuelTypeAnalyser.entered_unnecessary:
+                            case RefuelAnalyser.ERefuelTypeAnalyser.TypeUser:
                                 mnuGridAdd.Visible = false;
                                 mnuGridConnect.Visible = true;
                                 if (refuelAnalyser.Ignored)
@@ -1007,7 +1007,7 @@ namespace Smart_Tracker_Reports.WizardPages
                         // Drains are system-detected entries with a negative amount at or beyond
                         // the IgnoreDrain setting. With IgnoreDrain 10, -12 is listed as 12 and -8
                         // is skipped.
-                        if (refuelList[i].RefuelType != RefuelAnalyser.ERefuelTypeAnalyser.only_system)
+                        if (refuelList[i].RefuelType != RefuelAnalyser.ERefuelTypeAnalyser.TypeSystem)
                             continue;
 
                         if (refuelList[i].Fuel > -1 * m_commonSettingsManager.CommonSettingsObj.IgnoreDrain)
@@ -1158,8 +1158,8 @@ namespace Smart_Tracker_Reports.WizardPages
             	RefuelAnalyser refuel = (RefuelAnalyser) selected.Tag;
                 // Only entries with a user part carry an editable note. A purely system entry is
                 // refused with a message.
-                if (refuel.RefuelType != RefuelAnalyser.ERefuelTypeAnalyser.entered_unnecessary && 
-                    refuel.RefuelType != RefuelAnalyser.ERefuelTypeAnalyser.correct)
+                if (refuel.RefuelType != RefuelAnalyser.ERefuelTypeAnalyser.TypeUser && 
+                    refuel.RefuelType != RefuelAnalyser.ERefuelTypeAnalyser.TypeConnect)
                 {
                     new frmDlgMSG("", STConstants.MsgBoxStyle.Information,
                                   CommonMethods.GetCommonResourceString("frmWizard_ChooseUserRefuel")).ShowDialog();

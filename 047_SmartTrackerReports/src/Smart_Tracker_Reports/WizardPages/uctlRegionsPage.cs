@@ -3,7 +3,7 @@ using System.Windows.Forms;
 using System.Xml;
 using MideTo;
 using DataAnalysatorTestN;
-using STConstants;
+using static Smart_Tracker_Reports.STConstants;
 using STReportIntrfc;
 using System.Collections.Generic;
 using System.Collections;
@@ -43,10 +43,10 @@ namespace Smart_Tracker_Reports.WizardPages
         internal MideTo.DalbezaListView lvRegions;
         internal System.Windows.Forms.ColumnHeader columnHeader4;
         internal System.Windows.Forms.TreeView trvRegion;
-        internal MideTo.DalbezaButton cmdDeselectRegion;
-        internal MideTo.DalbezaButton cmdSelectRegion;
+        internal MideTo.IcomButton cmdDeselectRegion;
+        internal MideTo.IcomButton cmdSelectRegion;
         internal System.Windows.Forms.ImageList imglImages;
-        private MideTo.DalbezaButton buttonFind;
+        private MideTo.IcomButton buttonFind;
         private System.Windows.Forms.TextBox textFind;
         private System.Windows.Forms.Label labelFindRegion;
         private System.ComponentModel.IContainer components = null;
@@ -58,7 +58,7 @@ namespace Smart_Tracker_Reports.WizardPages
             // The first matching privilege picks the background; if neither matches, the image set
             // in InitializeComponent stays.
             if (ReportHelper.TestPrivilege(4294967296L))
-                this.BackgroundImage = Smart_Tracker_Reports.Properties.Resources.BackGround_21_TMBL;
+                this.BackgroundImage = Smart_Tracker_Reports.Properties.Resources.BackGround_21_VELMELIA;
             else if (ReportHelper.TestPrivilege(2199023255552L))
                 this.BackgroundImage = Smart_Tracker_Reports.Properties.Resources.BackGround_21_VC;
 
@@ -83,7 +83,7 @@ namespace Smart_Tracker_Reports.WizardPages
             this.components = new System.ComponentModel.Container();
             System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(uctlRegionsPage));
             this.groupBox6 = new System.Windows.Forms.GroupBox();
-            this.buttonFind = new MideTo.DalbezaButton();
+            this.buttonFind = new MideTo.IcomButton();
             this.textFind = new System.Windows.Forms.TextBox();
             this.labelFindRegion = new System.Windows.Forms.Label();
             this.lvRegions = new MideTo.DalbezaListView(this.components);
@@ -93,8 +93,8 @@ namespace Smart_Tracker_Reports.WizardPages
             this.lblRegions = new System.Windows.Forms.Label();
             this.trvRegion = new System.Windows.Forms.TreeView();
             this.imglImages = new System.Windows.Forms.ImageList(this.components);
-            this.cmdDeselectRegion = new MideTo.DalbezaButton();
-            this.cmdSelectRegion = new MideTo.DalbezaButton();
+            this.cmdDeselectRegion = new MideTo.IcomButton();
+            this.cmdSelectRegion = new MideTo.IcomButton();
             this.groupBox6.SuspendLayout();
             this.Panel2.SuspendLayout();
             this.SuspendLayout();
@@ -316,7 +316,7 @@ namespace Smart_Tracker_Reports.WizardPages
                 m_container.AddValue(pageNode, "rgn", ((GeoContainer.Region)item.Tag).GeoID.ToString() + " " + 
                     nGeoType.ToString());
             }
-            return ENextValidationType.kNVNoCheck;
+            return ENextValidationType.VALIDATION_OK;
         }
 
         public void SetXmlContainer(XmlDocument container)
@@ -367,7 +367,7 @@ namespace Smart_Tracker_Reports.WizardPages
                     {
                         TreeNode neww = rootRegGroup.Nodes.Add(reg2.Name);
                         neww.Tag = reg2;
-                        if (reg2.GeoType == GeoContainer.EGeoType.kGT_CIRCLE)
+                        if (reg2.GeoType == GeoContainer.EGeoType.eCyrcle)
                         {
 
                             neww.ImageKey = "Region-CircleR2.bmp";
@@ -390,7 +390,7 @@ namespace Smart_Tracker_Reports.WizardPages
                 {
                     TreeNode neww = root.Nodes.Add(reg.Name);
                     neww.Tag = reg;
-                    if (reg.GeoType == GeoContainer.EGeoType.kGT_CIRCLE)
+                    if (reg.GeoType == GeoContainer.EGeoType.eCyrcle)
                     {
                         neww.ImageKey = "Region-CircleR2.bmp";
                         neww.SelectedImageKey = "Region-CircleR1.bmp";

@@ -38,8 +38,8 @@ namespace Smart_Tracker_Reports.WizardPages
             this.ColumnHeader1 = new System.Windows.Forms.ColumnHeader();
             this.pnlReports = new System.Windows.Forms.Panel();
             this.lblReports = new System.Windows.Forms.Label();
-            this.cmdDeselectReport = new MideTo.DalbezaButton();
-            this.cmdSelectReport = new MideTo.DalbezaButton();
+            this.cmdDeselectReport = new MideTo.IcomButton();
+            this.cmdSelectReport = new MideTo.IcomButton();
             this.GroupBox4 = new System.Windows.Forms.GroupBox();
             this.rbNoPeriod = new System.Windows.Forms.RadioButton();
             this.rbMonthly = new System.Windows.Forms.RadioButton();
@@ -269,8 +269,8 @@ namespace Smart_Tracker_Reports.WizardPages
         internal System.Windows.Forms.ColumnHeader ColumnHeader1;
         internal System.Windows.Forms.Panel pnlReports;
         internal System.Windows.Forms.Label lblReports;
-        internal MideTo.DalbezaButton cmdDeselectReport;
-        internal MideTo.DalbezaButton cmdSelectReport;
+        internal MideTo.IcomButton cmdDeselectReport;
+        internal MideTo.IcomButton cmdSelectReport;
         internal System.Windows.Forms.GroupBox GroupBox4;
         internal System.Windows.Forms.RadioButton rbNoPeriod;
         internal System.Windows.Forms.RadioButton rbMonthly;

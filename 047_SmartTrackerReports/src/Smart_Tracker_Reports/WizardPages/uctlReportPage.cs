@@ -3,7 +3,7 @@ using System.Collections.Generic;
 using System.Windows.Forms;
 using System.Xml;
 using Smart_Tracker_Reports.Properties;
-using STConstants;
+using static Smart_Tracker_Reports.STConstants;
 using STmodConstants;
 using DataAnalysatorTestN;
 
@@ -82,7 +82,7 @@ namespace Smart_Tracker_Reports.WizardPages
                 frmDlgMSG msgx = new frmDlgMSG("", "MSG_REPORT_CHOICE_CONFIRMATION", MsgBoxStyle.Exclamation);
                 msgx.ShowDialog();
 
-                return STReportIntrfc.ENextValidationType.VALID_TYPE_STOP_PROPERTIES;
+                return STReportIntrfc.ENextValidationType.VALIDATION_STAY;
             }
             else
             {
@@ -109,7 +109,7 @@ namespace Smart_Tracker_Reports.WizardPages
                     frmDlgMSG msgx = new frmDlgMSG("", "MSG_WRONG_RPT_TYPE", MsgBoxStyle.Exclamation);
                     msgx.ShowDialog();
 
-                    return STReportIntrfc.ENextValidationType.VALID_TYPE_STOP_PROPERTIES;
+                    return STReportIntrfc.ENextValidationType.VALIDATION_STAY;
                 }
             
                 // The choice is written only after both checks pass, so a rejected choice never
@@ -118,7 +118,7 @@ namespace Smart_Tracker_Reports.WizardPages
                 foreach (ListViewItem lv in this.lvSelectedReports.Items)
                     m_container.AddValue(pageTag, "rpt", ((UDT.STReport)lv.Tag).Name); 
 
-				return STReportIntrfc.ENextValidationType.VALID_TYPE_NEXT_PROPERTIES;
+				return STReportIntrfc.ENextValidationType.VALIDATION_OK;
             }
         }
 

@@ -268,10 +268,10 @@ namespace Smart_Tracker_Reports.WizardPages
 			{
 				frmDlgMSG msgDialog = new frmDlgMSG("", "ERR_RPT_INVALID_DATE_BACK", STConstants.MsgBoxStyle.Exclamation);
 				msgDialog.ShowDialog();
-				return ENextValidationType.cEquelDates;
+				return ENextValidationType.VALIDATION_STAY;
 			}
 			else
-				return ENextValidationType.cContinueRelated;
+				return ENextValidationType.VALIDATION_OK;
 		}
 
 		// Контейнера от където се зарежда съдържанието на документа

@@ -9,10 +9,9 @@ using Smart_Tracker_Reports.Classes;
 
 using STReportIntrfc;
 using STmodConstants;
-using STConstants;
-using UDT;
+using static Smart_Tracker_Reports.STConstants;
+using static UDT;
 using DataAnalysatorTestN;
-using UIElementConstants;
 
 namespace Smart_Tracker_Reports.WizardPages
 {
@@ -31,13 +30,13 @@ namespace Smart_Tracker_Reports.WizardPages
 			InitializeComponent();
 
             //Choose the background image according to the user's privileges
-            if (STmodConstants.ReportHelper.TestPrivilege((ulong)EPrivilege.ePrivTransport_motorbase))
+            if (STmodConstants.ReportHelper.TestPrivilege((long)EPrivilege.ePrivTransport_motorbase))
             {
                 // The motorbase privilege takes precedence over video control; without either, the
                 // designer's BackGround_21 image stays.
-                BackgroundImage = Smart_Tracker_Reports.Properties.Resources.BackGround_21_TMBL;
+                BackgroundImage = Smart_Tracker_Reports.Properties.Resources.BackGround_21_VELMELIA;
             }
-            else if (STmodConstants.ReportHelper.TestPrivilege((ulong)EPrivilege.ePrivVideoControl))
+            else if (STmodConstants.ReportHelper.TestPrivilege((long)EPrivilege.ePrivVideoControl))
             {
                 BackgroundImage = Smart_Tracker_Reports.Properties.Resources.BackGround_21_VC;
             }
@@ -313,7 +312,7 @@ namespace Smart_Tracker_Reports.WizardPages
             {
                 errMsg = new frmDlgMSG("", "ERR_RPT_INVALID_DATE_RANGE", MsgBoxStyle.Exclamation);
                 errMsg.ShowDialog();
-                return STReportIntrfc.ENextValidationType.eNextValidationTypeStayOnTab;
+                return STReportIntrfc.ENextValidationType.VALIDATION_STAY;
             }
 
             //check to see if more than a year in the future
@@ -321,7 +320,7 @@ namespace Smart_Tracker_Reports.WizardPages
             {
                 errMsg = new frmDlgMSG("", "ERR_RPT_INVALID_DATE_END", MsgBoxStyle.Exclamation);
                 errMsg.ShowDialog();
-                return STReportIntrfc.ENextValidationType.eNextValidationTypeStayOnTab;
+                return STReportIntrfc.ENextValidationType.VALIDATION_STAY;
             }
             // An end in next year is only accepted when it falls in January and today is in
             // December.
@@ -331,7 +330,7 @@ namespace Smart_Tracker_Reports.WizardPages
                 {
                     errMsg = new frmDlgMSG("", "ERR_RPT_INVALID_DATE_END", MsgBoxStyle.Exclamation);
                     errMsg.ShowDialog();
-                    return STReportIntrfc.ENextValidationType.eNextValidationTypeStayOnTab;
+                    return STReportIntrfc.ENextValidationType.VALIDATION_STAY;
                 }
             }
             //check to see if more than a month in the future
@@ -341,7 +340,7 @@ namespace Smart_Tracker_Reports.WizardPages
                 // end passes but July fails.
                 errMsg = new frmDlgMSG("", "ERR_RPT_INVALID_DATE_END", MsgBoxStyle.Exclamation);
                 errMsg.ShowDialog();
-                return STReportIntrfc.ENextValidationType.eNextValidationTypeStayOnTab;
+                return STReportIntrfc.ENextValidationType.VALIDATION_STAY;
             }
 
             //check if we have more than 3 years back in time
@@ -351,7 +350,7 @@ namespace Smart_Tracker_Reports.WizardPages
                 // from its 1 January on.
                 errMsg = new frmDlgMSG("", "ERR_RPT_INVALID_DATE_BACK", MsgBoxStyle.Exclamation);
                 errMsg.ShowDialog();
-                return STReportIntrfc.ENextValidationType.eNextValidationTypeStayOnTab;
+                return STReportIntrfc.ENextValidationType.VALIDATION_STAY;
             }
 
             //check if we're generating reports which require certain timespans
@@ -380,7 +379,7 @@ namespace Smart_Tracker_Reports.WizardPages
             TimeSpan warningPeriod = new TimeSpan(10, 0, 0, 0);
             // Only fuel consumption reports get this warning, for spans under 10 days; the user
             // may still continue with OK.
-            if (dtDateTo.Value - dtDateFrom.Value < warningPeriod && m_repType == UDT.ReportType.eRepTypeFuelConsCost)
+            if (dtDateTo.Value - dtDateFrom.Value < warningPeriod && m_repType == UDT.ReportType.EFuelRpt)
             {
                 bool bShowMessage = true;
                 // A missing key makes OpenSubKey return null; the exception is swallowed and the
@@ -406,7 +405,7 @@ namespace Smart_Tracker_Reports.WizardPages
 
                      //If the user has decided to cancel return to current page
                      if (frmDlgMsgShowAgain.DialogResultEx.Cancel == warningDialog.dlgResult)
-                         return STReportIntrfc.ENextValidationType.eNextValidationTypeStayOnTab;
+                         return STReportIntrfc.ENextValidationType.VALIDATION_STAY;
                  }                
             }
 
@@ -417,7 +416,7 @@ namespace Smart_Tracker_Reports.WizardPages
                 // Sunday, of any length.
                 errMsg = new frmDlgMSG("", "WorkDiaryDeviceWrongPeriodSelectionWarning", MsgBoxStyle.Exclamation);
                 errMsg.ShowDialog();
-                return STReportIntrfc.ENextValidationType.eNextValidationTypeStayOnTab;
+                return STReportIntrfc.ENextValidationType.VALIDATION_STAY;
             }
 
             //Transport Subsidies report is valid for a whole month only
@@ -452,7 +451,7 @@ namespace Smart_Tracker_Reports.WizardPages
                 // same month.
                 dtDateTo.Value = new DateTime(dtDateFrom.Value.Year, dtDateFrom.Value.Month, DateTime.DaysInMonth(dtDateFrom.Value.Year, dtDateFrom.Value.Month), 23, 59, 59);
 
-                return STReportIntrfc.ENextValidationType.eNextValidationTypeStayOnTab;
+                return STReportIntrfc.ENextValidationType.VALIDATION_STAY;
             }
 
             //the time period is valid so we can store it
@@ -463,7 +462,7 @@ namespace Smart_Tracker_Reports.WizardPages
 
             // The split node is neither cleared nor written when splitting is disabled.
             if (!m_bSplitEnabled)                      
-                return ENextValidationType.eNextValidationTypeEnumerable;
+                return ENextValidationType.VALIDATION_OK;
                           
             //get split choice
             int nId = (int)EPeriodType.ePeriodTypeNone;
@@ -478,7 +477,7 @@ namespace Smart_Tracker_Reports.WizardPages
             m_container.AddValue(nodeReportSplit, "split", nId.ToString());
            
             //all is well
-            return STReportIntrfc.ENextValidationType.eNextValidationTypeEnumerable;
+            return STReportIntrfc.ENextValidationType.VALIDATION_OK;
         }
 
         /// <summary>

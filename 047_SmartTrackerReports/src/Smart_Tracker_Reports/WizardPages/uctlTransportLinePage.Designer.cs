@@ -28,8 +28,8 @@ namespace Smart_Tracker_Reports.WizardPages
             this.columnHeader1 = new System.Windows.Forms.ColumnHeader();
             this.comboBoxOwner = new MideTo.DalbezaComboBox();
             this.lblOwner = new System.Windows.Forms.Label();
-            this.cmdDeselectLine = new MideTo.DalbezaButton();
-            this.cmdSelectLine = new MideTo.DalbezaButton();
+            this.cmdDeselectLine = new MideTo.IcomButton();
+            this.cmdSelectLine = new MideTo.IcomButton();
             this.imglImages = new System.Windows.Forms.ImageList(this.components);
             this.Panel1.SuspendLayout();
             this.SuspendLayout();
@@ -190,8 +190,8 @@ namespace Smart_Tracker_Reports.WizardPages
         internal MideTo.DalbezaListView lvLines;
         internal System.Windows.Forms.ColumnHeader ColumnHeader3;
         internal System.Windows.Forms.Label lblChooseLines;
-        internal MideTo.DalbezaButton cmdDeselectLine;
-        internal MideTo.DalbezaButton cmdSelectLine;
+        internal MideTo.IcomButton cmdDeselectLine;
+        internal MideTo.IcomButton cmdSelectLine;
         internal System.Windows.Forms.Panel Panel1;
         internal System.Windows.Forms.Label lblLines;
         internal MideTo.DalbezaListView lvAllLines;

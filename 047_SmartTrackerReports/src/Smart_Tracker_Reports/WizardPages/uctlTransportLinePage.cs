@@ -10,8 +10,8 @@ using STmodConstants;
 using RentaTro;
 using DataAnalysatorTestN;
 using STReportIntrfc;
-using STConstants;
-using UDT;
+using static Smart_Tracker_Reports.STConstants;
+using static UDT;
 
 namespace Smart_Tracker_Reports.WizardPages
 {
@@ -48,7 +48,7 @@ namespace Smart_Tracker_Reports.WizardPages
             // The background follows the privileges, and the time-management check takes
             // precedence over the billing check.
             if (ReportHelper.TestPrivilege(PrivilegeTimeManagement))
-                this.BackgroundImage = Smart_Tracker_Reports.Properties.Resources.BackGround_21_TMBL;
+                this.BackgroundImage = Smart_Tracker_Reports.Properties.Resources.BackGround_21_VELMELIA;
             else if (ReportHelper.TestPrivilege(PrivilegeBillingView))
                 this.BackgroundImage = Smart_Tracker_Reports.Properties.Resources.BackGround_21_VC;
 
@@ -89,7 +89,7 @@ namespace Smart_Tracker_Reports.WizardPages
             {
                 frmDlgMSG msgBox = new frmDlgMSG("", MsgBoxStyle.Exclamation, CommonMethods.GetCommonResourceString("ID_SELECT_LINE_MSG"));
                 msgBox.ShowDialog();
-                return ENextValidationType.IStay_Here;
+                return ENextValidationType.VALIDATION_STAY;
             }
 
             ////Filling of XML document
@@ -132,7 +132,7 @@ namespace Smart_Tracker_Reports.WizardPages
             // again.
             m_transportManager.ReleaseStTransportRouteManager();
             m_transportManager = null;
-            return ENextValidationType.Next_OK;
+            return ENextValidationType.VALIDATION_OK;
         }
 
         private void AddGraphicPages()
@@ -234,11 +234,11 @@ namespace Smart_Tracker_Reports.WizardPages
                             List<TransportRouteManager.RouteCourse> listCourses = (List<TransportRouteManager.RouteCourse>)htRoute[nRouteId];
                             foreach (TransportRouteManager.RouteCourse course in listCourses)
                             {
-                                // Only TRACKED, CROSSLETTER and CHANGESIGN courses reach the chart
+                                // Only done, done-with-error and partly done courses reach the chart
                                 // page. Courses with any other status are skipped.
-                                if (course.Status != TransportRouteManager.RouteCourse.EStatus.TRACKED && 
-                                    course.Status != TransportRouteManager.RouteCourse.EStatus.CROSSLETTER &&
-                                    course.Status != TransportRouteManager.RouteCourse.EStatus.CHANGESIGN)
+                                if (course.Status != TransportRouteManager.RouteCourse.EStatus.EDone && 
+                                    course.Status != TransportRouteManager.RouteCourse.EStatus.EDoneWithError &&
+                                    course.Status != TransportRouteManager.RouteCourse.EStatus.EDonePart)
                                     continue;
                                 page.ListCourses.Add(course);
                                 if (ParentWizard != null)
@@ -428,9 +428,9 @@ namespace Smart_Tracker_Reports.WizardPages
             // UsePicturePages selects a different set of loader arguments. The last argument is
             // true only for GRAPHICROUTEESCORT reports.
             if (this.UsePicturePages)
-                m_transportManager = ReportHelper.GetTransportRouteManager(m_loader, nBegin, nEnd, true, 14400, false, true, m_typeCurReport == ReportType.GRAPHICROUTEESCORT);
+                m_transportManager = ReportHelper.GetTransportRouteManager(m_loader, nBegin, nEnd, true, 14400, false, true, m_typeCurReport == ReportType.EGraphicalRpt);
             else
-                m_transportManager = ReportHelper.GetTransportRouteManager(m_loader, nBegin, nEnd, false, 1800, false, true, m_typeCurReport == ReportType.GRAPHICROUTEESCORT);
+                m_transportManager = ReportHelper.GetTransportRouteManager(m_loader, nBegin, nEnd, false, 1800, false, true, m_typeCurReport == ReportType.EGraphicalRpt);
             //Here we merge list of lines oand list of units
             lock (m_transportManager)
             {

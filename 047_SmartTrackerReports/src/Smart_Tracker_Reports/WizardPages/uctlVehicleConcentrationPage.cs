@@ -6,7 +6,7 @@ using System.Xml;
 
 using DataAnalysatorTestN;
 using STmodConstants;
-using STConstants;
+using static Smart_Tracker_Reports.STConstants;
 using STReportIntrfc;
 
 namespace Smart_Tracker_Reports.WizardPages
@@ -168,7 +168,7 @@ namespace Smart_Tracker_Reports.WizardPages
             InitializeComponent();
             // Only the first matching privilege takes effect. With neither, the background set in
             // InitializeComponent stays.
-            if (ReportHelper.TestPrivilege((Int64)0x100000000)) this.BackgroundImage = global::Smart_Tracker_Reports.Properties.Resources.BackGround_21_TMBL;
+            if (ReportHelper.TestPrivilege((Int64)0x100000000)) this.BackgroundImage = global::Smart_Tracker_Reports.Properties.Resources.BackGround_21_VELMELIA;
             else if (ReportHelper.TestPrivilege((Int64)0x20000000000)) this.BackgroundImage = global::Smart_Tracker_Reports.Properties.Resources.BackGround_21_VC;
         }
        
@@ -201,7 +201,7 @@ namespace Smart_Tracker_Reports.WizardPages
                     strMSG = strMSG.Replace("|S1", m_nDevicesCount.ToString());
                     frmDlgMSG dlgMsg = new frmDlgMSG("", MsgBoxStyle.Information, strMSG);
                     dlgMsg.ShowDialog();
-                    return ENextValidationType.WRONG_TEXT;
+                    return ENextValidationType.VALIDATION_STAY;
                 }
                 else
                 {
@@ -209,7 +209,7 @@ namespace Smart_Tracker_Reports.WizardPages
                     strMSG = strMSG.Replace("|S1", m_nDevicesCount.ToString());
                     frmDlgMSG dlgMsg = new frmDlgMSG("", MsgBoxStyle.Information, strMSG);
                     dlgMsg.ShowDialog();
-                    return ENextValidationType.WRONG_TEXT;
+                    return ENextValidationType.VALIDATION_STAY;
                 }
             }
 
@@ -219,7 +219,7 @@ namespace Smart_Tracker_Reports.WizardPages
             {
                 frmDlgMSG dlgMsg = new frmDlgMSG("", MsgBoxStyle.Information, CommonMethods.GetCommonResourceString("ID_STR_WRONG_METERS_MSG"));
                 dlgMsg.ShowDialog();
-                return ENextValidationType.WRONG_TEXT;
+                return ENextValidationType.VALIDATION_STAY;
             }
 
             bRes = int.TryParse(textMinutes.Text, out num);
@@ -228,7 +228,7 @@ namespace Smart_Tracker_Reports.WizardPages
             {
                 frmDlgMSG dlgMsg = new frmDlgMSG("", MsgBoxStyle.Information, CommonMethods.GetCommonResourceString("ID_STR_WRONG_MINUTES_MSG"));
                 dlgMsg.ShowDialog();
-                return ENextValidationType.WRONG_TEXT;
+                return ENextValidationType.VALIDATION_STAY;
             }
 
             // Nothing is written unless all three checks pass. The box text is stored as typed,
@@ -241,7 +241,7 @@ namespace Smart_Tracker_Reports.WizardPages
             XmlNode repPage_node = m_container.GetCleanPageTag("rep_page");
             m_container.AddValue(repPage_node, "rpt", "VehicleConcentrationRpt");
 
-            return ENextValidationType.CORRECT_PAGE;
+            return ENextValidationType.VALIDATION_OK;
         }
 
         public void SetXmlContainer(XmlDocument container)

@@ -28,8 +28,8 @@ namespace Smart_Tracker_Reports.WizardPages
             this.lvSelectedTanks = new MideTo.DalbezaListView(this.components);
             this.ColumnHeader3 = new System.Windows.Forms.ColumnHeader();
             this.lblTitleTanks = new System.Windows.Forms.Label();
-            this.cmdDeselectTanks = new MideTo.DalbezaButton();
-            this.cmdSelectTanks = new MideTo.DalbezaButton();
+            this.cmdDeselectTanks = new MideTo.IcomButton();
+            this.cmdSelectTanks = new MideTo.IcomButton();
             this.Panel1 = new System.Windows.Forms.Panel();
             this.lblSelectedTanks = new System.Windows.Forms.Label();
             this.GroupBox1.SuspendLayout();
@@ -242,8 +242,8 @@ namespace Smart_Tracker_Reports.WizardPages
         internal System.Windows.Forms.Label lblSelectedTanks;
         internal System.Windows.Forms.GroupBox GroupBox1;
         internal System.Windows.Forms.Label lblTitleTanks;
-        internal MideTo.DalbezaButton cmdDeselectTanks;
-        internal MideTo.DalbezaButton cmdSelectTanks;
+        internal MideTo.IcomButton cmdDeselectTanks;
+        internal MideTo.IcomButton cmdSelectTanks;
         internal System.Windows.Forms.ImageList imglImages;
         internal System.Windows.Forms.Panel Panel1;
         internal MideTo.DalbezaListView lvAllTanks;

@@ -142,7 +142,7 @@ namespace Smart_Tracker_Reports.WizardPages
                 MSG.StartPosition = FormStartPosition.CenterScreen;
                 MSG.ShowDialog();
 
-                return ENextValidationType.INVALID;
+                return ENextValidationType.VALIDATION_STAY;
             }
             else
             {
@@ -165,7 +165,7 @@ namespace Smart_Tracker_Reports.WizardPages
                     m_container.AddValue(devPage, "device", cur_val_dev);
                 }
 
-                return ENextValidationType.VALID;
+                return ENextValidationType.VALIDATION_OK;
             }
         }
 
@@ -190,7 +190,7 @@ namespace Smart_Tracker_Reports.WizardPages
         public void LoadTanks(DataAnalysatorTestN.ReportDataLoader loader)
         {
             RentaTro.TanksManager tMgr = null;
-            STmodConstants.ReportHelper.GetTankManager(loader,out tMgr);
+            STmodConstants.ReportHelper.GetTankManager(loader, ref tMgr);
             
             List<RentaTro.Tank> tankList = tMgr.GetTanksList();
             ListViewItem item;

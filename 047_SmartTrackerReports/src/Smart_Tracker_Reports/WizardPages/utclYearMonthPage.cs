@@ -5,7 +5,6 @@ using System.Xml;
 using System.Resources;
 using RentaTro;
 
-using UDT = RentaTro.UtilDefines;
 using DAT = DataAnalysatorTestN;
 using STReportIntrfc;
 
@@ -28,7 +27,7 @@ namespace Smart_Tracker_Reports.WizardPages
 
             // The first check wins: if both privileges are held, the first background is used.
             if (STmodConstants.ReportHelper.TestPrivilege(PrivilegeBltReports))
-                this.BackgroundImage = Smart_Tracker_Reports.Properties.Resources.BackGround_21_TMBL;
+                this.BackgroundImage = Smart_Tracker_Reports.Properties.Resources.BackGround_21_VELMELIA;
             else if (STmodConstants.ReportHelper.TestPrivilege(PrivilegeVcReports))
                 this.BackgroundImage = Smart_Tracker_Reports.Properties.Resources.BackGround_21_VC;
         }
@@ -121,7 +120,7 @@ namespace Smart_Tracker_Reports.WizardPages
 
             m_container.AddValue(devPage, "device", intdevice.ToString());
 
-            return ENextValidationType.EValidationOk;
+            return ENextValidationType.VALIDATION_OK;
         }
 
         #endregion
