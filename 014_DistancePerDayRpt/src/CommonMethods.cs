@@ -1,4 +1,5 @@
 using System;
+using System.Data;
 using System.IO;
 using CrystalDecisions.CrystalReports.Engine;
 using STmodConstants;
@@ -8,6 +9,20 @@ namespace DistancePerDayRpt
 {
     internal partial class CommonMethods
     {
+        /// <summary>
+        /// The report filled with the data of the builder's XML file; the footer text goes after
+        /// the copyright line.
+        /// </summary>
+        public static ReportClass LoadReport(string strRptPath, string strReportsEngineVersion)
+        {
+            rptDistancePerDay objReport = new rptDistancePerDay();
+            DataSet dsReport = new DataSet();
+            dsReport.ReadXml(strRptPath);
+            objReport.SetDataSource(dsReport);
+            ReportHelper.TranslateReport(objReport, modConstants.CURRENT_LANGUAGE, strReportsEngineVersion);
+            return objReport;
+        }
+
         public static void ExportReport(ref ReportClass objReport, string strFileName, ICOMExportFormatType ExportFormat)
         {
             try

@@ -137,17 +137,17 @@ namespace DistancePerDayRpt
 
                     // A movement with Tag 0 marks the open day; a day closed without one has its
                     // distance added to the rest-day total.
-                    if (action.ActionType == ActionBase.etActionType.ACTION_MOVEMENT && 
+                    if (action.ActionType == ActionBase.etActionType.AMovementTag && 
                         ((ActionMovementTag)action).Tag == 0)
                     {
                         stop = true;
                     }
                     // Only a card-channel driver change starting exactly at the range start
                     // replaces the driver taken from the vehicle assignment.
-                    if (action.ActionType == ActionBase.etActionType.ACTION_DRIVER_CHANGE && action.TimeBegin == nDateFrom)
+                    if (action.ActionType == ActionBase.etActionType.ADriverChange && action.TimeBegin == nDateFrom)
                     {
                         ActionDriverChange actionChangeDriver = (ActionDriverChange)action;
-                        if (actionChangeDriver.CardID.Length > 0 && actionChangeDriver.Chanel == ActionDriverChange.EChannel.CHENNEL_CARD)
+                        if (actionChangeDriver.CardID.Length > 0 && actionChangeDriver.Chanel == ActionDriverChange.EChannel.eDriver)
                         {
                             stdbDriver = objReportLoader.GetDriverByCardID(actionChangeDriver.CardID, action.TimeBegin);
 
@@ -168,7 +168,7 @@ namespace DistancePerDayRpt
                     // was open, then the index moves to the local day on which this action ends. A
                     // second close on the same day overwrites that day's value instead of adding
                     // to it.
-                    if (action.ActionType == ActionBase.etActionType.ACTION_RFID_EVENT || action.ActionType == ActionBase.etActionType.ACTION_LIFE_MARTIX)
+                    if (action.ActionType == ActionBase.etActionType.ATimeChange || action.ActionType == ActionBase.etActionType.ABegin)
                     {
                         rInfo.days[DateOfGroup] = string.Format("{0:0.00}", drivenDistance);
                       

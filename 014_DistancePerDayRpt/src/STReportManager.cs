@@ -3,6 +3,7 @@ using System.Collections;
 using System.Resources;
 using CrystalDecisions.CrystalReports.Engine;
 using STmodConstants;
+using STReportIntrfc;
 
 
 namespace DistancePerDayRpt

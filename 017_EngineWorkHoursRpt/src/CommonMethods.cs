@@ -12,6 +12,21 @@ using STmodConstants;
 public class CommonMethods
 {
     /// <summary>
+    /// The report filled with the data of the builder's XML file; the footer text goes after the
+    /// copyright line.
+    /// </summary>
+    public static ReportClass LoadReport(string strRptPath, string strReportsEngineVersion)
+    {
+        ReportClass objReport = new ReportClass();
+        System.Data.DataSet dsReport = new System.Data.DataSet();
+        dsReport.Locale = GetDefaultCultureInfo();
+        dsReport.ReadXml(strRptPath);
+        objReport.SetDataSource(dsReport);
+        ReportHelper.TranslateReport(objReport, modConstants.CURRENT_LANGUAGE, strReportsEngineVersion);
+        return objReport;
+    }
+
+    /// <summary>
     /// Builds a Bulgarian culture but forces "." as the decimal and date separator, so numbers and
     /// dates parse and print the same way whatever the machine locale.
     /// </summary>

@@ -79,7 +79,7 @@ public class ReportMethods
                 SENSORCONTACT = ReportDataLoader.GetDeviceEngineSensor(ref objReport, ref objRptDataLoader.SensorsInfo.listSensorDefinitions);
                 device = xmlDoc.CreateElement("device");
                 if (ReportHelper.TestPrivilege(0x0000002000000000))
-                    device.InnerText = ReportHelper.GetHIDforMVR(curDevice.HID).ToString();
+                    device.InnerText = ReportHelper.GetHIDforSOLVEREN(curDevice.HID).ToString();
                 else
                     device.InnerText = curDevice.HID.ToString();
                 devices.AppendChild(device);
@@ -91,7 +91,7 @@ public class ReportMethods
                 foreach (ActionBase action in objReport.actionList)
                 {
                     // открито ключе
-                    if (action.ActionType == ActionBase.etActionType.KeyOn)
+                    if (action.ActionType == ActionBase.etActionType.ABegin)
                     {
                         // Records the counter reading and the time at ignition on; the new period
                         // is grouped under startTimePeriod.
@@ -101,7 +101,7 @@ public class ReportMethods
                     }
 
                     // сменен водач
-                    if (action.ActionType == ActionBase.etActionType.Driver)
+                    if (action.ActionType == ActionBase.etActionType.ADriverChange)
                     {
                         ActionDriverChange ActionDriver = (ActionDriverChange)action;
                         int endMotoHour = objRptDataLoader.GetMotoHour(curDevice.BoxID, ReportDataLoader.ConvertFromUnixTimestamp(action.TimeBegin).ToLocalTime());
@@ -160,7 +160,7 @@ public class ReportMethods
                             string strTimeMiddlePeriod = ReportDataLoader.GetStringPeriod(tsMiddlePeriod);
                             String strBagin = "";
                             if (ReportHelper.TestPrivilege(0x0000002000000000))
-                                ReportHelper.AddXMLTag(ref strBagin, "device", ReportHelper.GetHIDforMVR(curDevice.HID).ToString());
+                                ReportHelper.AddXMLTag(ref strBagin, "device", ReportHelper.GetHIDforSOLVEREN(curDevice.HID).ToString());
                             else
                                 ReportHelper.AddXMLTag(ref strBagin, "device", curDevice.HID.ToString());
                             ReportHelper.AddXMLTag(ref strBagin, "devMasked", ReportHelper.FormatDeviceMask(curDevice.BoxID));
@@ -192,7 +192,7 @@ public class ReportMethods
                             strDriver = ActionDriver.DriverName;
                     }
                     // при paзмяна на период, край на сутки, изключен двигател, OFF
-                    if (action.ActionType == ActionBase.etActionType.KeyOff || action.ActionType == ActionBase.etActionType.DayChanged)
+                    if (action.ActionType == ActionBase.etActionType.AEnd || action.ActionType == ActionBase.etActionType.ATimeChange)
                     {
                         // Reads the counter at the end of the action, whereas driver changes use
                         // its begin time.
@@ -239,7 +239,7 @@ public class ReportMethods
                             string strTimeMiddlePeriod = ReportDataLoader.GetStringPeriod(tsMiddlePeriod);
                             String strBagin = "";
                             if (ReportHelper.TestPrivilege(0x0000002000000000))
-                                ReportHelper.AddXMLTag(ref strBagin, "device", ReportHelper.GetHIDforMVR(curDevice.HID).ToString());
+                                ReportHelper.AddXMLTag(ref strBagin, "device", ReportHelper.GetHIDforSOLVEREN(curDevice.HID).ToString());
                             else
                                 ReportHelper.AddXMLTag(ref strBagin, "device", curDevice.HID.ToString());
                             ReportHelper.AddXMLTag(ref strBagin, "devMasked", ReportHelper.FormatDeviceMask(curDevice.BoxID));

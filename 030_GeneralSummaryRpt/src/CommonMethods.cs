@@ -7,6 +7,21 @@ using STmodConstants;
 
 public class CommonMethods
 {
+    /// <summary>
+    /// The report filled with the data of the builder's XML file; the footer text goes after the
+    /// copyright line.
+    /// </summary>
+    public static ReportClass LoadReport(string strRptPath, string strReportsEngineVersion)
+    {
+        GeneralSummaryRpt.rptGeneralSummary objReport = new GeneralSummaryRpt.rptGeneralSummary();
+        System.Data.DataSet dsReport = new System.Data.DataSet();
+        dsReport.Locale = GetDefaultCultureInfo();
+        dsReport.ReadXml(strRptPath);
+        objReport.SetDataSource(dsReport);
+        ReportHelper.TranslateReport(objReport, modConstants.CURRENT_LANGUAGE, strReportsEngineVersion);
+        return objReport;
+    }
+
     public static CultureInfo GetDefaultCultureInfo()
     {
         // Bulgarian culture with every decimal separator forced to "." so numbers and dates

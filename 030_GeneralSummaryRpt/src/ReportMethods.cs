@@ -91,7 +91,7 @@ public class ReportMethods
                 element = xmldoc.CreateElement("device");
                 if (ReportHelper.TestPrivilege(137438953472L))
                 {
-                    element.InnerText = ReportHelper.GetHIDforMVR(dev.HID).ToString();
+                    element.InnerText = ReportHelper.GetHIDforSOLVEREN(dev.HID).ToString();
                 }
                 else
                 {
@@ -127,7 +127,7 @@ public class ReportMethods
                 // initial flag.
                 ECalibrationType calibration = objRptDataLoader.GetCalibration(dev.BoxID);
                 bCalibed = true;
-                if (calibration == ECalibrationType.ctNone)
+                if (calibration == ECalibrationType.eNotCalibrated)
                 {
                     bCalibed = false;
                 }
@@ -142,11 +142,11 @@ public class ReportMethods
                     // for example 25000 dm becomes 2.5 km.
                     nRun = nRun + action.DistanceDecimeters * 0.0001; // in km
 
-                    if (action.ActionType == ActionBase.etActionType.DRIVER_CHANGE)
+                    if (action.ActionType == ActionBase.etActionType.ADriverChange)
                     {
                         ActionDriverChange actionDC = (ActionDriverChange)action;
 
-                        if (actionDC.Chanel == DataAnalysatorTestN.ActionDriverChange.EChannel.ecDriverRFID)
+                        if (actionDC.Chanel == DataAnalysatorTestN.ActionDriverChange.EChannel.eDriver)
                         {
                             // Blank driver names fall back to the card ID, so a driver is still
                             // listed by card.
@@ -166,7 +166,7 @@ public class ReportMethods
                         }
                     }
 
-                    if (action.ActionType == ActionBase.etActionType.MOVE)
+                    if (action.ActionType == ActionBase.etActionType.ALogInterval)
                     {
                         // A MOVE with no distance adds zero drive time.
                         if (action.DistanceDecimeters <= 0)
@@ -180,7 +180,7 @@ public class ReportMethods
                         }
                         ts_run = ts_run + ts;
                     }
-                    if (action.ActionType == ActionBase.etActionType.DETECTED_RFID_CARD)
+                    if (action.ActionType == ActionBase.etActionType.AManeuver)
                     {
                         ts = ReportDataLoader.ConvertFromUnixTimestamp(action.TimeEnd).ToLocalTime() - 
                             ReportDataLoader.ConvertFromUnixTimestamp(action.TimeBegin).ToLocalTime();
@@ -188,7 +188,7 @@ public class ReportMethods
                     }
 
                     // NO_GPS
-                    if (action.ActionType == ActionBase.etActionType.NO_GPS)
+                    if (action.ActionType == ActionBase.etActionType.AFakeInterval)
                     {
                         ts = ReportDataLoader.ConvertFromUnixTimestamp(action.TimeEnd).ToLocalTime() - ReportDataLoader.ConvertFromUnixTimestamp(action.TimeBegin).ToLocalTime();
                         // A gap longer than 1200 seconds (20 minutes) counts as long signal loss;
@@ -201,15 +201,15 @@ public class ReportMethods
 
                     // A sensor action marks the start of the next period, so earlier actions in
                     // the loop count toward it.
-                    if (action.ActionType == ActionBase.etActionType.SENSOR)
+                    if (action.ActionType == ActionBase.etActionType.ABegin)
                     {
                        lStart = action.TimeBegin;
                     }
 
                     // Each refuel or drain closes a period and writes one action element with the
                     // totals gathered since lStart.
-                    if (action.ActionType == ActionBase.etActionType.REFUEL || 
-                        action.ActionType == ActionBase.etActionType.FUELDRAINED)
+                    if (action.ActionType == ActionBase.etActionType.ATimeChange || 
+                        action.ActionType == ActionBase.etActionType.AEnd)
                     {
                         // at this point we have needed variables, compute the ouptut format
                         string strDriverName = "";
@@ -236,8 +236,8 @@ public class ReportMethods
                                 (refuel.TimeRealUtc > ReportDataLoader.ConvertFromUnixTimestamp(action.TimeBegin)))
                                 continue;
 
-                            if ((refuel.RefuelType == RefuelAnalyser.ERefuelTypeAnalyser.fdrain_filltank) ||
-                                (refuel.RefuelType == RefuelAnalyser.ERefuelTypeAnalyser.refuel))
+                            if ((refuel.RefuelType == RefuelAnalyser.ERefuelTypeAnalyser.TypeSystem) ||
+                                (refuel.RefuelType == RefuelAnalyser.ERefuelTypeAnalyser.TypeConnect))
                             {
                                 nFuelDrain = nFuelDrain + refuel.Fuel;
                             }
@@ -249,7 +249,7 @@ public class ReportMethods
                         string strTs_Long_los = ReportDataLoader.GetStringPeriod(ts_Long_los);
                         calibration = objRptDataLoader.GetCalibration(dev.BoxID);
                         bCalibed = true;
-                        if (calibration == DataAnalysatorTestN.ECalibrationType.ctNone)
+                        if (calibration == DataAnalysatorTestN.ECalibrationType.eNotCalibrated)
                         {
                             bCalibed = false;
                         }
@@ -267,7 +267,7 @@ public class ReportMethods
                         string temp_string = "";
                         if (ReportHelper.TestPrivilege(137438953472L))
                         {
-                            ReportHelper.AddXMLTag(ref temp_string, "device", ReportHelper.GetHIDforMVR(dev.HID).ToString(), false);
+                            ReportHelper.AddXMLTag(ref temp_string, "device", ReportHelper.GetHIDforSOLVEREN(dev.HID).ToString(), false);
                         }
                         else
                         {

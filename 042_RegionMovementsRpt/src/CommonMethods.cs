@@ -11,6 +11,21 @@ using CrystalDecisions.CrystalReports.Engine;
 public class CommonMethods
 {
 	#region Common Methods
+    /// <summary>
+    /// The report filled with the data of the builder's XML file; the footer text goes after the
+    /// copyright line.
+    /// </summary>
+    public static ReportClass LoadReport(string strRptPath, string strReportsEngineVersion)
+    {
+        RegionMovementsRpt.rptRegionMovements objReport = new RegionMovementsRpt.rptRegionMovements();
+        System.Data.DataSet dsReport = new System.Data.DataSet();
+        dsReport.Locale = GetDefaultCultureInfo();
+        dsReport.ReadXml(strRptPath);
+        objReport.SetDataSource(dsReport);
+        ReportHelper.TranslateReport(objReport, modConstants.CURRENT_LANGUAGE, strReportsEngineVersion);
+        return objReport;
+    }
+
 	public static System.Globalization.CultureInfo GetDefaultCultureInfo()
 	{
 		// Starts from bg-BG but forces dot separators, dd.MM.yyyy dates and 24-hour HH:mm:ss
@@ -38,7 +53,7 @@ public class CommonMethods
         foreach (Refuel objRefuel in objReportResult.refuelList)
         {
             // Only real refuels are counted; other refuel types do not add to the volume.
-            if (objRefuel.RefuelType == Refuel.ERefuelType.Type_Refuel)
+            if (objRefuel.RefuelType == Refuel.ERefuelType.TypeSystem)
             {
                 dblRefuelVolume += objRefuel.Fuel;
             }

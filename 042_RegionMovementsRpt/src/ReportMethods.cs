@@ -5,7 +5,6 @@ using System.Xml;
 using DataAnalysatorTestN;
 using STReportIntrfc;
 using RentaTro;
-using mdlCommon;
 
 /// <summary>
 /// Код для создания отчета перемещения по районам.
@@ -118,13 +117,13 @@ public class ReportMethods
                 foreach (ActionBase action in objReport.actionList)
                 {
                     //Добавить нового проехавшего водителя
-                    if (action.ActionType == ActionBase.etActionType.ATDriverChange)
+                    if (action.ActionType == ActionBase.etActionType.ADriverChange)
                     {
                         var driverChangeAction = (ActionDriverChange)action;
 
                         // Only the first channel sets the driver name. Changes on other channels
                         // still re-key the open rows under the current driver.
-                        if (driverChangeAction.Chanel == ActionDriverChange.EChannel.ECFirst)
+                        if (driverChangeAction.Chanel == ActionDriverChange.EChannel.eDriver)
                         {
                             // A blank name falls back to the card ID.
                             if (driverChangeAction.DriverName.Trim().Length == 0)
@@ -185,13 +184,13 @@ public class ReportMethods
 
 
                     //Добавить информацию о таймслоте
-                    if (action.ActionType == ActionBase.etActionType.ATTimePeriod)
+                    if (action.ActionType == ActionBase.etActionType.ABegin)
                     {
                         nPeriodTime = action.TimeBegin;
                     }
 
                     //Обновить информацию о таймслоте и записать предыдущую в лист
-                    if (action.ActionType == ActionBase.etActionType.ATTimeGroup || action.ActionType == ActionBase.etActionType.ATStop)
+                    if (action.ActionType == ActionBase.etActionType.ATimeChange || action.ActionType == ActionBase.etActionType.AEnd)
                     {
                         string strTempFragment = "";
                         strTempFragment = "";
@@ -209,7 +208,7 @@ public class ReportMethods
                         objDeviceActions.AppendChild(doctExtendedFragment);
 
                         //обновить информацию о границах таймслота
-                        if (action.ActionType == ActionBase.etActionType.ATTimeGroup)
+                        if (action.ActionType == ActionBase.etActionType.ATimeChange)
                         {
                             nPeriodTime = action.TimeBegin;
                             // Collected separately because appending inside the loop would let it
@@ -243,7 +242,7 @@ public class ReportMethods
                     }
 
                     //Добавить информацию о прохождении маневра
-                    if (action.ActionType == ActionBase.etActionType.ATManeuver)
+                    if (action.ActionType == ActionBase.etActionType.AManeuver)
                     {
                         // Duration is end minus begin of Unix timestamps in seconds; e.g. begin
                         // 1000 and end 1600 give 10 minutes. Every open row gets the same time and
@@ -264,7 +263,7 @@ public class ReportMethods
                     }
 
                     //Добавить информацию о прохождении Drive/Stopp
-                    if (action.ActionType == ActionBase.etActionType.ATDriveStopp)
+                    if (action.ActionType == ActionBase.etActionType.ALogInterval)
                     {
                         tmsTime = ReportDataLoader.ConvertFromUnixTimestamp(action.TimeEnd).ToLocalTime() - ReportDataLoader.ConvertFromUnixTimestamp(action.TimeBegin).ToLocalTime();
                         for (int i = 0; i < arrRegions.Count; i++)
@@ -290,7 +289,7 @@ public class ReportMethods
                     }
 
                     //Добавить информацию о прохождении Stopp
-                    if (action.ActionType == ActionBase.etActionType.ATStopAction || action.ActionType == ActionBase.etActionType.ATStop)
+                    if (action.ActionType == ActionBase.etActionType.AStop || action.ActionType == ActionBase.etActionType.AEnd)
                     {
                         tmsTime = ReportDataLoader.ConvertFromUnixTimestamp(action.TimeEnd).ToLocalTime() - ReportDataLoader.ConvertFromUnixTimestamp(action.TimeBegin).ToLocalTime();
                         for (int i = 0; i < arrRegions.Count; i++)
@@ -305,7 +304,7 @@ public class ReportMethods
                     }
 
                     //Добавить информацию о входе региона
-                    if (action.ActionType == ActionBase.etActionType.ATEnterGeo)
+                    if (action.ActionType == ActionBase.etActionType.AEnterGeo)
                     {
                         var geoAction = (ActionEnterGeo)action;
                         if (geoAction.BEnter)

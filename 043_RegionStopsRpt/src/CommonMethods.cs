@@ -25,6 +25,20 @@ public class CommonMethods
     }
 
  
+    /// <summary>
+    /// The report filled with the data of the builder's XML file; the footer text goes after the
+    /// copyright line.
+    /// </summary>
+    public static CrystalDecisions.CrystalReports.Engine.ReportClass LoadReport(string strRptPath, string strReportsEngineVersion)
+    {
+        RegionStopsRpt.rptRegionStops objReport = new RegionStopsRpt.rptRegionStops();
+        System.Data.DataSet dsReport = new System.Data.DataSet();
+        dsReport.Locale = GetDefaultCultureInfo();
+        dsReport.ReadXml(strRptPath);
+        objReport.SetDataSource(dsReport);
+        ReportHelper.TranslateReport(objReport, modConstants.CURRENT_LANGUAGE, strReportsEngineVersion);
+        return objReport;
+    }
 
     /// <summary>
     /// Builds a culture that keeps bg-BG names but forces "." as every decimal and date separator,

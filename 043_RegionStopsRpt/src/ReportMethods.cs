@@ -134,7 +134,7 @@ using CrystalDecisions.Shared;
 
                     foreach (DataAnalysatorTestN.ActionBase ev in action.actionList)
                     {
-                        if ((ev.ActionType == DataAnalysatorTestN.ActionBase.etActionType.etat_Stop8) || (ev.ActionType == DataAnalysatorTestN.ActionBase.etActionType.etat_5sStop2))
+                        if ((ev.ActionType == DataAnalysatorTestN.ActionBase.etActionType.AStop) || (ev.ActionType == DataAnalysatorTestN.ActionBase.etActionType.AEnd))
                         {
                             // Duration is end minus begin after both are converted to local time.
                             // Zero-length stops are skipped.
@@ -164,10 +164,10 @@ using CrystalDecisions.Shared;
                         // Only the first channel sets the driver. If the name is blank, the card
                         // ID is shown instead. The driver applies to stops that come after this
                         // event.
-                        if (ev.ActionType == DataAnalysatorTestN.ActionBase.etActionType.etat_DriverChange4)
+                        if (ev.ActionType == DataAnalysatorTestN.ActionBase.etActionType.ADriverChange)
                         {
                             DataAnalysatorTestN.ActionDriverChange StopStart = (DataAnalysatorTestN.ActionDriverChange)ev;
-                            if (StopStart.Chanel == DataAnalysatorTestN.ActionDriverChange.EChannel.ecFirst)
+                            if (StopStart.Chanel == DataAnalysatorTestN.ActionDriverChange.EChannel.eDriver)
                             {
                                 if (StopStart.DriverName.Trim().Length == 0)
                                 {
@@ -179,7 +179,7 @@ using CrystalDecisions.Shared;
                                 }
                             }
                         }
-                        if (ev.ActionType == DataAnalysatorTestN.ActionBase.etActionType.etat_BeginDay)
+                        if (ev.ActionType == DataAnalysatorTestN.ActionBase.etActionType.ABegin)
                         {
                             nGroupTimeTemp = ev.TimeBegin;
                         }
@@ -187,7 +187,7 @@ using CrystalDecisions.Shared;
                         // Closes a group. If no stop rows were added since the group began, a
                         // DevicewithoutStops marker is written first. The group is then emitted
                         // and a new one starts at this event's begin time.
-                        if ((ev.ActionType == DataAnalysatorTestN.ActionBase.etActionType.etat_return_StopNone9) || (ev.ActionType == DataAnalysatorTestN.ActionBase.etActionType.etat_5sStop2))
+                        if ((ev.ActionType == DataAnalysatorTestN.ActionBase.etActionType.ATimeChange) || (ev.ActionType == DataAnalysatorTestN.ActionBase.etActionType.AEnd))
                         {
                             // countRegionListStart holds regionList.Count as it was when the
                             // current group began.
@@ -216,7 +216,7 @@ using CrystalDecisions.Shared;
                             countRegionListStart = regionList.Count;
                             nGroupTimeTemp = ev.TimeBegin;
                             // A 5-second stop also emits a group that starts at its end time.
-                            if (ev.ActionType == DataAnalysatorTestN.ActionBase.etActionType.etat_5sStop2)
+                            if (ev.ActionType == DataAnalysatorTestN.ActionBase.etActionType.AEnd)
                             {
                                 String strActionText2 = "";
                                 ReportHelper.AddXMLTag(ref strActionText2, "groupTime",ReportHelper.GetStringUTCDate(ev.TimeEnd), false);
@@ -230,7 +230,7 @@ using CrystalDecisions.Shared;
                         // Keeps the set of regions currently entered. Entering adds only if the ID
                         // and type pair is absent. Leaving removes the first match, and a leave
                         // with no matching entry is ignored.
-                        if (ev.ActionType == DataAnalysatorTestN.ActionBase.etActionType.etat_Geo5)
+                        if (ev.ActionType == DataAnalysatorTestN.ActionBase.etActionType.AEnterGeo)
                         {
                             DataAnalysatorTestN.ActionEnterGeo tempEx = (DataAnalysatorTestN.ActionEnterGeo)ev;
                             if (tempEx.BEnter == true)

@@ -7,12 +7,28 @@ using System.IO;
 
 using CrystalDecisions.CrystalReports.Engine;
 using STmodConstants;
+using STReportIntrfc;
 using DataAnalysatorTestN;
 
 namespace RoutesRpt
 {    
     public class CommonMethods
     {
+        /// <summary>
+        /// The report filled with the data of the builder's XML file; the footer text goes after the
+        /// copyright line.
+        /// </summary>
+        public static ReportClass LoadReport(string strRptPath, string strReportsEngineVersion)
+        {
+            ReportClass objReport = new ReportClass();
+            System.Data.DataSet dsReport = new System.Data.DataSet();
+            dsReport.Locale = GetDefaultCultureInfo();
+            dsReport.ReadXml(strRptPath);
+            objReport.SetDataSource(dsReport);
+            ReportHelper.TranslateReport(objReport, modConstants.CURRENT_LANGUAGE, strReportsEngineVersion);
+            return objReport;
+        }
+
         public static System.Globalization.CultureInfo GetDefaultCultureInfo()
         {
             // A new instance is returned on each call, so callers may change it without affecting
@@ -136,7 +152,7 @@ namespace RoutesRpt
                 // Взема МВР вместо ХИД
                 if (ReportHelper.TestPrivilege(137438953472L))
                 {
-                    long lngHID = ReportHelper.GetHIDforMVR(dev.HID);
+                    long lngHID = ReportHelper.GetHIDforSOLVEREN(dev.HID);
                     act.strHID = lngHID.ToString();
                 }
                 else
@@ -175,7 +191,7 @@ namespace RoutesRpt
                         {
                             // The first driver read only marks that legs have begun, so distance
                             // before it is counted and then dropped without a row.
-                            case ActionBase.etActionType.READ_DRIVER: // == 4
+                            case ActionBase.etActionType.ADriverChange: // == 4
                                 act.strKilometers = ReportHelper.DmToStrKm(dKilometers, "");
                                 dKilometers = 0;
 
@@ -189,7 +205,7 @@ namespace RoutesRpt
                                 act.strDriver = strDriver;
                                 act.listRegions = "";
                                 break;
-                            case ActionBase.etActionType.ENTER_GEO: // == 5
+                            case ActionBase.etActionType.AEnterGeo: // == 5
                                 // Entering appends ", Name" to the leg's route and queues it.
                                 // Leaving removes the oldest queued entry, whatever region was
                                 // left.
@@ -205,13 +221,13 @@ namespace RoutesRpt
                                         RegQueue.Dequeue();
                                 }
                                 break;
-                            case ActionBase.etActionType.START: // == 1
+                            case ActionBase.etActionType.ABegin: // == 1
                                 act.strDate = ReportHelper.GetStringUTCDate(objAction.TimeBegin);
                                 iTimeBegin = objAction.TimeBegin;
                                 break;
                             // The total is written before the leg, so each duration from START (or
                             // the last TRIP) to this trip's end precedes the leg it closes.
-                            case ActionBase.etActionType.TRIP: // == 9
+                            case ActionBase.etActionType.ATimeChange: // == 9
                                 total.strTimePeriod = ReportDataLoader.FormatTimePeriod(iTimeBegin, objAction.TimeEnd);
                                 total.strDate = ReportHelper.GetStringUTCDate(iTimeBegin);
                                 WriteTotalFragment(ref objXml, ref ReportContents, total);
@@ -232,14 +248,14 @@ namespace RoutesRpt
                                 // The device id is worked out the same way as before the loop, so
                                 // every leg shows the same kind of id.
                                 if (ReportHelper.TestPrivilege(137438953472L))
-                                    act.strHID = ReportHelper.GetHIDforMVR(dev.HID).ToString();
+                                    act.strHID = ReportHelper.GetHIDforSOLVEREN(dev.HID).ToString();
                                 else
                                     act.strHID = dev.HID.ToString();
                                 act.strAutomobile = strAutomobile;
                                 act.strKilometers = "";
                                 RegQueue = new Queue();
                                 break;
-                            case ActionBase.etActionType.STOP: // == 2
+                            case ActionBase.etActionType.AEnd: // == 2
                                 act.strKilometers = ReportHelper.DmToStrKm(dKilometers, "");
                                 WriteActionFragment(ref objXml, ref ReportContents, act);
                                 total.strTimePeriod = ReportDataLoader.FormatTimePeriod(iTimeBegin, objAction.TimeEnd);

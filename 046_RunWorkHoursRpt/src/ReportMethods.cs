@@ -158,8 +158,8 @@ namespace RunWorkHoursRpt
                     {
                         switch (ab.ActionType)
                         {
-                            case ActionBase.etActionType.AT_RESPLIT:
-                            case ActionBase.etActionType.AT_HIBERNATE:
+                            case ActionBase.etActionType.ATimeChange:
+                            case ActionBase.etActionType.AEnd:
                                 {
                                     SplitParams.CustomTags ct = new SplitParams.CustomTags();
                                     // The tag goes one second before the period end so the day
@@ -203,7 +203,7 @@ namespace RunWorkHoursRpt
 
                     // Each action's distance is booked under the day status seen most recently, so
                     // a status tag takes effect from its own action onward.
-                    EDayStatus pdsPrev = EDayStatus.DST_BEFORE_WORK;
+                    EDayStatus pdsPrev = EDayStatus.eOff;
 
                     int nBeginTime = 0;
 
@@ -211,7 +211,7 @@ namespace RunWorkHoursRpt
                     // after the driver and distance actions of their day.
                     foreach (ActionBase ab in reportResult.actionList)
                     {
-                        if (ab.ActionType == ActionBase.etActionType.AT_ROUTE_DAY_CUSTOM_TAG)
+                        if (ab.ActionType == ActionBase.etActionType.AMovementTag)
                         {
                             ActionMovementTag amStatus = (ActionMovementTag)ab;
                             if (amStatus.Tag != DAYTAGID)
@@ -225,16 +225,16 @@ namespace RunWorkHoursRpt
                         reportInfo.dDistancePassed += ab.DistanceDecimeters / 10000d;
                         switch (pdsPrev)
                         {
-                            case EDayStatus.DST_AT_WORK:
-                            case EDayStatus.DST_BEFORE_WORK:
-                            case EDayStatus.DST_OUT_OF_WORK:
+                            case EDayStatus.eWork:
+                            case EDayStatus.eOff:
+                            case EDayStatus.eHoliday:
                                 reportInfo.dDistanceWorkOut += ab.DistanceDecimeters / 10000d;
                                 break;
                         }                        
 
                         switch (ab.ActionType)
                         {
-                            case ActionBase.etActionType.AT_DRIVER:
+                            case ActionBase.etActionType.ADriverChange:
                                 {
                                     string _driverName = ReportHelper.GetDriverName(ab);
                                     if (_driverName.Length > 0 && !driverList.Contains(_driverName))
@@ -243,13 +243,13 @@ namespace RunWorkHoursRpt
                                     }
                                     break;
                                 }
-                            case ActionBase.etActionType.AT_BEGINDAY_MANUAL:
+                            case ActionBase.etActionType.ABegin:
                                 // Starts a new period and day at this manual day begin; mileage is
                                 // read in metres and divided by 1000 into kilometres.
                                 reportTotal.nResplitDate1 = reportInfo.nResplitDate = nBeginTime = ab.TimeEnd;
                                 reportTotal.dDistanceStart = objRptDataLoader.GetMileageInTimeInMeters(CurDevice.BoxID, nBeginTime) / 1000;
                                 break;
-                            case ActionBase.etActionType.AT_ROUTE_DAY_CUSTOM_TAG:                                                        
+                            case ActionBase.etActionType.AMovementTag:                                                        
                                 {
                                     ActionMovementTag am = (ActionMovementTag)ab;
 
@@ -393,14 +393,14 @@ namespace RunWorkHoursRpt
                                 }
                             // Closes the current period: writes its total, then opens a new period
                             // starting at this action's end.
-                            case ActionBase.etActionType.AT_RESPLIT:
-                            case ActionBase.etActionType.AT_HIBERNATE:                                
+                            case ActionBase.etActionType.ATimeChange:
+                            case ActionBase.etActionType.AEnd:                                
                                 {                                    
                                     reportTotal.nResplitDate2 = ab.TimeEnd;
 
                                     WriteTotalFragment(reportTotal, objXml, DocRoot);
 
-                                    pdsPrev = EDayStatus.DST_BEFORE_WORK;
+                                    pdsPrev = EDayStatus.eOff;
                                     // This is read at the previous day boundary before nBeginTime
                                     // moves forward on the next line.
                                     reportTotal.dDistanceStart = objRptDataLoader.GetMileageInTimeInMeters(CurDevice.BoxID, nBeginTime) / 1000;
@@ -413,7 +413,7 @@ namespace RunWorkHoursRpt
                                     reportTotal.nResplitDate1 = reportInfo.nResplitDate = nBeginTime = ab.TimeEnd;
                                     break;
                                 }
-                            case ActionBase.etActionType.AT_END_TRIP_BY_PARKING:
+                            case ActionBase.etActionType.AStop:
                                 break;
                         }                        
                     }                                        
@@ -445,11 +445,11 @@ namespace RunWorkHoursRpt
         {
             string Action = "";
 
-            // With this privilege the device ID is mapped through GetHIDforMVR before it is
+            // With this privilege the device ID is mapped through GetHIDforSOLVEREN before it is
             // written; without it the raw HID is used.
             if (ReportHelper.TestPrivilege(137438953472L))
             {
-                ReportHelper.AddXMLTag(ref Action, "deviceID", ReportHelper.GetHIDforMVR(reportInfo.nHID).ToString(), false);
+                ReportHelper.AddXMLTag(ref Action, "deviceID", ReportHelper.GetHIDforSOLVEREN(reportInfo.nHID).ToString(), false);
             }
             else
             {
@@ -495,7 +495,7 @@ namespace RunWorkHoursRpt
 
             if (ReportHelper.TestPrivilege(137438953472L))
             {
-                ReportHelper.AddXMLTag(ref Action, "deviceID", ReportHelper.GetHIDforMVR(reportTotal.nHID).ToString(), false);
+                ReportHelper.AddXMLTag(ref Action, "deviceID", ReportHelper.GetHIDforSOLVEREN(reportTotal.nHID).ToString(), false);
             }
             else
             {

@@ -433,20 +433,20 @@ namespace ObvaZo
 
         public void SplitByTownHighWay(int bSplitByTownHighWay) => throw new NotImplementedException();
 
-        /// <summary>The split times inside (from, to): each local day/week/month start (moved by the time deltas).</summary>
+        /// <summary>The split times inside (from, to]: each local day/week/month start (moved by the time deltas).</summary>
         internal IEnumerable<int> Splits(int from, int to)
         {
             if (PeriodType <= 0)
                 yield break;
             DateTime day = Db.FromUnix(from).ToLocalTime().Date;
-            for (; Db.Unix(day.ToUniversalTime()) < to; day = day.AddDays(1))
+            for (; Db.Unix(day.ToUniversalTime()) <= to; day = day.AddDays(1))
             {
                 if ((PeriodType == 2 && day.DayOfWeek != DayOfWeek.Monday) || (PeriodType == 3 && day.Day != 1))
                     continue;
                 foreach (int delta in new[] { Math.Max(DeltaBegin, 0), DeltaEnd }.Where(d => d >= 0).Distinct())
                 {
                     int t = Db.Unix(day.ToUniversalTime()) + delta;
-                    if (t > from && t < to)
+                    if (t > from && t <= to)
                         yield return t;
                 }
             }

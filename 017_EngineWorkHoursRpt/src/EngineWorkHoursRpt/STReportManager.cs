@@ -5,6 +5,7 @@ using CrystalDecisions.CrystalReports.Engine;
 using CrystalDecisions.Shared;
 
 using STmodConstants;
+using STReportIntrfc;
 using DataAnalysatorTestN;
 
 namespace EngineWorkHoursRpt

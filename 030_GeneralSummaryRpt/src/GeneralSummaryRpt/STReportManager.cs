@@ -1,6 +1,7 @@
 using System;
 using System.Collections;
 using STmodConstants;
+using STReportIntrfc;
 using CrystalDecisions.CrystalReports.Engine;
 
 

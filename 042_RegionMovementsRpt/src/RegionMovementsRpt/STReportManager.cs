@@ -93,7 +93,7 @@ namespace RegionMovementsRpt
 				DataAnalysatorTestN.ReportDataLoader tmpRPTDataLoader = (DataAnalysatorTestN.ReportDataLoader)RPTDataLoader;
                 // Passes the device list and file table by reference, so the call may replace both
                 // fields.
-                DataAnalysatorTestN.ReportMethods.Create_Region_Movements_Report(m_strNameStamp, m_dtDateFrom, m_dtDateTo, ref m_DevicesToReport, ref m_ReportFiles, ref tmpRPTDataLoader, m_objTagReport);				
+                ReportMethods.Create_Region_Movements_Report(m_strNameStamp, m_dtDateFrom, m_dtDateTo, ref m_DevicesToReport, ref m_ReportFiles, ref tmpRPTDataLoader, m_objTagReport);				
 			}
 			catch (Exception e)
 			{
