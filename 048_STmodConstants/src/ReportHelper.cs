@@ -437,12 +437,13 @@ namespace STmodConstants
                 string strLngPath = Assembly.GetExecutingAssembly().Location;
                 for (int i = 0; i < 1; i++)
                 {
-                    int index = strLngPath.LastIndexOf(@"\");
+                    int index = strLngPath.LastIndexOf(System.IO.Path.DirectorySeparatorChar);
                     strLngPath = strLngPath.Remove(index);
                 }
 
 
                 strLngPath = strLngPath + @"\languages\" + strCURRENTLANGUAGE + @"\STReport_" + strCURRENTLANGUAGE + ".dll";
+                objRM = null;
                 if (System.IO.File.Exists(strLngPath))
                 {
                     Assembly _ass = Assembly.LoadFrom(strLngPath);
@@ -461,6 +462,7 @@ namespace STmodConstants
             try
             {
                 strLngPath = strLngPath + @"\languages\" + strCURRENTLANGUAGE + @"\STReport_" + strCURRENTLANGUAGE + ".dll";
+                objRM = null;
                 if (System.IO.File.Exists(strLngPath))
                 {
                     Assembly _ass = Assembly.LoadFrom(strLngPath);
