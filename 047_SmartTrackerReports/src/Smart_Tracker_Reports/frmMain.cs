@@ -102,11 +102,11 @@ namespace Smart_Tracker_Reports
             }
 
             /// <summary>
-            /// Thread entry: builds all reports, then clears the loader's data.
+            /// Thread entry: builds all reports, then clears the loader's data. ShowReportsEx makes
+            /// the thread MTA before starting it; a running thread setting its own apartment throws on Mono.
             /// </summary>
             public void ThreadProc()
             {
-                System.Threading.Thread.CurrentThread.SetApartmentState(System.Threading.ApartmentState.MTA);
                 this.mmainFrm.CreateReportStructureEx(this.mobjAllReports, this.meRprType, this.mobjRptDataLoader, this.mobjDocument, false, false);
                 this.mobjRptDataLoader.Clear();
             }

@@ -364,10 +364,10 @@ namespace Smart_Tracker_Reports
                 RegistryKey HKCUKey = HKCURoot.CreateSubKey(@"Software\NorvoRo\Settings\Export");
                 if (null != HKCUKey)
                 {
-                    // The remembered folder is the chosen path up to its last backslash:
+                    // The remembered folder is the chosen path up to its last separator:
                     // "C:\Exports\r.pdf" stores "C:\Exports".
                     string dir = fileUI.FileName;
-                    int index = dir.LastIndexOf("\\");
+                    int index = dir.LastIndexOf(Path.DirectorySeparatorChar);
                     dir = dir.Substring(0, index);
                     HKCUKey.SetValue("Export", dir);
                 }                
