@@ -13,6 +13,21 @@ using CrystalDecisions.CrystalReports.Engine;
 
 public class CommonMethods
 {
+    /// <summary>
+    /// The report filled with the data of the builder's XML file; the footer text goes after the
+    /// copyright line.
+    /// </summary>
+    public static ReportClass LoadReport(string strRptPath, string strReportsEngineVersion)
+    {
+        DigitalSensorRpt.rptDigitalSensor objReport = new DigitalSensorRpt.rptDigitalSensor();
+        DataSet dsReport = new DataSet();
+        dsReport.Locale = GetDefaultCultureInfo();
+        dsReport.ReadXml(strRptPath);
+        objReport.SetDataSource(dsReport);
+        ReportHelper.TranslateReport(objReport, modConstants.CURRENT_LANGUAGE, strReportsEngineVersion);
+        return objReport;
+    }
+
     public static CultureInfo GetDefaultCultureInfo()
     {
         // Starts from bg-BG and overrides its separators, so dates print as 05.03.2024 and times

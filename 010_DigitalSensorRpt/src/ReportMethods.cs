@@ -110,7 +110,7 @@ public class ReportMethods
 			{
 				// Only sensors defined as digital are reported. Any other sensor is skipped and
 				// gets no file.
-				if (sensorID == objSensor.SensorID && objSensor.Type==DataAnalysatorTestN.SensorDefinition.ESensorType.SensorType_Digital)
+				if (sensorID == objSensor.SensorID && objSensor.Type==DataAnalysatorTestN.SensorDefinition.ESensorType.eDigital)
 				{
 					objReport.bHasDigitalSensors = true;
 					bIsSensorAvailable = true;
@@ -129,7 +129,7 @@ public class ReportMethods
 			}
 			
 				// generate xml
-			strNameFile = "DigitalSensorRpt_" + objReport.BoxID.ToString() + "_" + sensorID.ToString() + "_" + strNameStamp + "_" + SensorType.ToString() + ".xml";
+			strNameFile = modConstants.RPT_KEY + "_" + objReport.BoxID.ToString() + "_" + sensorID.ToString() + "_" + strNameStamp + "_" + SensorType.ToString() + ".xml";
 				
 			string strTmp2 = modConstants.RPT_FOLDER + strNameFile;
 			// If a report file with this name already exists, it is loaded and the new device and
@@ -168,11 +168,11 @@ public class ReportMethods
             // order of the action list.
             foreach (DataAnalysatorTestN.ActionBase objAction in objActions.actionList)
             {
-                if (objAction.ActionType == DataAnalysatorTestN.ActionBase.etActionType.Moving ||
-                    objAction.ActionType == DataAnalysatorTestN.ActionBase.etActionType.Box_Start ||
-                    objAction.ActionType == DataAnalysatorTestN.ActionBase.etActionType.Box_Stop)
+                if (objAction.ActionType == DataAnalysatorTestN.ActionBase.etActionType.ATimeChange ||
+                    objAction.ActionType == DataAnalysatorTestN.ActionBase.etActionType.ABegin ||
+                    objAction.ActionType == DataAnalysatorTestN.ActionBase.etActionType.AEnd)
                 {
-                    if (objAction.ActionType == DataAnalysatorTestN.ActionBase.etActionType.Box_Stop)
+                    if (objAction.ActionType == DataAnalysatorTestN.ActionBase.etActionType.AEnd)
                     {
                         listTimeGroup.Add(objAction.TimeEnd);
                     }
@@ -187,7 +187,7 @@ public class ReportMethods
             strSensorName = "";
 			foreach (DataAnalysatorTestN.SensorDefinition objSensor in objRptDataLoader.SensorsInfo.listSensorDefinitions) 
 			{
-				if (sensorID == objSensor.SensorID && objSensor.Type==DataAnalysatorTestN.SensorDefinition.ESensorType.SensorType_Digital)
+				if (sensorID == objSensor.SensorID && objSensor.Type==DataAnalysatorTestN.SensorDefinition.ESensorType.eDigital)
 				{
 					strSensorName = objSensor.Name;
 					
@@ -377,11 +377,11 @@ public class ReportMethods
 
         string strTemp = "";
 
-		// When this privilege test passes, the ID is replaced by the value from GetHIDforMVR;
+		// When this privilege test passes, the ID is replaced by the value from GetHIDforSOLVEREN;
 		// otherwise the raw HID is written.
 		if (ReportHelper.TestPrivilege(137438953472L))
 		{
-			ReportHelper.AddXMLTag(ref strTemp, "ID", ReportHelper.GetHIDforMVR(detInfo.nHID).ToString(), false);
+			ReportHelper.AddXMLTag(ref strTemp, "ID", ReportHelper.GetHIDforSOLVEREN(detInfo.nHID).ToString(), false);
 		}
 		else
 		{

@@ -4,6 +4,7 @@ using DataAnalysatorTestN;
 using Microsoft.Win32;
 using System.Drawing.Printing;
 using STmodConstants;
+using STReportIntrfc;
 using ObvaZo;
 using CrystalDecisions.CrystalReports.Engine;
 

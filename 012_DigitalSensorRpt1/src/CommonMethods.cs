@@ -4,6 +4,21 @@ using System.IO;
 
 public class CommonMethods
 {
+    /// <summary>
+    /// The report filled with the data of the builder's XML file; the footer text goes after the
+    /// copyright line.
+    /// </summary>
+    public static CrystalDecisions.CrystalReports.Engine.ReportClass LoadReport(string strRptPath, string strReportsEngineVersion)
+    {
+        CrystalDecisions.CrystalReports.Engine.ReportClass objReport = new CrystalDecisions.CrystalReports.Engine.ReportClass();
+        DataSet dsReport = new DataSet();
+        dsReport.Locale = GetDefaultCultureInfo();
+        dsReport.ReadXml(strRptPath);
+        objReport.SetDataSource(dsReport);
+        STmodConstants.ReportHelper.TranslateReport(objReport, modConstants.CURRENT_LANGUAGE, strReportsEngineVersion);
+        return objReport;
+    }
+
     public static System.Globalization.CultureInfo GetDefaultCultureInfo()
     {
         System.Globalization.CultureInfo myCI = new System.Globalization.CultureInfo("bg-BG");

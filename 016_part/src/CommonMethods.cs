@@ -7,6 +7,20 @@ using CrystalDecisions.Shared;
 
 public class CommonMethods
 {
+    /// <summary>
+    /// The report filled with the data of the builder's XML file; the footer text goes after the
+    /// copyright line.
+    /// </summary>
+    public static ReportClass LoadReport(string strRptPath, string strReportsEngineVersion)
+    {
+        ReportClass objReport = new ReportClass();
+        DataSet dsReport = new DataSet();
+        dsReport.Locale = GetDefaultCultureInfo();
+        dsReport.ReadXml(strRptPath);
+        objReport.SetDataSource(dsReport);
+        ReportHelper.TranslateReport(objReport, modConstants.CURRENT_LANGUAGE, strReportsEngineVersion);
+        return objReport;
+    }
 
     public static System.Globalization.CultureInfo GetDefaultCultureInfo()
     {

@@ -184,8 +184,8 @@ public class ReportMethods
         
         //calibration
         bool bIsCalibrated = true;
-        // Any calibration type other than ECT_NONE counts as calibrated.
-        if (eCalibType == ECalibrationType.ECT_NONE) bIsCalibrated = false;
+        // Any calibration type other than eNotCalibrated counts as calibrated.
+        if (eCalibType == ECalibrationType.eNotCalibrated) bIsCalibrated = false;
         String strCalibrated = "";
         if (bIsCalibrated) strCalibrated = ReportHelper.GetReportResourceString("yes", modConstants.CURRENT_LANGUAGE);
         else strCalibrated = ReportHelper.GetReportResourceString("no", modConstants.CURRENT_LANGUAGE);
@@ -212,13 +212,13 @@ public class ReportMethods
             bool bIsSensor = false;
             foreach (SensorDefinition in_obj in objRptDataLoader.SensorsInfo.listSensorDefinitions)
             {
-                if (nLogicID == in_obj.SensorID && in_obj.Type == SensorDefinition.ESensorType.SENSOR_TYPE_FREQUENCY_BINARY)
+                if (nLogicID == in_obj.SensorID && in_obj.Type == SensorDefinition.ESensorType.eRevCounter)
                 {
                     bIsSensor = true;
                     String sssss = in_obj.Name;
                     break;
                 }
-                if (nLogicID == in_obj.SensorID && in_obj.Usage == SensorDefinition.ESensorUsage.SU_Engine_Contact)
+                if (nLogicID == in_obj.SensorID && in_obj.Usage == SensorDefinition.ESensorUsage.eUsageEngine)
                 {
                     bIsSensor = true;
                     String sssss = in_obj.Name; break;
@@ -259,12 +259,12 @@ public class ReportMethods
                     String strDriverName = "";
                     foreach (ActionBase in_act in objActionList.actionList)
                     {
-                        if (in_act.ActionType == ActionBase.etActionType.at_DriverChange)
+                        if (in_act.ActionType == ActionBase.etActionType.ADriverChange)
                         {
                             ActionDriverChange objDrive = (ActionDriverChange)in_act;
                             // The driver name only changes on card-ID changes; other channels
                             // reuse the previous name.
-                            if (objDrive.Chanel == ActionDriverChange.EChannel.ec_CARD_ID)      //get name  for event
+                            if (objDrive.Chanel == ActionDriverChange.EChannel.eDriver)      //get name  for event
                             {
                                 // Falls back to the card id when no name is set.
                                 if (objDrive.DriverName.Trim().Length == 0) strDriverName = objDrive.CardID;
@@ -280,12 +280,12 @@ public class ReportMethods
                             Item.nGruopTime = nTimeAction;
                             lstSplit.Add(Item);
                         }
-                        if (in_act.ActionType == ActionBase.etActionType.at_StartParking ||
-                            in_act.ActionType == ActionBase.etActionType.at_Discharge ||
-                            in_act.ActionType == ActionBase.etActionType.at_Refuel)
+                        if (in_act.ActionType == ActionBase.etActionType.AStop ||
+                            in_act.ActionType == ActionBase.etActionType.ABreak ||
+                            in_act.ActionType == ActionBase.etActionType.ATimeChange)
                         {
                             // A refuel splits at its end, parking and discharge at their start.
-                            if (in_act.ActionType == ActionBase.etActionType.at_Refuel) 
+                            if (in_act.ActionType == ActionBase.etActionType.ATimeChange) 
                                 nTimeAction = in_act.TimeEnd;
                             else 
                                 nTimeAction = in_act.TimeBegin;
@@ -363,7 +363,7 @@ public class ReportMethods
   
                                 //calc over_comsumption
                                 string strNormaComsumption;
-                                objActionList.Conclusion.GetFuelNorma(ref fMaximumFuelRate, ref fMaximumFuelRateDecimal, ref fMaximumFuelRateInt, ref fMaximumFuelRateIntTo, ref fMaximumFuelRateIntFrom, ref fMaximumFuelRateReserve, ref iNormIndex);
+                                objActionList.Conclusion.GetFuelNorma(out fMaximumFuelRate, out fMaximumFuelRateDecimal, out fMaximumFuelRateInt, out fMaximumFuelRateIntTo, out fMaximumFuelRateIntFrom, out fMaximumFuelRateReserve, out iNormIndex);
                                 // A norm written as "a" when both bounds are equal, otherwise as
                                 // "a-b".
                                 if (fMaximumFuelRateInt == fMaximumFuelRateIntTo)
@@ -416,10 +416,10 @@ public class ReportMethods
                                 String strTmp = "";
 
                                 // This privilege bit swaps the raw HID for the one from
-                                // GetHIDforMVR.
+                                // GetHIDforSOLVEREN.
                                 if (ReportHelper.TestPrivilege(137438953472L))
                                 {
-                                    int nMVRHID = ReportHelper.GetHIDforMVR(objReportDevice.HID);
+                                    int nMVRHID = ReportHelper.GetHIDforSOLVEREN(objReportDevice.HID);
                                     ReportHelper.AddXMLTag(ref strTmp, "device", (nMVRHID).ToString(), false);
                                 }
                                 else ReportHelper.AddXMLTag(ref strTmp, "device", (objReportDevice.HID).ToString(), false);

@@ -8,6 +8,19 @@ namespace GeneralOvertimeRpt
 	/// </summary>
 	internal class CommonMethods
 	{
+		/// <summary>
+		/// The report filled with the data of the builder's XML file; the footer text goes after the
+		/// copyright line.
+		/// </summary>
+		public static ReportClass LoadReport(string strRptPath, string strReportsEngineVersion)
+		{
+			rptGeneralOvertime objReport = new rptGeneralOvertime();
+			System.Data.DataSet dsReport = new System.Data.DataSet();
+			dsReport.ReadXml(strRptPath);
+			objReport.SetDataSource(dsReport);
+			STmodConstants.ReportHelper.TranslateReport(objReport, modConstants.CURRENT_LANGUAGE, strReportsEngineVersion);
+			return objReport;
+		}
 
 		public static void ExportReport(ref ReportClass objReport, string strFileName, STmodConstants.ICOMExportFormatType ExportFormat)
 		{

@@ -33,7 +33,7 @@ namespace GeneralOvertimeRpt
                 DataAnalysatorTestN.STDevice objDeviceMsg = (DataAnalysatorTestN.STDevice)objDeviceReport;
 
                 // Distance driven before the first day tag or work card counts as overtime.
-                DataAnalysatorTestN.EDayStatus status = DataAnalysatorTestN.EDayStatus.day_overtime;
+                DataAnalysatorTestN.EDayStatus status = DataAnalysatorTestN.EDayStatus.eOff;
                 double nDistance = 0;
                 double nDistanceWorktime = 0;
                 double nDistanceOvertime = 0;
@@ -107,20 +107,20 @@ namespace GeneralOvertimeRpt
 
                         // Unknown, overtime and non-work days all count as overtime; any other
                         // status counts as working time.
-                        if (status == DataAnalysatorTestN.EDayStatus.unknown || status == DataAnalysatorTestN.EDayStatus.day_overtime ||
-                            status == DataAnalysatorTestN.EDayStatus.NonWork)
+                        if (status == DataAnalysatorTestN.EDayStatus.eFakeHoliday || status == DataAnalysatorTestN.EDayStatus.eOff ||
+                            status == DataAnalysatorTestN.EDayStatus.eHoliday)
                             nDistanceOvertime += action.DistanceDecimeters;
                         else
                             nDistanceWorktime += action.DistanceDecimeters;
 
                         switch (action.ActionType)
                         {
-                            case DataAnalysatorTestN.ActionBase.etActionType.at_startup:
+                            case DataAnalysatorTestN.ActionBase.etActionType.ABegin:
                                 DateTime dtGrooper = DataAnalysatorTestN.ReportDataLoader.ConvertFromUnixTimestamp(action.TimeBegin);
                                 rptInfo.dtGrooupTime = dtGrooper.ToLocalTime();
                                 break;
-                            case DataAnalysatorTestN.ActionBase.etActionType.at_shutdown:
-                            case DataAnalysatorTestN.ActionBase.etActionType.at_end_of_period:
+                            case DataAnalysatorTestN.ActionBase.etActionType.AEnd:
+                            case DataAnalysatorTestN.ActionBase.etActionType.ATimeChange:
 
                                 // Cleared so the next trip collects its own driver list.
                                 arrDrivers.Clear();
@@ -141,14 +141,14 @@ namespace GeneralOvertimeRpt
                                 rptInfo.strDrivers = "";
                                 strGrooupDrivers = "";
                                 break;
-                            case DataAnalysatorTestN.ActionBase.etActionType.at_day_end:
+                            case DataAnalysatorTestN.ActionBase.etActionType.AMovementTag:
                                 // In card mode day tags are ignored and status comes only from
                                 // driver changes.
                                 if (!bWorkCards)
                                     status = (DataAnalysatorTestN.EDayStatus)(((DataAnalysatorTestN.ActionMovementTag)action).
                                         Tag);
                                 break;
-                            case DataAnalysatorTestN.ActionBase.etActionType.at_driver_change:
+                            case DataAnalysatorTestN.ActionBase.etActionType.ADriverChange:
                                 string strDriver = STmodConstants.ReportHelper.GetDriverName(action);
                                 // An empty name leaves the current driver and the work status
                                 // unchanged.
@@ -175,13 +175,13 @@ namespace GeneralOvertimeRpt
                                         // The card is checked at the moment of the change, and the
                                         // result holds until the next driver change.
                                         status = objRptDataLoader.IsWorkCard(((DataAnalysatorTestN.ActionDriverChange)action).CardID, action.TimeBegin) ?
-                                        DataAnalysatorTestN.EDayStatus.day_work :
-                                        DataAnalysatorTestN.EDayStatus.day_overtime;
+                                        DataAnalysatorTestN.EDayStatus.eWork :
+                                        DataAnalysatorTestN.EDayStatus.eOff;
                                     }
                                 }
                                 break;
 
-                            case DataAnalysatorTestN.ActionBase.etActionType.at_timetable_event:
+                            case DataAnalysatorTestN.ActionBase.etActionType.AFakeInterval:
                                 break;
                         }
                     }

@@ -8,8 +8,7 @@ using DataAnalysatorTestN;
 
 namespace OvertimeRpt
 {
-	using ReportInterface;
-	using STReports;
+	using STReportIntrfc;
 	using STmodConstants;
 
 	/// <summary>

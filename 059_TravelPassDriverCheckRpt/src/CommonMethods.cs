@@ -35,6 +35,63 @@ namespace TravelPassDriverCheckRpt
             return currentCI;
         }
 
+        /// <summary>
+        /// The report filled with the trips of the builder's XML file and, in table "total", the
+        /// daily totals of each driver; the footer text goes after the copyright line.
+        /// </summary>
+        public static ReportClass LoadReport(string strRptPath, string strReportsEngineVersion)
+        {
+            rptTravelPassDriverCheck2_2 objReport = new rptTravelPassDriverCheck2_2();
+            System.Data.DataSet dsReport = new System.Data.DataSet();
+            dsReport.ReadXml(strRptPath);
+
+            List<Total> listTotal = new List<Total>();
+            if (dsReport.Tables.Contains("action"))
+            {
+                foreach (System.Data.DataRow row in dsReport.Tables["action"].Rows)
+                {
+                    Total total = new Total();
+                    total.strDriver = (string)row["driver"];
+                    total.dtDate = DateTime.Parse((string)row["date"]).Date;
+                    total = listTotal[GetListTotal(ref listTotal, ref total)];
+                    total.strDate = total.dtDate.ToShortDateString();
+                    total.dTotalRun += double.Parse((string)row["run"]);
+                    total.tsTotalHours += GetPeriod((string)row["work_hours"]);
+                    total.tsTotalStop += GetPeriod((string)row["stop_time"]);
+                    total.tsTotalTime = total.tsTotalHours + total.tsTotalStop;
+                }
+            }
+
+            System.Data.DataTable dtTotal = dsReport.Tables.Add("total");
+            foreach (string strColumn in new string[] { "driver", "date", "total_run", "total_work_hours", "total_stop_time",
+                "total_work_time", "report_period", "date_generation", "company_city" })
+            {
+                dtTotal.Columns.Add(strColumn);
+            }
+            string strPeriod = dsReport.Tables.Contains("TimePeriod") ? (string)dsReport.Tables["TimePeriod"].Rows[0]["strRpt"] : "";
+            foreach (Total total in listTotal)
+            {
+                dtTotal.Rows.Add(total.strDriver, total.strDate, total.dTotalRun.ToString("0.000"),
+                    DataAnalysatorTestN.ReportDataLoader.GetStringPeriod(total.tsTotalHours),
+                    DataAnalysatorTestN.ReportDataLoader.GetStringPeriod(total.tsTotalStop),
+                    DataAnalysatorTestN.ReportDataLoader.GetStringPeriod(total.tsTotalTime),
+                    strPeriod, DateTime.Now.ToString(), "");
+            }
+
+            objReport.SetDataSource(dsReport);
+            ReportHelper.TranslateReport(objReport, modConstants.CURRENT_LANGUAGE, strReportsEngineVersion);
+            return objReport;
+        }
+
+        /// <summary>
+        /// "hh:mm:ss" (hours may pass 24) as a time span.
+        /// </summary>
+        private static TimeSpan GetPeriod(string strPeriod)
+        {
+            string[] parts = strPeriod.Split(':');
+            return new TimeSpan(int.Parse(parts[0]), int.Parse(parts[1]), int.Parse(parts[2]));
+        }
+
         #region internal calculation
 
         class Total

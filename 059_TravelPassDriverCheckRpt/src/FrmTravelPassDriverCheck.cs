@@ -21,7 +21,7 @@ namespace TravelPassDriverCheckRpt
 
 		private MideTo.IcomButton btnCancel;
 		private MideTo.IcomButton btnOK;
-		private MideTo.IcomCheckBox checkRunType;
+		private MideTo.DalbezaCheckBox checkRunType;
 		#endregion
 
 		#region Dispose
@@ -54,7 +54,7 @@ namespace TravelPassDriverCheckRpt
 			System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(FrmTravelPassDriverCheck));
 			this.btnCancel = new MideTo.IcomButton();
 			this.btnOK = new MideTo.IcomButton();
-			this.checkRunType = new MideTo.IcomCheckBox(this.components);
+			this.checkRunType = new MideTo.DalbezaCheckBox(this.components);
 			((System.ComponentModel.ISupportInitialize)(this.title)).BeginInit();
 			this.SuspendLayout();
 			// 

@@ -112,7 +112,7 @@ namespace UrbanSuburbanDrivingRpt
                 foreach (BrokenRuleCombined curBr in ruleList)
                 {
                     // Only alerts with the configured ID become custom tags. This makes the split
-                    // emit eResplitMovementTag actions at those times.
+                    // emit AMovementTag actions at those times.
                     if (curBr.AlarmID == nAlarmID)
                     {
                         SplitParams.CustomTags tag = new SplitParams.CustomTags();
@@ -150,16 +150,16 @@ namespace UrbanSuburbanDrivingRpt
 
                         switch (action.ActionType)
                         {
-                            case ActionBase.etActionType.eStart:
+                            case ActionBase.etActionType.ABegin:
                                 nStayTotal += action.TimeEnd - action.TimeBegin;
                                 // nKmBegin holds the Unix time of the trip start. It is later used
                                 // both for the odometer lookup and for the row date.
                                 nKmBegin = action.TimeBegin;
                                 break;
-                            case ActionBase.etActionType.ePark:
+                            case ActionBase.etActionType.AStop:
                                 nStayTotal += action.TimeEnd - action.TimeBegin;
                                 break;
-                            case ActionBase.etActionType.eResplitMovementTag:
+                            case ActionBase.etActionType.AMovementTag:
                                 ActionMovementTag resplitTag = (ActionMovementTag)action;
                                 DateTime dtActionTime = ReportDataLoader.ConvertFromUnixTimestamp(resplitTag.TimeBegin);
                                 int nTag = resplitTag.Tag;
@@ -171,7 +171,7 @@ namespace UrbanSuburbanDrivingRpt
                                         // A start is kept per AlarmID until its stop arrives. A
                                         // second start for an open ID is ignored, since break
                                         // leaves the switch. A stop with no open start is dropped.
-                                        if (br.StartStop == EStartStop.Started)
+                                        if (br.StartStop == EStartStop.eStart)
                                         {
                                             if (alarmPairs.Contains(br.AlarmID))
                                                 break;
@@ -191,7 +191,7 @@ namespace UrbanSuburbanDrivingRpt
                                     }
                                 }
                                 break;
-                            case ActionBase.etActionType.eEnterGeo:
+                            case ActionBase.etActionType.AEnterGeo:
                                 ActionEnterGeo actionEnterGeo = (ActionEnterGeo)action;
                                 if (actionEnterGeo.BEnter)
                                 {
@@ -221,8 +221,8 @@ namespace UrbanSuburbanDrivingRpt
                                 }
                                 break;
                             default:
-                                if (action.ActionType == ActionBase.etActionType.ePauseArchive ||
-                                    action.ActionType == ActionBase.etActionType.eStop)
+                                if (action.ActionType == ActionBase.etActionType.ATimeChange ||
+                                    action.ActionType == ActionBase.etActionType.AEnd)
                                 {
                                     // Urban distance is not summed directly; it is the trip total
                                     // minus the suburban part.
@@ -258,7 +258,7 @@ namespace UrbanSuburbanDrivingRpt
                                     WriteActionFragment(curInfo, objXml, bHoursMinutesTimeFormat, DocRoot);
 
                                     // Counters are reset after each written row. The next trip
-                                    // starts at this stop's end unless a later eStart sets a new
+                                    // starts at this stop's end unless a later ABegin sets a new
                                     // start time.
                                     DistanceInKm = 0.0d;
                                     DistanceInKmSuburban = 0.0d;

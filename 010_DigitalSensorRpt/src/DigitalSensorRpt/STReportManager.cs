@@ -1,6 +1,7 @@
 using System;
 using RentaTro;
 using DataAnalysatorTestN;
+using STReportIntrfc;
 using STmodConstants;
 using System.Collections;
 
@@ -188,7 +189,7 @@ namespace DigitalSensorRpt
                 ReportDataLoader objRPTDataLoader = (ReportDataLoader)RPTDataLoader;
 
                 //Create the report files and store them into hash table m_ReportFiles
-                RentaTro.ReportMethods.Create_Digital_Sensor_Report(
+                ReportMethods.Create_Digital_Sensor_Report(
                                                                                 m_strNameStamp,
                                                                                 m_dtDateFrom, 
                                                                                 m_dtDateTo, 

@@ -4,6 +4,7 @@ using CrystalDecisions.CrystalReports.Engine;
 using System.Collections;
 using DataAnalysatorTestN;
 using STmodConstants;
+using STReportIntrfc;
 
 namespace DigitalSensorRpt1
 {

@@ -1,0 +1,14 @@
+namespace WorkingTimeRpt
+{
+    /// <summary>
+    /// Key of the report (the prefix of its data file); CURRENT_LANGUAGE and RPT_FOLDER are set by the host and shared
+    /// by every instance (RPT_FOLDER must end with a path separator).
+    /// </summary>
+    internal class modConstants
+    {
+        public const string RPT_KEY = "WorkingTimeRpt";
+
+        public static string CURRENT_LANGUAGE;
+        public static string RPT_FOLDER;
+    }
+}
