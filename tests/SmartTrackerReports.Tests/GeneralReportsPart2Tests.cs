@@ -15,7 +15,7 @@ namespace SmartTrackerReports.Tests
     /// The General report plug-ins of part 2, each driven as ReportMethods.Run_Report drives it, over two days of one
     /// vehicle split by day (data/WorkDays.xml; UTC): 4 March: work-day tag 08:00, ignition on 08:00, card of Ivan
     /// Petrov 08:05, 50 km 08:10-09:10, stop to 11:00, work card of Maria Ivanova 11:00, 20 km in Town 11:00-11:30,
-    /// stop to 12:10, off-work tag 12:00, 30 km 12:10-12:40, ignition off 13:00; 5 March: work-day tag and ignition on
+    /// stop to 12:10, off-work tag 12:00, 30 km 12:10-12:40, ignition off 13:00, a speed alert 12:20-12:25; 5 March: work-day tag and ignition on
     /// 08:00, 40 km 08:00-09:00, ignition off 09:00.
     /// </summary>
     public class GeneralReportsPart2Tests
@@ -33,6 +33,8 @@ namespace SmartTrackerReports.Tests
             ReportHelper.LoadDevices(loader, ReportDataLoader.ConvertToUnixTimestamp(From.ToUniversalTime()),
                 ReportDataLoader.ConvertToUnixTimestamp(From.AddDays(2).ToUniversalTime()));
 
+            // The program analyses each device before it builds its reports.
+            loader.AnalyseDevice(101, From, From.AddDays(2));
             IRPTGeneric rpt = (IRPTGeneric)Assembly.Load(strRpt).CreateInstance(strRpt + ".STReportManager");
             rpt.DateFrom = From;
             rpt.DateTo = From.AddDays(2);
@@ -214,6 +216,7 @@ namespace SmartTrackerReports.Tests
             });
         }
 
+        /// <summary>The device's speed alert is no combined alert: the builder takes only those from the loader.</summary>
         [Fact]
         public void UrbanSuburbanDrivingTakesTheDistanceInsideTownsAsUrban()
         {

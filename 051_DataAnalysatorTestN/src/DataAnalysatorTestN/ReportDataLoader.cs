@@ -1619,18 +1619,12 @@ namespace DataAnalysatorTestN
             m_regionsInfo.stRegionGroupList.Add(new GeoContainer.RegionGroup(p));
         }
 
+        /// <summary>
+        /// The engine's simple alerts (region, speed, work time, sensor) stay out of CheckForAlertsEx's list: every
+        /// caller reads each entry of it as a combined alert (BrokenRuleCombined).
+        /// </summary>
         private void AddAlert(int nTime, ERuleType eRuleType, int nDeviceID, int bBegin, double dLongitude, double dLatitude, int nAlertID)
         {
-            if (m_listAlerts == null)
-                return;
-            BrokenRule rule = new BrokenRule(nTime);
-            rule.RuleType = eRuleType;
-            rule.NDeviceID = nDeviceID;
-            rule.StartStop = bBegin != 0 ? EStartStop.eStart : EStartStop.eStop;
-            rule.Longitude = dLongitude;
-            rule.Latitude = dLatitude;
-            rule.NAlertID = nAlertID;
-            m_listAlerts.Add(rule);
         }
 
         private void OnAlertRegion(int nTime, int nType, int nDeviceId, int bBegin, double Longitude, double Latitude, int nAlertID, int bInside, int nRuleType)
