@@ -168,7 +168,7 @@ namespace DistancePerDayRpt
                     // was open, then the index moves to the local day on which this action ends. A
                     // second close on the same day overwrites that day's value instead of adding
                     // to it.
-                    if (action.ActionType == ActionBase.etActionType.ATimeChange || action.ActionType == ActionBase.etActionType.ABegin)
+                    if (action.ActionType == ActionBase.etActionType.ATimeChange || action.ActionType == ActionBase.etActionType.ABegin || action.ActionType == ActionBase.etActionType.AEnd)
                     {
                         rInfo.days[DateOfGroup] = string.Format("{0:0.00}", drivenDistance);
                       

@@ -16,13 +16,14 @@
 //   STDBDriver (+ AutomobileID) with children Card (IDCardNumber, Work 1 = a work card)
 //   CostCenter AutomobileID Time ID     the automobile's cost centre from that time on
 //   CalendarDay Day                     a day the work calendar defines
-//   per device (BoxID): STAction* (Begin, End, Stop, Break, Maneuver, LogInterval, DriverChange, TimeChange,
-//     EnterGeo, MovementTag, FakeInterval), STRefuel, STIgnoredRefuel, STDigitalSensorChange (also the samples of
+//   per device (BoxID): STAction* (Stop, Break, Maneuver, LogInterval, DriverChange, TimeChange, EnterGeo,
+//     MovementTag, FakeInterval), STRefuel, STIgnoredRefuel, STDigitalSensorChange (also the samples of
 //     analog sensors), OnAlertRegion/MaxSpeed/WorkTime/Sensor, OnCombinedAlert, and STDeviceInfoAtTime
 //     (+ Longitude, Latitude): the track points behind positions, the odometer (WholeDistance, metres), engine
 //     hours (EngineWorkHours, seconds) and fuel level (Tank0Amount, litres), interpolated in time.
 // An analysis of [from, to] raises the device's stored records whose time (TimeBegin, SensorTime, TimeStamp, nTime)
-// lies in [from, to], in time order; the engine's own GPS analysis is not rebuilt. A DriverChange without DriverName
+// lies in [from, to], in time order, between a Begin at from and an End at to (positions from the track); the
+// engine's own GPS analysis is not rebuilt. A DriverChange without DriverName
 // gets the card's driver by the driver mask, an EnterGeo without regionName its region's name. Refuel edits and
 // SetReportsLogo are written back to the file.
 namespace ObvaZo

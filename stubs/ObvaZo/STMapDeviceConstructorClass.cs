@@ -1,8 +1,9 @@
 // Stand-in for the native tracking engine (QuanoRex.dll, a COM server that Mono can't host): the map-device
 // constructor. An analysis remembers the device's period and splitter; the Dump*/Check* calls then raise the
 // _ISTMapDeviceConstructorEvents events for the device's stored records in that period, in time order (the data file
-// holds the actions and events themselves). The splitter adds its tags (MovementTag) and its day/week/month splits
-// (TimeChange) and limits EnterGeo to its special regions, if it has any.
+// holds the actions and events themselves), between one Begin at the period's start and one End at its end. The
+// splitter adds its tags (MovementTag) and its day/week/month splits (TimeChange) and limits EnterGeo to its special
+// regions, if it has any.
 namespace ObvaZo
 {
     using System;
@@ -22,7 +23,7 @@ namespace ObvaZo
             internal STIntervalSplitterClass Splitter;
         }
 
-        static readonly string[] ActionNames = { "STActionBegin", "STActionEnd", "STActionStop", "STActionBreak", "STActionManeuver",
+        static readonly string[] ActionNames = { "STActionStop", "STActionBreak", "STActionManeuver",
             "STActionLogInterval", "STActionDriverChange", "STActionTimeChange", "STActionEnterGeo", "STActionMovementTag", "STActionFakeInterval" };
 
         public event _ISTMapDeviceConstructorEvents_OnActionBeginEventHandler OnActionBegin;
@@ -114,11 +115,13 @@ namespace ObvaZo
                     .Concat(sp.Splits(a.From, a.To).Select(t => Generated("STActionTimeChange", nDeviceId, t)))
                     .OrderBy(Db.TimeOf);
             }
-            foreach (XElement x in actions.ToList())
+            // The period's ends, at the device's position then.
+            foreach (XElement x in new[] { Generated("STActionBegin", nDeviceId, a.From) }.Concat(actions)
+                    .Concat(new[] { Generated("STActionEnd", nDeviceId, a.To) }).ToList())
                 RaiseAction(x);
         }
 
-        /// <summary>An action the splitter makes: zero length, at the device's position at the time.</summary>
+        /// <summary>An action the stand-in makes (period ends, splits, tags): zero length, at the device's position at the time.</summary>
         XElement Generated(string name, int box, int time, params XAttribute[] extra)
         {
             double lon = Data.AtTime(box, time, "Longitude"), lat = Data.AtTime(box, time, "Latitude");
@@ -433,20 +436,20 @@ namespace ObvaZo
 
         public void SplitByTownHighWay(int bSplitByTownHighWay) => throw new NotImplementedException();
 
-        /// <summary>The split times inside (from, to]: each local day/week/month start (moved by the time deltas).</summary>
+        /// <summary>The split times inside (from, to): each local day/week/month start (moved by the time deltas); End closes the last.</summary>
         internal IEnumerable<int> Splits(int from, int to)
         {
             if (PeriodType <= 0)
                 yield break;
             DateTime day = Db.FromUnix(from).ToLocalTime().Date;
-            for (; Db.Unix(day.ToUniversalTime()) <= to; day = day.AddDays(1))
+            for (; Db.Unix(day.ToUniversalTime()) < to; day = day.AddDays(1))
             {
                 if ((PeriodType == 2 && day.DayOfWeek != DayOfWeek.Monday) || (PeriodType == 3 && day.Day != 1))
                     continue;
                 foreach (int delta in new[] { Math.Max(DeltaBegin, 0), DeltaEnd }.Where(d => d >= 0).Distinct())
                 {
                     int t = Db.Unix(day.ToUniversalTime()) + delta;
-                    if (t > from && t <= to)
+                    if (t > from && t < to)
                         yield return t;
                 }
             }

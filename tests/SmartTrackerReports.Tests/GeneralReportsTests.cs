@@ -11,9 +11,10 @@ namespace SmartTrackerReports.Tests
 {
     /// <summary>
     /// The General report plug-ins, each driven as ReportMethods.Run_Report drives it, over one day of one vehicle
-    /// (data/GeneralDay.xml): began 08:00, card of Ivan Petrov 08:05, 50 km 08:10-09:10, in North yard 09:09-10:30
-    /// (stop 1 h, manoeuvre 20 min and 1 km), no GPS 10:30-10:45, 100 km 10:45-12:45, end 12:45; ignition
-    /// 08:02-12:45; engine hours 100:00 at 08:00, 100:05 at 08:05, 104:45 at 12:45. Split by day.
+    /// (data/GeneralDay.xml): card of Ivan Petrov 08:05, 50 km 08:10-09:10, in North yard 09:09-10:30
+    /// (stop 1 h, manoeuvre 20 min and 1 km), no GPS 10:30-10:45, 100 km 10:45-12:45; ignition
+    /// 08:02-12:45; engine hours 100:00 at 08:00, 100:05 at 08:05, 104:45 at 12:45. Split by day; the analysis
+    /// begins and ends at the period's ends (midnight).
     /// </summary>
     public class GeneralReportsTests
     {
@@ -77,7 +78,7 @@ namespace SmartTrackerReports.Tests
             Assert.Equal("00:05:00", rows[0]["periodON"].InnerText);
             Assert.Equal("", rows[0]["driver"].InnerText);
             Assert.Equal("04:40:00", rows[1]["periodON"].InnerText);
-            Assert.Equal("00:00:00", rows[1]["periodOFF"].InnerText);
+            Assert.Equal("11:15:00", rows[1]["periodOFF"].InnerText);
             Assert.Equal("104:45", rows[1]["endMotoHour"].InnerText);
             Assert.Equal("Ivan Petrov", rows[1]["driver"].InnerText);
             Assert.Contains("104:45", strExported);
@@ -135,8 +136,8 @@ namespace SmartTrackerReports.Tests
             Assert.Equal("5101", leg["device"].InnerText);
             Assert.Equal(ReportHelper.DmToStrKm(1510000, ""), leg["kilometers"].InnerText);
             Assert.Equal(" North yard", leg["route"].InnerText);
-            Assert.Equal(ReportDataLoader.FormatTimePeriod(ReportDataLoader.ConvertToUnixTimestamp(new DateTime(2024, 3, 4, 8, 0, 0)),
-                ReportDataLoader.ConvertToUnixTimestamp(new DateTime(2024, 3, 4, 12, 45, 0))), Value(doc, "//total/time_period"));
+            Assert.Equal(ReportDataLoader.FormatTimePeriod(ReportDataLoader.ConvertToUnixTimestamp(From.ToUniversalTime()),
+                ReportDataLoader.ConvertToUnixTimestamp(From.AddDays(1).ToUniversalTime())), Value(doc, "//total/time_period"));
             Assert.Contains("North yard", strExported);
         }
 

@@ -21,11 +21,10 @@ namespace SmartTrackerReports.Tests
   <User Name='user' Password='secret'/>
   <STDBDevice BoxID='7' HID='17' Name='Van 7'/>
   <STDBDriver DriverID='3' FirstName='Maria' LastName='Ivanova'><Card IDCardNumber='C-3'/></STDBDriver>
-  <STActionBegin BoxID='7' TimeBegin='1699990000' TimeEnd='1699990000'/>
+  <STActionStop BoxID='7' TimeBegin='1699990000' TimeEnd='1699990500'/>
   <STActionStop BoxID='7' TimeBegin='1700003000' TimeEnd='1700003500'/>
-  <STActionBegin BoxID='7' TimeBegin='1700001000' TimeEnd='1700001000'/>
   <STActionLogInterval BoxID='7' TimeBegin='1700002000' TimeEnd='1700003000' DistanceDecimeters='10000'/>
-  <STActionEnd BoxID='7' TimeBegin='1700009000' TimeEnd='1700009000'/>
+  <STActionLogInterval BoxID='7' TimeBegin='1700009000' TimeEnd='1700009500'/>
 </ObvaZo>");
             ReportDataLoader loader = new ReportDataLoader(path, "user", "secret", "%f %l");
             loader.LoadDeviceInfo(0, PeriodBegin, PeriodEnd, false);
@@ -40,9 +39,9 @@ namespace SmartTrackerReports.Tests
                 ReportDataLoader.ConvertFromUnixTimestamp(PeriodEnd).ToLocalTime()));
 
             ReportResult result = loader.GetActionList(7);
-            Assert.Equal(new[] { ActionBase.etActionType.ABegin, ActionBase.etActionType.ALogInterval, ActionBase.etActionType.AStop },
-                result.actionList.ConvertAll(a => a.ActionType).ToArray());
-            Assert.Equal(new[] { 1700001000, 1700002000, 1700003000 }, result.actionList.ConvertAll(a => a.TimeBegin).ToArray());
+            Assert.Equal(new[] { ActionBase.etActionType.ABegin, ActionBase.etActionType.ALogInterval, ActionBase.etActionType.AStop,
+                ActionBase.etActionType.AEnd }, result.actionList.ConvertAll(a => a.ActionType).ToArray());
+            Assert.Equal(new[] { PeriodBegin, 1700002000, 1700003000, PeriodEnd }, result.actionList.ConvertAll(a => a.TimeBegin).ToArray());
             Assert.Same(result, loader.GetActionList(7));
         }
 
