@@ -1,7 +1,8 @@
 // Stand-in for the native tracking engine (QuanoRex.dll, a COM server that Mono can't host): the other engine objects.
-// The first ones do their work (property holders the program fills, SMTP mail, cost centres and the work calendar
-// from the data file); the managers after them are not stood in for yet: they take the place of 032's wrapper
-// classes, and each of their members throws NotImplementedException.
+// The first ones do their work (property holders the program fills, SMTP mail, cost centres, the work calendar, fleet
+// notifications, conflicting refuels, region services and earlier months from the data file); the managers after
+// them are not stood in for yet: they take the place of 032's wrapper classes, and each of their members throws
+// NotImplementedException.
 namespace ObvaZo
 {
     using System;
@@ -103,15 +104,112 @@ namespace ObvaZo
         public int GetNextTag(int nDriverID, out int nYear, out int nMonth, out int nDay, out int nTimeBeg, out int nTimeEnd, out int nStatus) => throw new NotImplementedException();
     }
 
-    // Managers not stood in for yet (Gardatix, tanks, dustbins, public transport, fleet, routes, ...).
+    /// <summary>The fleet notifications (STFleetNotificationData records) each Load adds to the list: those of the status
+    /// (-1 any) and, for a period, completed in it. A notification without TypeName gets its type's name.</summary>
+    public class STFleetManagerClass : ISTFleetManager, STFleetManager
+    {
+        readonly Db m_db;
+        readonly List<XElement> m_loaded = new List<XElement>();
 
+        internal STFleetManagerClass(Db db) { m_db = db; }
+
+        /// <summary>A period of 0, 0 takes every time.</summary>
+        public void LoadFleetNotifications(int nTimeBegin, int nTimeEnd, int nStatus)
+        {
+            m_loaded.AddRange(m_db.All("STFleetNotificationData").Where(x => (nStatus == -1 || Db.Int(x, "Status") == nStatus)
+                && (nTimeBegin == 0 && nTimeEnd == 0 || Db.Int(x, "TimeComplete") >= nTimeBegin && Db.Int(x, "TimeComplete") <= nTimeEnd)));
+        }
+
+        public int GetNotificationsCount() => m_loaded.Count;
+
+        public STFleetNotificationData GetFleetNotification(int Index)
+        {
+            XElement x = m_loaded[Index], type = m_db.Find("OnFleetNotificationType", "ID", Db.Int(x, "Type"));
+            if (x.Attribute("TypeName") == null && type != null)
+                (x = new XElement(x)).SetAttributeValue("TypeName", Db.Str(type, "Name"));
+            return new STFleetNotificationDataClass(x);
+        }
+    }
+
+    /// <summary>The refuels marked Conflict of the listed devices (box ids apart by spaces) in the periods loaded:
+    /// their RecIDs, ", " between them.</summary>
+    public class STConflictRefuelsClass : ISTConflictRefuels, STConflictRefuels
+    {
+        readonly Db m_db;
+        readonly List<int> m_ids = new List<int>();
+
+        internal STConflictRefuelsClass(Db db) { m_db = db; }
+
+        public int NumConflictRefuels => m_ids.Count;
+
+        public string ConflictRefuels => string.Join(", ", m_ids);
+
+        public void Load(int nTimeBegin, int nTimeEnd, string strDeviceList, bool bClearPrevResult)
+        {
+            if (bClearPrevResult)
+                m_ids.Clear();
+            string[] boxes = (strDeviceList ?? "").Split(new[] { ' ', ',', ';' }, StringSplitOptions.RemoveEmptyEntries);
+            m_ids.AddRange(m_db.All("STRefuel").Where(x => Db.Num(x, "Conflict") != 0 && boxes.Contains(Db.Str(x, "BoxID"))
+                && Db.TimeOf(x) >= nTimeBegin && Db.TimeOf(x) <= nTimeEnd).Select(x => Db.Int(x, "RecID")).Except(m_ids).ToList());
+        }
+    }
+
+    /// <summary>A device's region services (ClientRegions records: BoxID, TimeBegin, TimeEnd, Regions "id:type ...") that
+    /// overlap a period.</summary>
     public class CSTDeviceRegionManagerClass : ICSTDeviceRegionManager, CSTDeviceRegionManager
     {
-        public void GetRegionServicesCnt(int nDeviceId, int nPeriodBegin, int nPeriodEnd, out int nCnt) => throw new NotImplementedException();
-        public object GetClientRegions(int nIndex, out int nUnvisitedCount) => throw new NotImplementedException();
+        readonly Db m_db;
+        List<XElement> m_services = new List<XElement>();
+
+        internal CSTDeviceRegionManagerClass(Db db) { m_db = db; }
+
+        public void GetRegionServicesCnt(int nDeviceId, int nPeriodBegin, int nPeriodEnd, out int nCnt)
+        {
+            m_services = m_db.OfDevice("ClientRegions", nDeviceId).Where(x => Db.Int(x, "TimeBegin") < nPeriodEnd && Db.Int(x, "TimeEnd") > nPeriodBegin)
+                .OrderBy(Db.TimeOf).ToList();
+            nCnt = m_services.Count;
+        }
+
+        /// <summary>int[] { TimeBegin, TimeEnd, (region id, region type)... }; the unvisited ones are those of its regions the
+        /// device did not enter (stored EnterGeo) in that time.</summary>
+        public object GetClientRegions(int nIndex, out int nUnvisitedCount)
+        {
+            XElement service = m_services[nIndex];
+            int from = Db.Int(service, "TimeBegin"), to = Db.Int(service, "TimeEnd");
+            int[][] regions = Db.Str(service, "Regions").Split(new[] { ' ' }, StringSplitOptions.RemoveEmptyEntries)
+                .Select(r => r.Split(':').Select(int.Parse).ToArray()).ToArray();
+            nUnvisitedCount = regions.Count(r => !m_db.OfDevice("STActionEnterGeo", Db.Int(service, "BoxID")).Any(e => Db.Int(e, "Enter") != 0
+                && Db.Int(e, "GeoID") == r[0] && Db.Int(e, "GeoType") == r[1] && Db.TimeOf(e) >= from && Db.TimeOf(e) <= to));
+            return new[] { from, to }.Concat(regions.SelectMany(r => r)).ToArray();
+        }
+
         public int GetRegionDestinationsCnt(int nDeviceGroupID, int nType, int nPeriodBegin, int nPeriodEnd) => throw new NotImplementedException();
         public STRegion GetDestinationRegion(int nIndex) => throw new NotImplementedException();
     }
+
+    /// <summary>A device's figures of earlier months (STDeviceOldData records: BoxID, Month, Year, Distance, Fuel, FuelPrice,
+    /// IdleWork).</summary>
+    public class STOldInfoManagerClass : ISTOldInfoManager, STOldInfoManager
+    {
+        readonly Db m_db;
+
+        internal STOldInfoManagerClass(Db db) { m_db = db; }
+
+        /// <summary>The data file holds the months themselves; there is nothing to read in first.</summary>
+        public void LoadData(int nTimeBegin, int nTimeEnd) { }
+
+        /// <summary>The month's figures (all 0 without a record); its kilometres and fuel are valid when it holds Distance and Fuel.</summary>
+        public STDeviceOldData GetDeviceData(int nDeviceId, int nMonth, int nYear, ref bool bValidKilometers, ref bool bValidFuel)
+        {
+            XElement x = m_db.OfDevice("STDeviceOldData", nDeviceId).FirstOrDefault(d => Db.Int(d, "Month") == nMonth && Db.Int(d, "Year") == nYear)
+                ?? new XElement("STDeviceOldData");
+            bValidKilometers = x.Attribute("Distance") != null;
+            bValidFuel = x.Attribute("Fuel") != null;
+            return new STDeviceOldDataClass(x);
+        }
+    }
+
+    // Managers not stood in for yet (Gardatix, tanks, dustbins, public transport, routes, ...).
 
     public class CSTWelnefenWorkManagerClass : ISTWelnefenWorkManager, CSTWelnefenWorkManager
     {
@@ -138,13 +236,6 @@ namespace ObvaZo
         public int LoadActiveVehiclesInDepot(int nTimeBegin, int nTimeEnd, int nDepotID, string strBoxIDS) => throw new NotImplementedException();
         public int GetActiveVehiclesInDepot() => throw new NotImplementedException();
         public string GetPassengersByTravelRequestID(int nId) => throw new NotImplementedException();
-    }
-
-    public class STConflictRefuelsClass : ISTConflictRefuels, STConflictRefuels
-    {
-        public int NumConflictRefuels => throw new NotImplementedException();
-        public string ConflictRefuels => throw new NotImplementedException();
-        public void Load(int nTimeBegin, int nTimeEnd, string strDeviceList, bool bClearPrevResult) => throw new NotImplementedException();
     }
 
     public class STConnectPatrolManagerClass : ISTConnectPatrolManager, STConnectPatrolManager
@@ -181,13 +272,6 @@ namespace ObvaZo
         public string GetUserStringByIndex(uint nIndex) => throw new NotImplementedException();
         public string GetAreaStringByIndex(uint nIndex) => throw new NotImplementedException();
         public string GetUserStringById(int nUserId) => throw new NotImplementedException();
-    }
-
-    public class STFleetManagerClass : ISTFleetManager, STFleetManager
-    {
-        public void LoadFleetNotifications(int nTimeBegin, int nTimeEnd, int nStatus) => throw new NotImplementedException();
-        public int GetNotificationsCount() => throw new NotImplementedException();
-        public STFleetNotificationData GetFleetNotification(int Index) => throw new NotImplementedException();
     }
 
     public class STGardatixGroupClass : ISTGardatixGroup, STGardatixGroup
@@ -233,12 +317,6 @@ namespace ObvaZo
         public int GeoID => throw new NotImplementedException();
         public int GeoType => throw new NotImplementedException();
         public STGardatixGroup GetGardatixGroup(int nIndex) => throw new NotImplementedException();
-    }
-
-    public class STOldInfoManagerClass : ISTOldInfoManager, STOldInfoManager
-    {
-        public void LoadData(int nTimeBegin, int nTimeEnd) => throw new NotImplementedException();
-        public STDeviceOldData GetDeviceData(int nDeviceId, int nMonth, int nYear, ref bool bValidKilometers, ref bool bValidFuel) => throw new NotImplementedException();
     }
 
     public class STPTransportCourseClass : ISTPTransportCourse, STPTransportCourse

@@ -1,6 +1,7 @@
 // Stand-in for the native tracking engine (QuanoRex.dll, a COM server that Mono can't host): the records the
-// map-device constructor hands out (actions, refuels, sensor changes, regions, sensor definitions, the analysed map
-// device, track points), each read from its element of the data file.
+// map-device constructor and the managers hand out (actions, refuels, sensor changes, regions, sensor definitions, the
+// analysed map device, track points, fleet notifications, earlier months), each read from its element of the data
+// file.
 namespace ObvaZo
 {
     using System;
@@ -130,6 +131,42 @@ namespace ObvaZo
         internal STRegionGroupClass(XElement x) : base(x) { }
         public int GroupID => I();
         public string GroupName => S();
+    }
+
+    internal class STFleetNotificationDataClass : EngineRecord, STFleetNotificationData
+    {
+        internal STFleetNotificationDataClass(XElement x) : base(x) { }
+        public int BoxID => I();
+        public int Type => I();
+        public int Status => I();
+        public string Name => S();
+        public string TypeName => S();
+        public int UseDistance => I();
+        public int UseMotohour => I();
+        public int UseDate => I();
+        public int RadioDate => I();
+        public int TimeBegin => I();
+        public int TimeActivate => I();
+        public int TimeComplete => I();
+        public int DaysBefore => I();
+        public int KmBegin => I();
+        public int KmBefore => I();
+        public int Distance => I();
+        public int MotohourBegin => I();
+        public int MotohourWork => I();
+        public int MotohourBefore => I();
+        public double Price => D();
+        public int InvoiceDate => I();
+        public string InvoiceNumber => S();
+    }
+
+    internal class STDeviceOldDataClass : EngineRecord, STDeviceOldData
+    {
+        internal STDeviceOldDataClass(XElement x) : base(x) { }
+        public double Distance => D();
+        public double FuelPrice => D();
+        public double Fuel => D();
+        public int IdleWork => I();
     }
 
     internal class STDeviceInfoAtTimeClass : EngineRecord, STDeviceInfoAtTime

@@ -17,10 +17,13 @@
 //   CostCenter AutomobileID Time ID     the automobile's cost centre from that time on
 //   CalendarDay Day                     a day the work calendar defines
 //   per device (BoxID): STAction* (Stop, Break, Maneuver, LogInterval, DriverChange, TimeChange, EnterGeo,
-//     MovementTag, FakeInterval), STRefuel, STIgnoredRefuel, STDigitalSensorChange (also the samples of
-//     analog sensors), OnAlertRegion/MaxSpeed/WorkTime/Sensor, OnCombinedAlert, and STDeviceInfoAtTime
-//     (+ Longitude, Latitude): the track points behind positions, the odometer (WholeDistance, metres), engine
-//     hours (EngineWorkHours, seconds) and fuel level (Tank0Amount, litres), interpolated in time.
+//     MovementTag, FakeInterval), STRefuel (+ Conflict 1: a conflicting refuel), STIgnoredRefuel,
+//     STDigitalSensorChange (also the samples of analog sensors), OnAlertRegion/MaxSpeed/WorkTime/Sensor,
+//     OnCombinedAlert, and STDeviceInfoAtTime (+ Longitude, Latitude): the track points behind positions, the
+//     odometer (WholeDistance, metres), engine hours (EngineWorkHours, seconds) and fuel level (Tank0Amount, litres),
+//     interpolated in time; STFleetNotificationData (TypeName: its OnFleetNotificationType's Name when absent);
+//     ClientRegions TimeBegin TimeEnd Regions "id:type ..." (a region service); STDeviceOldData Year Month (an
+//     earlier month: Distance metres, Fuel, FuelPrice, IdleWork hours; Distance/Fuel absent: not valid)
 // An analysis of [from, to] raises the device's stored records whose time (TimeBegin, SensorTime, TimeStamp, nTime)
 // lies in [from, to], in time order, between a Begin at from and an End at to (positions from the track); the
 // engine's own GPS analysis is not rebuilt. A DriverChange without DriverName
@@ -55,6 +58,13 @@ namespace ObvaZo
                 Path.Combine(Path.GetDirectoryName(typeof(Db).Assembly.Location), "data", db + ".xml") };
             string path = paths.FirstOrDefault(p => p != null && File.Exists(p));
             return path == null ? null : new Db(path);
+        }
+
+        /// <summary>The data file, when the user/password is one of its users; else null.</summary>
+        internal static Db Login(string db, string user, string password)
+        {
+            Db opened = Open(db);
+            return opened != null && opened.All("User").Any(u => Str(u, "Name") == (user ?? "") && Str(u, "Password") == (password ?? "")) ? opened : null;
         }
 
         internal void Save() { Root.Document.Save(m_path); }
@@ -150,8 +160,8 @@ namespace ObvaZo
         /// <summary>Opens the data file; false when there is none or the user/password is not one of its users.</summary>
         public bool LoadDatabase(string strDatabase, string strUsername, string password)
         {
-            Db db = Db.Open(strDatabase);
-            if (db == null || !db.All("User").Any(u => Db.Str(u, "Name") == (strUsername ?? "") && Db.Str(u, "Password") == (password ?? "")))
+            Db db = Db.Login(strDatabase, strUsername, password);
+            if (db == null)
                 return false;
             m_db = db;
             return true;
@@ -209,6 +219,15 @@ namespace ObvaZo
 
         public STCostCenterManager LoadCostCenterManager() => new STCostCenterManagerClass(Data);
 
+        public STFleetManager LoadFleetManager(STDeviceManager boxManager) => new STFleetManagerClass(Data);
+
+        public STConflictRefuels GetConflictRefuels() => new STConflictRefuelsClass(Data);
+
+        public CSTDeviceRegionManager GetDeviceRegionManager(STDeviceManager boxManager) => new CSTDeviceRegionManagerClass(Data);
+
+        public STOldInfoManager GetOldInfoManager() => new STOldInfoManagerClass(Data);
+
+
         /// <summary>Great-circle distance in metres.</summary>
         public double CalcDistance(double dLon1, double dLat1, double dLon2, double dLat2)
         {
@@ -263,13 +282,10 @@ namespace ObvaZo
         public STLastDeviceInfo GetDeviceLastInfo(int nDeviceId) => throw new NotImplementedException();
         public int DrawGardatixGroup(STGardatixGroup pGardatixGroup, int nFlag) => throw new NotImplementedException();
         public void InitRFIDManager(ref STRFIDManager pVal) => throw new NotImplementedException();
-        public STConflictRefuels GetConflictRefuels() => throw new NotImplementedException();
         public STDeviceInfoAtTime GetDeviceInfoAtTime(int nTime, int nDevice) => throw new NotImplementedException();
         public void GetDeviceTimes(int nDevice, out int nStartTime, out int nEndTime) => throw new NotImplementedException();
         public STPTransportRouteManager GetTransportRouteManager(STDeviceManager boxManager) => throw new NotImplementedException();
-        public STOldInfoManager GetOldInfoManager() => throw new NotImplementedException();
         public STDustbinManager LoadDustbinManager() => throw new NotImplementedException();
-        public CSTDeviceRegionManager GetDeviceRegionManager(STDeviceManager boxManager) => throw new NotImplementedException();
         public STAxilometerInfo GetAccelerometerInfo(int nBoxID) => throw new NotImplementedException();
         public object GetBoxWorkIntervals(int nBoxID, double dKilometers, int nMotohours) => throw new NotImplementedException();
         public STPTransportSubsidiesManager LoadTransportSubsidiesManager(STDeviceManager boxManager) => throw new NotImplementedException();
@@ -279,7 +295,6 @@ namespace ObvaZo
         public STConnectTaskManager LoadConnectTaskManager(STDeviceManager boxManager) => throw new NotImplementedException();
         public CSTWelnefenWorkManager LoadWelnefenWorkManager(STDeviceManager boxManager) => throw new NotImplementedException();
         public int GetAutomobileSapId(int automobileID) => throw new NotImplementedException();
-        public STFleetManager LoadFleetManager(STDeviceManager boxManager) => throw new NotImplementedException();
         public int GetDailySensorInfo(int nBoxID, int nHwSensorId, int nTime) => throw new NotImplementedException();
         public STAutopoolManager GetAutopoolManager() => throw new NotImplementedException();
     }
