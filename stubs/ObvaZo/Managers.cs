@@ -2,7 +2,7 @@
 // The first ones do their work (property holders the program fills, SMTP mail, cost centres, the work calendar, fleet
 // notifications, conflicting refuels, region services and earlier months from the data file); the managers after
 // them are not stood in for yet: they take the place of 032's wrapper classes, and each of their members throws
-// NotImplementedException.
+// NotImplementedException. The public-transport objects are in PTransport.cs.
 namespace ObvaZo
 {
     using System;
@@ -209,7 +209,7 @@ namespace ObvaZo
         }
     }
 
-    // Managers not stood in for yet (Gardatix, tanks, dustbins, public transport, routes, ...).
+    // Managers not stood in for yet (Gardatix, tanks, dustbins, routes, ...).
 
     public class CSTWelnefenWorkManagerClass : ISTWelnefenWorkManager, CSTWelnefenWorkManager
     {
@@ -327,72 +327,6 @@ namespace ObvaZo
         public int TimeBegin => throw new NotImplementedException();
         public int NumBusStops => throw new NotImplementedException();
         public STPTransportBusStop GetBusStop(int nBusStop) => throw new NotImplementedException();
-    }
-
-    public class STPTransportImportClass : ISTPTransportImport, STPTransportImport
-    {
-        public bool LoadDatabase(string strDatabase, string strUsername, string password) => throw new NotImplementedException();
-        public bool ClearLineOwnerPerMonth(int nYear, int nMonth, int nLineID, int nOwnerId) => throw new NotImplementedException();
-        public bool AddLineOwnerPerMonth(int nYear, int nMonth, int nLineID, int nOwnerId, ref object boxes) => throw new NotImplementedException();
-        public bool ClearSubsidyPerMonth(int nYear, int nMonth, int nOwnerId, int nLineID) => throw new NotImplementedException();
-        public bool AddSubsidyPerMonth(int nYear, int nMonth, int nOwnerId, double dSubsidy, int nLineID) => throw new NotImplementedException();
-    }
-
-    public class STPTransportRouteManagerClass : ISTPTransportRouteManager, STPTransportRouteManager
-    {
-        public int NumRoutes => throw new NotImplementedException();
-        public int NumOwners => throw new NotImplementedException();
-        public int NumNomenclatureDays => throw new NotImplementedException();
-        public int NalogNumbersCount => throw new NotImplementedException();
-        public int Load(int tBegin, int tEnd, bool bLoadEnterLeaves, bool bOverrideCacheEnterLeave, bool bLoadBasicLineInfoOnly, bool bUseOldAnalysis) => throw new NotImplementedException();
-        public STPTransportRoute GetRoute(int nRoute) => throw new NotImplementedException();
-        public STPTransportCourse GetRouteCourse(int nCourse) => throw new NotImplementedException();
-        public STEnterLeave GetEnterLeave(int nIndex) => throw new NotImplementedException();
-        public object GetAllEnterLeaveHack() => throw new NotImplementedException();
-        public object GetAllRouteCourseHack() => throw new NotImplementedException();
-        public int GetDeviceNumberPerDay(int nDeviceId, int nLineID, int nYear, int nMonth, int nDay) => throw new NotImplementedException();
-        public void GetOwner(int nIndex, out int nOwnerId, out string strOwnerName) => throw new NotImplementedException();
-        public object GetAllNotesHack() => throw new NotImplementedException();
-        public int GetRouteHead(int nId) => throw new NotImplementedException();
-        public int LoadAllRoutes(int tBegin, int tEnd) => throw new NotImplementedException();
-        public int GetLineKilometers(int nOwnerId, int nLineID) => throw new NotImplementedException();
-        public int GetNumTimetablesForDay(int tBegin) => throw new NotImplementedException();
-        public CSTPTTimetableInfo GetTimetable(int tBegin, int nIndex) => throw new NotImplementedException();
-        public int LoadTimetablesForPeriod(int tBegin, int tEnd) => throw new NotImplementedException();
-        public object TimetableCoursePerDayPerBox(int tBegin, int nBoxID) => throw new NotImplementedException();
-        public int GetDayType(int nDay, int nMonth, int nYear, int nLineID) => throw new NotImplementedException();
-        public void GetNomenclatureDay(int nIndex, out int nId, out string strName) => throw new NotImplementedException();
-        public void LoadNalogNumbersPerDay(int nTime, int nBoxID) => throw new NotImplementedException();
-        public object GetNalogNumber(int nIndex, out string strNalogNumber) => throw new NotImplementedException();
-        public void LoadAllBusStops() => throw new NotImplementedException();
-        public int GetBusStopsCount() => throw new NotImplementedException();
-        public STPTransportBusStop GetBusStop(int nBusStop) => throw new NotImplementedException();
-        public string GetStatusNameByID(int nId) => throw new NotImplementedException();
-        public object GetAllOwnerNotesHack() => throw new NotImplementedException();
-        public object GetAllMonitoringNotesHack() => throw new NotImplementedException();
-        public void LoadAllCourseStatuses() => throw new NotImplementedException();
-        public int GetCourseStatusesCount() => throw new NotImplementedException();
-        public STPTransportCourseStatus GetCourseStatus(int nIndex) => throw new NotImplementedException();
-    }
-
-    public class STPTransportSubsidiesManagerClass : ISTPTransportSubsidiesManager, STPTransportSubsidiesManager
-    {
-        public void LoadSubsidies(int nTimeBegin, int nTimeEnd, SByte bRedistributeYear, SByte bUseRealMileage) => throw new NotImplementedException();
-        public int GetSubsidyRecordsCnt() => throw new NotImplementedException();
-        public STPTransportLineSubsidyInfo GetSubsidyRecord(int Index) => throw new NotImplementedException();
-        public void LoadCompensations(int nTimeBegin, int nTimeEnd, SByte bRedistributeYear) => throw new NotImplementedException();
-        public int GetCompensationRecordsCnt() => throw new NotImplementedException();
-        public STPTransportLineCompensationInfo GetCompensationRecord(int Index) => throw new NotImplementedException();
-        public int GetInterurbanCompensationRecordsCnt() => throw new NotImplementedException();
-        public STPTransportLineInterurbanCompensationInfo GetInterurbanCompensationRecord(int Index) => throw new NotImplementedException();
-        public void LoadSubsidiesDetailed(int nTimeBegin, int nTimeEnd) => throw new NotImplementedException();
-        public int GetSubsidiesDetailedRecordsCnt() => throw new NotImplementedException();
-        public STPTransportSubsidyDetailedInfo GetSubsidiesDetailedRecord(int Index) => throw new NotImplementedException();
-        public void GetAutomobileKoefPerMonth(int nAutomobileID, int nTime, out double pKek, out double pKp, out int pCapacity, out int pPek) => throw new NotImplementedException();
-        public void LoadSubsidiesOtherTickets() => throw new NotImplementedException();
-        public int GetSubsidyOtherTicketsCnt() => throw new NotImplementedException();
-        public STPTransportSubsidyOtherTicket GetSubsidyOtherTicketRecord(int Index) => throw new NotImplementedException();
-        public void LoadSubsidiesPassengerLimit(int nTimeBegin, int nTimeEnd, SByte bRedistributeYear, SByte bUseRealMileage, int nPassengerLimit) => throw new NotImplementedException();
     }
 
     public class STRefuelRfidManagerClass : ISTRefuelRfidManager, STRefuelRfidManager

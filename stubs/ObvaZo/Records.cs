@@ -1,7 +1,7 @@
 // Stand-in for the native tracking engine (QuanoRex.dll, a COM server that Mono can't host): the records the
 // map-device constructor and the managers hand out (actions, refuels, sensor changes, regions, sensor definitions, the
-// analysed map device, track points, fleet notifications, earlier months), each read from its element of the data
-// file.
+// analysed map device, track points, fleet notifications, earlier months, bus stops, routes, course statuses), each
+// read from its element of the data file.
 namespace ObvaZo
 {
     using System;
@@ -167,6 +167,49 @@ namespace ObvaZo
         public double FuelPrice => D();
         public double Fuel => D();
         public int IdleWork => I();
+    }
+
+    internal class STPTransportBusStopClass : EngineRecord, STPTransportBusStop
+    {
+        internal STPTransportBusStopClass(XElement x) : base(x) { }
+        public int ID => I();
+        public string Name => S();
+        public string Code => S();
+        public int GeoType => I();
+        public int GeoID => I();
+        public int TimeOffset => I();
+    }
+
+    internal class STPTransportRouteClass : EngineRecord, STPTransportRoute
+    {
+        internal STPTransportRouteClass(XElement x) : base(x) { }
+        public int RecID => I();
+        public string Name => S();
+        public string LineName => S();
+        public int LineID => I();
+        public int LineType => I();
+        public int LineMinEco => I();
+        public int DistanceInMeters => I();
+        public int TimeBegin => I();
+        public int TimeEnd => I();
+        public int ChildID => I();
+        public int ParentID => I();
+        public int DurationNormal => I();
+        public int DurationRush => I();
+        public int ControlStopID => I();
+    }
+
+    internal class STPTransportCourseStatusClass : EngineRecord, STPTransportCourseStatus
+    {
+        internal STPTransportCourseStatusClass(XElement x) : base(x) { }
+        public int nId => I();
+        public string strName => S();
+        public int nDontAnalyze => I();
+        public int nMapId => I();
+        public int nGeneralStatus => I();
+        public int nSetByDispatcher => I();
+        public int nNotOperatorsFault => I();
+        public int nFlag => I();
     }
 
     internal class STDeviceInfoAtTimeClass : EngineRecord, STDeviceInfoAtTime

@@ -24,11 +24,18 @@
 //     interpolated in time; STFleetNotificationData (TypeName: its OnFleetNotificationType's Name when absent);
 //     ClientRegions TimeBegin TimeEnd Regions "id:type ..." (a region service); STDeviceOldData Year Month (an
 //     earlier month: Distance metres, Fuel, FuelPrice, IdleWork hours; Distance/Fuel absent: not valid)
+//   public transport: STPTransportBusStop; STPTransportRoute with its timetable, children STPTransportBusStop (ID,
+//     TimeOffset seconds after a course's begin); STPTransportCourse (the names in STPTransportRouteManagerClass's
+//     CourseFields + DeviceNumber: the device's number on the line that day) with one child STPTransportBusStop per
+//     timetable stop (TimeVisit, TimeEnter, TimeLeave, TimeStop); STPTransportCourseStatus; NomenclatureDay nId
+//     strName; AutomobileKoef AutomobileID Time pKek pKp pCapacity pPek (from that time on); the owners are STDBOwner.
+//     The import adds LineOwnerPerMonth (nYear nMonth nLineID nOwnerId BoxID Meters) and SubsidyPerMonth (nYear
+//     nMonth nOwnerId nLineID dSubsidy) for the run.
 // An analysis of [from, to] raises the device's stored records whose time (TimeBegin, SensorTime, TimeStamp, nTime)
 // lies in [from, to], in time order, between a Begin at from and an End at to (positions from the track); the
 // engine's own GPS analysis is not rebuilt. A DriverChange without DriverName
 // gets the card's driver by the driver mask, an EnterGeo without regionName its region's name. Refuel edits and
-// SetReportsLogo are written back to the file.
+// SetReportsLogo are written back to the file. All the objects of a run share one copy of a data file.
 namespace ObvaZo
 {
     using System;
@@ -51,13 +58,25 @@ namespace ObvaZo
             Root = XDocument.Load(path).Root;
         }
 
+        /// <summary>One Db per data file for the run, so what one object keeps in it (the import's records) the others see.</summary>
+        static readonly Dictionary<string, Db> s_opened = new Dictionary<string, Db>();
+
         internal static Db Open(string db)
         {
             string dir = Environment.GetEnvironmentVariable("OBVAZO_DATA");
             string[] paths = { db, string.IsNullOrEmpty(dir) ? null : Path.Combine(dir, db + ".xml"),
                 Path.Combine(Path.GetDirectoryName(typeof(Db).Assembly.Location), "data", db + ".xml") };
             string path = paths.FirstOrDefault(p => p != null && File.Exists(p));
-            return path == null ? null : new Db(path);
+            if (path == null)
+                return null;
+            path = Path.GetFullPath(path);
+            lock (s_opened)
+            {
+                Db opened;
+                if (!s_opened.TryGetValue(path, out opened))
+                    s_opened[path] = opened = new Db(path);
+                return opened;
+            }
         }
 
         /// <summary>The data file, when the user/password is one of its users; else null.</summary>
@@ -227,6 +246,9 @@ namespace ObvaZo
 
         public STOldInfoManager GetOldInfoManager() => new STOldInfoManagerClass(Data);
 
+        public STPTransportRouteManager GetTransportRouteManager(STDeviceManager boxManager) => new STPTransportRouteManagerClass(Data);
+
+        public STPTransportSubsidiesManager LoadTransportSubsidiesManager(STDeviceManager boxManager) => new STPTransportSubsidiesManagerClass(Data);
 
         /// <summary>Great-circle distance in metres.</summary>
         public double CalcDistance(double dLon1, double dLat1, double dLon2, double dLat2)
@@ -284,11 +306,9 @@ namespace ObvaZo
         public void InitRFIDManager(ref STRFIDManager pVal) => throw new NotImplementedException();
         public STDeviceInfoAtTime GetDeviceInfoAtTime(int nTime, int nDevice) => throw new NotImplementedException();
         public void GetDeviceTimes(int nDevice, out int nStartTime, out int nEndTime) => throw new NotImplementedException();
-        public STPTransportRouteManager GetTransportRouteManager(STDeviceManager boxManager) => throw new NotImplementedException();
         public STDustbinManager LoadDustbinManager() => throw new NotImplementedException();
         public STAxilometerInfo GetAccelerometerInfo(int nBoxID) => throw new NotImplementedException();
         public object GetBoxWorkIntervals(int nBoxID, double dKilometers, int nMotohours) => throw new NotImplementedException();
-        public STPTransportSubsidiesManager LoadTransportSubsidiesManager(STDeviceManager boxManager) => throw new NotImplementedException();
         public STalvoZoyeDataManager LoadMobileyeManager(STDeviceManager boxManager) => throw new NotImplementedException();
         public void GetMaxSpeedOutHighways(int nBoxID, STActionEnterGeo startPos, STActionEnterGeo endPos, int nInterval, out int pSpeed, out int pTime) => throw new NotImplementedException();
         public STConnectPatrolManager LoadConnectPatrolManager(STDeviceManager boxManager) => throw new NotImplementedException();

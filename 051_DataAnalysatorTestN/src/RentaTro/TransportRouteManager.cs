@@ -118,7 +118,8 @@ namespace RentaTro
         {
             if (m_stTransportRouteManager != null)
             {
-                System.Runtime.InteropServices.Marshal.ReleaseComObject(m_stTransportRouteManager);
+                if (System.Runtime.InteropServices.Marshal.IsComObject(m_stTransportRouteManager))
+                    System.Runtime.InteropServices.Marshal.ReleaseComObject(m_stTransportRouteManager);
                 m_stTransportRouteManager = null;
             }
         }
