@@ -114,7 +114,7 @@ namespace DistanceOutsideRegionRpt
                     ArrayList aGeo = new ArrayList();
                     DateTime objDateTime;
                     int nTimeBeginParking = 0, nTimeEndParking = 0, nParkingCount = 0;
-                    RegionManager.GetClientRegions(0, ref nTimeBeginParking, ref nTimeEndParking, ref aGeo, ref nParkingCount);
+                    RegionManager.GetClientRegions(0, ref nTimeBeginParking, ref nTimeEndParking, ref aGeo, out nParkingCount);
 
                     objDateTime = ReportDataLoader.ConvertFromUnixTimestamp(nTimeBeginParking);
                     tNew = objDateTime.ToLocalTime();
@@ -147,7 +147,7 @@ namespace DistanceOutsideRegionRpt
                         objReport = objReportLoader.GetActionList(deviceSettings.BoxID);
                         foreach (ActionBase anAction in objReport.actionList)
                         {
-                            if (anAction.ActionType == ActionBase.etActionType.MovementTAG)
+                            if (anAction.ActionType == ActionBase.etActionType.AMovementTag)
                             {
                                 ActionMovementTag actionMT = anAction as ActionMovementTag;
                                 // The custom END_TAGID tag marks the first region-activity time.
@@ -165,7 +165,7 @@ namespace DistanceOutsideRegionRpt
                             action.run_outside += anAction.DistanceDecimeters * 0.0001;
                             action.run_total += anAction.DistanceDecimeters * 0.0001;
 
-                            if (anAction.ActionType == ActionBase.etActionType.DriverChange)
+                            if (anAction.ActionType == ActionBase.etActionType.ADriverChange)
                             {
                                 if (bDriverInfo)
                                 {
@@ -176,7 +176,7 @@ namespace DistanceOutsideRegionRpt
                                         ActionDriverChange objActionDB = (ActionDriverChange)anAction;
                                         if (objActionDB.CardID.Length > 0)
                                         {
-                                            if (objActionDB.Chanel == ActionDriverChange.EChannel.RFID_0)
+                                            if (objActionDB.Chanel == ActionDriverChange.EChannel.eDriver)
                                             {
                                                 STDBDriver objDriver = objReportLoader.GetDriverByCardID(objActionDB.CardID, objActionDB.TimeBegin);
                                                 if (objDriver != null)
@@ -188,7 +188,7 @@ namespace DistanceOutsideRegionRpt
                             }
 
 
-                            if (anAction.ActionType == ActionBase.etActionType.RegionParking || anAction.ActionType == ActionBase.etActionType.Parking)
+                            if (anAction.ActionType == ActionBase.etActionType.ABreak || anAction.ActionType == ActionBase.etActionType.AStop)
                             {
                                 action.time_outside += TimeSpan.FromSeconds(objReportLoader.GetMotoHour(deviceSettings.BoxID, ReportDataLoader.ConvertFromUnixTimestamp(anAction.TimeBegin).ToLocalTime()) - nMotoHourStart);
 
@@ -235,7 +235,7 @@ namespace DistanceOutsideRegionRpt
 
                     ArrayList aGeo = new ArrayList();
                     int tBegin = 0, tEnd = 0, nIdx = 0;
-                    RegionManager.GetClientRegions(nParking, ref tBegin, ref tEnd, ref aGeo, ref nIdx);
+                    RegionManager.GetClientRegions(nParking, ref tBegin, ref tEnd, ref aGeo, out nIdx);
                     foreach (GeoContainer.Region stRegion in aGeo)
                     {
                         splitParams.rgns.Add(stRegion);
@@ -275,7 +275,7 @@ namespace DistanceOutsideRegionRpt
                         objReport = objReportLoader.GetActionList(deviceSettings.BoxID);
                         foreach (ActionBase anAction in objReport.actionList)
                         {
-                            if (anAction.ActionType == ActionBase.etActionType.EnterGeo)
+                            if (anAction.ActionType == ActionBase.etActionType.AEnterGeo)
                             {
                                 ActionEnterGeo objActionEG = (ActionEnterGeo)anAction;
 
@@ -328,7 +328,7 @@ namespace DistanceOutsideRegionRpt
                                 action.run_outside += anAction.DistanceDecimeters * 0.0001;
 
                             action.run_total += anAction.DistanceDecimeters * 0.0001;
-                            if (anAction.ActionType == ActionBase.etActionType.DriverChange)
+                            if (anAction.ActionType == ActionBase.etActionType.ADriverChange)
                             {
                                 if (bDriverInfo)
                                 {
@@ -342,7 +342,7 @@ namespace DistanceOutsideRegionRpt
                                 }
                             }
 
-                            if (anAction.ActionType == ActionBase.etActionType.RegionParking || anAction.ActionType == ActionBase.etActionType.Parking)
+                            if (anAction.ActionType == ActionBase.etActionType.ABreak || anAction.ActionType == ActionBase.etActionType.AStop)
                             {
                                 if (jControl == 0)
                                 {

@@ -23,11 +23,11 @@ namespace SmartTrackerReports.Tests
         private static readonly DateTime From = new DateTime(2024, 3, 4, 0, 0, 0, DateTimeKind.Utc).ToLocalTime();
 
         /// <summary>Makes the plug-in's XML files, then loads the first into the report and exports it.</summary>
-        private static XmlDocument Run(string strRpt, out string strExported)
+        private static XmlDocument Run(string strRpt, out string strExported, string strDataFile = "WorkDays.xml")
         {
             string strFolder = Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString("N")) + Path.DirectorySeparatorChar;
             Directory.CreateDirectory(strFolder);
-            string strData = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "data", "WorkDays.xml");
+            string strData = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "data", strDataFile);
             ReportDataLoader loader = new ReportDataLoader(strData, "dispatcher", "fleet", "", 1, 0, 0);
             loader.LoadSensorInfo();
             ReportHelper.LoadDevices(loader, ReportDataLoader.ConvertToUnixTimestamp(From.ToUniversalTime()),
@@ -108,6 +108,40 @@ namespace SmartTrackerReports.Tests
             Assert.Equal("01:00:00", totals[1]["periodON"].InnerText);
             Assert.Equal("23:00:00", totals[1]["periodOFF"].InnerText);
             Assert.Contains("19:00:00", strExported);
+        }
+
+        /// <summary>
+        /// data/OutsideRegion.xml: 40 km before the Depot service (10:00-16:00), then 10 km outside and 5 km inside
+        /// the Depot before the stop at 11:00, 30 km outside after leaving it at 12:00, and 20 km after the service.
+        /// </summary>
+        [Fact]
+        public void DistanceOutsideRegionEndsAPeriodAtEachStopAndCountsOnlyTheDistanceOutsideTheServicedRegions()
+        {
+            string strExported;
+            XmlDocument doc = Run("DistanceOutsideRegionRpt", out strExported, "OutsideRegion.xml");
+            // The rows are the root's "actions" children.
+            XmlNodeList rows = Rows(doc, "actions/actions");
+            Assert.Equal(3, rows.Count);
+            Func<int, int, string> period = (nFrom, nTo) => ReportDataLoader.FormatTimePeriod(
+                ReportDataLoader.ConvertToUnixTimestamp(From.ToUniversalTime()) + nFrom * 60, ReportDataLoader.ConvertToUnixTimestamp(From.ToUniversalTime()) + nTo * 60);
+            // Before the service: the report's start to the end of the first stop, all outside.
+            Assert.Equal(period(0, 9 * 60 + 50), rows[0]["period"].InnerText);
+            Assert.Equal(40.0, double.Parse(rows[0]["run_outside"].InnerText), 6);
+            Assert.Equal("01:00:00", rows[0]["time_outside"].InnerText);
+            Assert.Equal("", rows[0]["regions"].InnerText);
+            Assert.Equal("Ivan Petrov", rows[0]["driver"].InnerText);
+            // In the service: engine time outside runs to the entry into the Depot; the distance inside is only in the total.
+            Assert.Equal(period(9 * 60 + 50, 12 * 60), rows[1]["period"].InnerText);
+            Assert.Equal(10.0, double.Parse(rows[1]["run_outside"].InnerText), 6);
+            Assert.Equal(15.0, double.Parse(rows[1]["run_total"].InnerText), 6);
+            Assert.Equal(100.0 * 10 / 15, double.Parse(rows[1]["percent"].InnerText), 6);
+            Assert.Equal("00:30:00", rows[1]["time_outside"].InnerText);
+            Assert.Equal("Depot", rows[1]["regions"].InnerText);
+            // After leaving the Depot; the run after the service's end is in no period.
+            Assert.Equal(period(12 * 60, 14 * 60), rows[2]["period"].InnerText);
+            Assert.Equal(30.0, double.Parse(rows[2]["run_total"].InnerText), 6);
+            Assert.Equal("01:00:00", rows[2]["time_outside"].InnerText);
+            Assert.Contains("Depot", strExported);
         }
 
         [Fact]

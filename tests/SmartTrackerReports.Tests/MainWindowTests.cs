@@ -53,7 +53,7 @@ namespace SmartTrackerReports.Tests
                 Assert.Equal("1", config.SelectSingleNode("//settings/use_cache/@value").Value);
 
                 List<UDT.STReport> corrupted = new List<UDT.STReport>();
-                Assert.Equal(16, Smart_Tracker_Reports.CommonMethods.GetInstalledReports(ref corrupted).Count(r => r.eTypeReport == UDT.ReportType.EGeneralRpt));
+                Assert.Equal(17, Smart_Tracker_Reports.CommonMethods.GetInstalledReports(ref corrupted).Count(r => r.eTypeReport == UDT.ReportType.EGeneralRpt));
                 Assert.Empty(corrupted);
 
                 using (frmMain frm = new frmMain())
