@@ -8,8 +8,8 @@ using WorkingTimeRpt;
 namespace modSetParams
 {
 	/// <summary>
-	/// The settings of the working time report: whether it lists each driver's own working period (bDriverPeriods,
-	/// read by its builder; on when absent).
+	/// The settings of the working time report: what it shows, the work time of each period or each driver's
+	/// mileage and period (bDriverMiliage, read by its builder; work time when absent).
 	/// </summary>
 	public class FrmWorkingTime : MideTo.frmBase
 	{
@@ -23,7 +23,9 @@ namespace modSetParams
 
 		private MideTo.IcomButton btnCancel;
 		private MideTo.IcomButton btnOK;
-		private MideTo.DalbezaCheckBox checkDriverPeriods;
+		private System.Windows.Forms.Label lblTitle;
+		private MideTo.IcomRadioButton rbWorkTime;
+		private MideTo.IcomRadioButton rbDriverMiliage;
 		#endregion
 
 		#region Dispose
@@ -56,7 +58,9 @@ namespace modSetParams
 			System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(FrmWorkingTime));
 			this.btnCancel = new MideTo.IcomButton();
 			this.btnOK = new MideTo.IcomButton();
-			this.checkDriverPeriods = new MideTo.DalbezaCheckBox(this.components);
+			this.lblTitle = new System.Windows.Forms.Label();
+			this.rbWorkTime = new MideTo.IcomRadioButton(this.components);
+			this.rbDriverMiliage = new MideTo.IcomRadioButton(this.components);
 			((System.ComponentModel.ISupportInitialize)(this.title)).BeginInit();
 			this.SuspendLayout();
 			// 
@@ -85,15 +89,38 @@ namespace modSetParams
 			this.btnOK.UseVisualStyleBackColor = true;
 			this.btnOK.Click += new System.EventHandler(this.btnOK_Click);
 			// 
-			// checkDriverPeriods
+			// lblTitle
 			// 
-			this.checkDriverPeriods.AutoSize = true;
-			this.checkDriverPeriods.Location = new System.Drawing.Point(19, 56);
-			this.checkDriverPeriods.Name = "checkDriverPeriods";
-			this.checkDriverPeriods.Size = new System.Drawing.Size(234, 17);
-			this.checkDriverPeriods.TabIndex = 32;
-			this.checkDriverPeriods.Text = "rptWorkingTime_tranDriverPeriod";
-			this.checkDriverPeriods.UseVisualStyleBackColor = true;
+			this.lblTitle.AutoSize = true;
+			this.lblTitle.Location = new System.Drawing.Point(16, 36);
+			this.lblTitle.Name = "lblTitle";
+			this.lblTitle.Size = new System.Drawing.Size(150, 13);
+			this.lblTitle.TabIndex = 30;
+			this.lblTitle.Text = "FrmWorkingTime_lblTitle";
+			// 
+			// rbWorkTime
+			// 
+			this.rbWorkTime.AutoSize = true;
+			this.rbWorkTime.Checked = true;
+			this.rbWorkTime.FlatStyle = System.Windows.Forms.FlatStyle.Flat;
+			this.rbWorkTime.Location = new System.Drawing.Point(19, 58);
+			this.rbWorkTime.Name = "rbWorkTime";
+			this.rbWorkTime.Size = new System.Drawing.Size(234, 17);
+			this.rbWorkTime.TabIndex = 31;
+			this.rbWorkTime.TabStop = true;
+			this.rbWorkTime.Text = "FrmWorkingTime_rbWorkTime";
+			this.rbWorkTime.UseVisualStyleBackColor = true;
+			// 
+			// rbDriverMiliage
+			// 
+			this.rbDriverMiliage.AutoSize = true;
+			this.rbDriverMiliage.FlatStyle = System.Windows.Forms.FlatStyle.Flat;
+			this.rbDriverMiliage.Location = new System.Drawing.Point(19, 82);
+			this.rbDriverMiliage.Name = "rbDriverMiliage";
+			this.rbDriverMiliage.Size = new System.Drawing.Size(234, 17);
+			this.rbDriverMiliage.TabIndex = 32;
+			this.rbDriverMiliage.Text = "FrmWorkingTime_rbDriverMiliage";
+			this.rbDriverMiliage.UseVisualStyleBackColor = true;
 			// 
 			// FrmWorkingTime
 			// 
@@ -102,7 +129,9 @@ namespace modSetParams
 			this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
 			this.CancelButton = this.btnCancel;
 			this.ClientSize = new System.Drawing.Size(302, 158);
-			this.Controls.Add(this.checkDriverPeriods);
+			this.Controls.Add(this.lblTitle);
+			this.Controls.Add(this.rbWorkTime);
+			this.Controls.Add(this.rbDriverMiliage);
 			this.Controls.Add(this.btnCancel);
 			this.Controls.Add(this.btnOK);
 			this.Name = "FrmWorkingTime";
@@ -110,7 +139,9 @@ namespace modSetParams
 			this.Controls.SetChildIndex(this.title, 0);
 			this.Controls.SetChildIndex(this.btnOK, 0);
 			this.Controls.SetChildIndex(this.btnCancel, 0);
-			this.Controls.SetChildIndex(this.checkDriverPeriods, 0);
+			this.Controls.SetChildIndex(this.lblTitle, 0);
+			this.Controls.SetChildIndex(this.rbWorkTime, 0);
+			this.Controls.SetChildIndex(this.rbDriverMiliage, 0);
 			((System.ComponentModel.ISupportInitialize)(this.title)).EndInit();
 			this.ResumeLayout(false);
 			this.PerformLayout();
@@ -129,20 +160,18 @@ namespace modSetParams
 			//
 			InitializeComponent();
 
-			bool bDriverPeriods = true;
 			try
 			{
-				// A missing key or value leaves the box checked, as the builder reads it.
+				// A missing key or value leaves work time chosen, as the builder reads it.
 				RegistryKey key = Registry.CurrentUser.OpenSubKey(modReportsGen.ReportMethods.FrmWorkingTimeKey);
-				if (key != null && key.GetValue("bDriverPeriods") != null)
+				if (key != null && Convert.ToBoolean(key.GetValue("bDriverMiliage")))
 				{
-					bDriverPeriods = Convert.ToBoolean(key.GetValue("bDriverPeriods"));
+					rbDriverMiliage.Checked = true;
 				}
 			}
 			catch(Exception)
 			{
 			}
-			checkDriverPeriods.Checked = bDriverPeriods;
 
 			this.Configure(this, modConstants.CURRENT_LANGUAGE, false, null);
 		}
@@ -152,7 +181,7 @@ namespace modSetParams
 		private void btnOK_Click(object sender, EventArgs e)
 		{
 			RegistryKey key = Registry.CurrentUser.CreateSubKey(modReportsGen.ReportMethods.FrmWorkingTimeKey);
-			key.SetValue("bDriverPeriods", checkDriverPeriods.Checked.ToString());
+			key.SetValue("bDriverMiliage", rbDriverMiliage.Checked.ToString());
 			this.DialogResult = DialogResult.OK;
 			this.Close();
 		}

@@ -13,30 +13,32 @@ namespace modReportsGen
     internal class ReportMethods
     {
         /// <summary>
-        /// The working time of one driver within a period: his first movement's start and last movement's end.
+        /// The working time of one driver within a period: his first movement's start, last movement's end and the
+        /// distance he drove.
         /// </summary>
         private class DriverPeriod
         {
             public int nBegin;
             public int nEnd;
+            public double dDistance;
         }
 
         /// <summary>
         /// Writes, per period of the split (day, week, month or the whole report period), one row of the device into
         /// WorkingTimeRpt_&lt;stamp&gt;.xml: the start of its first movement, the end of its last, the time between them,
-        /// the distance and the drivers; and, for the subreport, one row per driver with his own first start and last
-        /// end, unless the setting bDriverPeriods is off. A movement belongs to the driver of the last driver change
-        /// before it; a period without movement gives no row.
+        /// the distance and the drivers; and, when the settings form chose driver mileage (bDriverMiliage; work time
+        /// when absent), for the subreport one row per driver with his own first start, last end and distance. A
+        /// movement belongs to the driver of the last driver change before it; a period without movement gives no row.
         /// </summary>
         public static void Create_Working_Time_Report(string strNameStamp, DateTime dtDateFrom, DateTime dtDateTo,
             ref object objDeviceReport, ref Hashtable objReports, ref ReportDataLoader objRptDataLoader, ref object objTagReport)
         {
-            bool bDriverPeriods = true;
+            bool bDriverMiliage = false;
             try
             {
                 RegistryKey key = Registry.CurrentUser.OpenSubKey(FrmWorkingTimeKey);
-                if (key != null && key.GetValue("bDriverPeriods") != null)
-                    bDriverPeriods = Convert.ToBoolean(key.GetValue("bDriverPeriods"));
+                if (key != null)
+                    bDriverMiliage = Convert.ToBoolean(key.GetValue("bDriverMiliage"));
             }
             catch (Exception)
             {
@@ -89,6 +91,7 @@ namespace modReportsGen
                                 listDrivers.Add(strDriver);
                             }
                             drivers[strDriver].nEnd = action.TimeEnd;
+                            drivers[strDriver].dDistance += action.DistanceDecimeters / 10000;
                             break;
                         case ActionBase.etActionType.ADriverChange:
                             string strName = ReportHelper.GetDriverName(action);
@@ -113,7 +116,7 @@ namespace modReportsGen
                                 ReportHelper.AddXMLTag(ref strText, "action", strText, true);
                                 foreach (string strPeriodDriver in listDrivers)
                                 {
-                                    if (!bDriverPeriods)
+                                    if (!bDriverMiliage)
                                         break;
                                     DriverPeriod period = drivers[strPeriodDriver];
                                     string strDriverText = "";
@@ -122,6 +125,7 @@ namespace modReportsGen
                                     ReportHelper.AddXMLTag(ref strDriverText, "driver", strPeriodDriver, false);
                                     ReportHelper.AddXMLTag(ref strDriverText, "driver_period", ReportDataLoader.FormatTimePeriod(period.nBegin, period.nEnd), false);
                                     ReportHelper.AddXMLTag(ref strDriverText, "duration", ReportDataLoader.GetStringPeriod(period.nEnd - period.nBegin), false);
+                                    ReportHelper.AddXMLTag(ref strDriverText, "distance", period.dDistance.ToString("0.000"), false);
                                     ReportHelper.AddXMLTag(ref strDriverText, "driver_action", strDriverText, true);
                                     strText += strDriverText;
                                 }

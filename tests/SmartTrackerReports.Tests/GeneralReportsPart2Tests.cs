@@ -266,7 +266,7 @@ namespace SmartTrackerReports.Tests
         }
 
         [Fact]
-        public void WorkingTimeGivesEachDayItsFirstStartLastEndAndEachDriversPeriod()
+        public void WorkingTimeGivesEachDayItsFirstStartLastEndAndDrivers()
         {
             string strExported;
             XmlDocument doc = Run("WorkingTimeRpt", out strExported);
@@ -276,13 +276,30 @@ namespace SmartTrackerReports.Tests
             Assert.Equal("04:30:00", rows[0]["duration"].InnerText);
             Assert.Equal(100.0.ToString("0.000"), rows[0]["distance"].InnerText);
             Assert.Equal("Ivan Petrov, Maria Ivanova", rows[0]["driver"].InnerText);
-            XmlNodeList drivers = Rows(doc, "driver_action");
-            Assert.Equal(3, drivers.Count);
-            Assert.Equal("01:00:00", drivers[0]["duration"].InnerText);
-            Assert.Equal("Maria Ivanova", drivers[1]["driver"].InnerText);
-            Assert.Equal("01:40:00", drivers[1]["duration"].InnerText);
             Assert.Equal("01:00:00", rows[1]["duration"].InnerText);
+            // Work time, the choice when none is saved, lists no driver's own period.
+            Assert.Equal(0, Rows(doc, "driver_action").Count);
             Assert.Contains("04:30:00", strExported);
+        }
+
+        [Fact]
+        public void WorkingTimeByDriverMileageGivesEachDriversPeriodAndDistance()
+        {
+            WithSetting("Software\\NorvoRo\\Settings\\Reports\\WorkingTime", "bDriverMiliage", "True", () =>
+            {
+                string strExported;
+                XmlNodeList drivers = Rows(Run("WorkingTimeRpt", out strExported), "driver_action");
+                Assert.Equal(3, drivers.Count);
+                Assert.Equal("Ivan Petrov", drivers[0]["driver"].InnerText);
+                Assert.Equal("01:00:00", drivers[0]["duration"].InnerText);
+                Assert.Equal(50.0.ToString("0.000"), drivers[0]["distance"].InnerText);
+                // Maria Ivanova from her first movement at 11:00 to her last end at 12:40, 20 km and 30 km.
+                Assert.Equal("Maria Ivanova", drivers[1]["driver"].InnerText);
+                Assert.Equal("01:40:00", drivers[1]["duration"].InnerText);
+                Assert.Equal(50.0.ToString("0.000"), drivers[1]["distance"].InnerText);
+                Assert.Equal(40.0.ToString("0.000"), drivers[2]["distance"].InnerText);
+                Assert.Contains("01:40:00", strExported);
+            });
         }
     }
 }
