@@ -2755,7 +2755,7 @@ namespace Smart_Tracker_Reports
                     {
                         if (frm.ucLogoPage.FlushRegistry)
                         {
-                            objKey.DeleteSubKey(@"Software\NorvoRo\Settings\ReportLogo\", false);
+                            objKey.DeleteSubKey(@"Software\NorvoRo\Settings\ReportLogo", false);
                             return;
                         }
 

@@ -408,12 +408,11 @@ namespace RentaTro
                 }
 				if ((objResult = skey.GetValue("ReceivingEmails")) != null)
 				{
-					// Splitting an empty string gives one empty entry, so an empty stored list
-					// loads as a list with one "" item.
+					// Empty entries are dropped, so an empty stored list loads as an empty list.
 					string strListResult = objResult.ToString();
 					char[] delim = new char[1];
 					delim[0] = ';';
-					string[] strArrResult = strListResult.Split(delim);
+					string[] strArrResult = strListResult.Split(delim, StringSplitOptions.RemoveEmptyEntries);
 
 					foreach (string str in strArrResult)
 					{
