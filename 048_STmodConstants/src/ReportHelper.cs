@@ -2676,9 +2676,8 @@ namespace STmodConstants
         }
 
         /// <summary>
-        /// Fills the "signatures" table two signatures per row, taking list positions i and i+1 as
-        /// left and right. A row is added only when the left signature applies to this report. The
-        /// right one is added only if it also applies.
+        /// Fills the "signatures" table with the signatures set for this report, two per row, in
+        /// list order: left, then right.
         /// </summary>
         public static void SignReport(CrystalDecisions.CrystalReports.Engine.ReportClass rpt, ref System.Data.DataSet dsDest)
         {
@@ -2689,14 +2688,16 @@ namespace STmodConstants
                     DataRow row;
                     SignaturesManager sm = new SignaturesManager();
                     sm.Load();
+                    // The Replace calls are case-sensitive. Example: "trips.rpt" becomes
+                    // "trips" and then "tripsRpt".
+                    string sReportFile = rpt.ResourceName.Replace(".rpt", "").Replace("rpt", "");
+                                                                            sReportFile += "Rpt";
+                    // Only the signatures set for this report are paired.
+                    sm.arrSignatures.RemoveAll(s => !s.arrReports.Contains(sReportFile));
                     for (int i = 0; i < sm.arrSignatures.Count; i += 2)
                     {
                         row = dsDest.Tables["signatures"].NewRow();
                         SignaturesManager.ReportSignature obj = sm.arrSignatures[i];
-                        // The Replace calls are case-sensitive. Example: "trips.rpt" becomes
-                        // "trips" and then "tripsRpt".
-                        string sReportFile = rpt.ResourceName.Replace(".rpt", "").Replace("rpt", "");
-                                                                                sReportFile += "Rpt";
                         if (obj.arrReports.Contains(sReportFile))
                         {
                             row["position_left"] = obj.strPosition + ":";

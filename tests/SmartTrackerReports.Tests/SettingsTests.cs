@@ -169,5 +169,28 @@ namespace SmartTrackerReports.Tests
             ListView reread = Find<ListView>(new uctrlVisibleReportsPage(), "lvReports");
             Assert.Equal(new[] { "RoutesRpt" }, reread.Items.Cast<ListViewItem>().Where(i => !i.Checked).Select(i => i.Name));
         }
+
+        [Fact]
+        public void ASignatureSavedForAReportIsLoadedBackAndCarriedByThatReportOnly()
+        {
+            SignaturesManager sm = new SignaturesManager();
+            sm.arrSignatures.Add(new SignaturesManager.ReportSignature { strPosition = "Accountant", strName = "Maria Ivanova", arrReports = { "RoutesRpt" } });
+            sm.arrSignatures.Add(new SignaturesManager.ReportSignature { strPosition = "Dispatcher", strName = "Ivan Petrov", arrReports = { "GeneralSummaryRpt" } });
+            sm.Save();
+
+            SignaturesManager loaded = new SignaturesManager();
+            loaded.Load();
+            Assert.Equal(new[] { "Accountant Maria Ivanova RoutesRpt", "Dispatcher Ivan Petrov GeneralSummaryRpt" },
+                loaded.arrSignatures.Select(s => s.strPosition + " " + s.strName + " " + string.Join(",", s.arrReports.Cast<string>())));
+
+            // The report built afterwards, exported as the desktop exports it.
+            string strXml = ReportHelper.GetReportDbPath() + "\\GeneralSummaryRpt_1.xml", strFile = ReportHelper.GetReportDbPath() + "\\report.pdf";
+            File.WriteAllText(strXml, "<actions><action><device>101</device></action></actions>");
+            Assert.True(ReportMethods.ExportReports("GeneralSummaryRpt", strXml, ICOMExportFormatType.eIcomPortableDocFormat, strFile));
+            string strText = File.ReadAllText(strFile);
+            Assert.Contains("[signatures]", strText);
+            Assert.Matches(@"Dispatcher: +\| /Ivan Petrov/", strText);
+            Assert.DoesNotContain("Maria", strText);
+        }
     }
 }
