@@ -10,10 +10,13 @@ public class CommonMethods
     /// </summary>
     public static CrystalDecisions.CrystalReports.Engine.ReportClass LoadReport(string strRptPath, string strReportsEngineVersion)
     {
-        CrystalDecisions.CrystalReports.Engine.ReportClass objReport = new CrystalDecisions.CrystalReports.Engine.ReportClass();
+        CrystalDecisions.CrystalReports.Engine.ReportClass objReport = new CrystalDecisions.CrystalReports.Engine.ReportClass() { ResourceName = "rptDigitalSensor.rpt" };
         DataSet dsReport = new DataSet();
         dsReport.Locale = GetDefaultCultureInfo();
         dsReport.ReadXml(strRptPath);
+        // The layout's signature lines: the signatures set for this report.
+        dsReport.Tables.Add(new System.Data.DataTable("signatures") { Columns = { "position_left", "name_left", "position_right", "name_right" } });
+        STmodConstants.ReportHelper.SignReport(objReport, ref dsReport);
         objReport.SetDataSource(dsReport);
         STmodConstants.ReportHelper.TranslateReport(objReport, modConstants.CURRENT_LANGUAGE, strReportsEngineVersion);
         return objReport;

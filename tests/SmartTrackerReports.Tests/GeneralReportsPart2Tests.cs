@@ -29,6 +29,7 @@ namespace SmartTrackerReports.Tests
             Directory.CreateDirectory(strFolder);
             string strData = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "data", strDataFile);
             ReportDataLoader loader = new ReportDataLoader(strData, "dispatcher", "fleet", "", 1, 0, 0);
+            ReportHelper.DBName = "WorkDays";  // as the start sets it: the report folder holds the signatures
             loader.LoadSensorInfo();
             ReportHelper.LoadDevices(loader, ReportDataLoader.ConvertToUnixTimestamp(From.ToUniversalTime()),
                 ReportDataLoader.ConvertToUnixTimestamp(From.AddDays(2).ToUniversalTime()));
