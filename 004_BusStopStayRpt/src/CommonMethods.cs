@@ -13,6 +13,20 @@ namespace BusStopStayRpt
     public class CommonMethods
     {
         /// <summary>
+        /// The report filled with the data of the builder's XML file; the footer text goes after
+        /// the copyright line.
+        /// </summary>
+        public static ReportClass LoadReport(string strRptPath, string strReportsEngineVersion)
+        {
+            ReportClass objReport = new ReportClass();
+            System.Data.DataSet dsReport = new System.Data.DataSet();
+            dsReport.ReadXml(strRptPath);
+            objReport.SetDataSource(dsReport);
+            STmodConstants.ReportHelper.TranslateReport(objReport, modConstants.CURRENT_LANGUAGE, strReportsEngineVersion);
+            return objReport;
+        }
+
+        /// <summary>
         /// Base function for report exporting
         /// </summary>
         /// <param name="objReport"></param>

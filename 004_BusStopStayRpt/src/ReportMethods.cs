@@ -597,7 +597,7 @@ namespace BusStopStayRpt
                 DataAnalysatorTestN.ReportResult reportResult = objReportLoader.GetActionList(stDevice.BoxID);
                 foreach (DataAnalysatorTestN.ActionBase action in reportResult.actionList)
                 {
-                    if(action.ActionType == DataAnalysatorTestN.ActionBase.etActionType.enEnterGeo)
+                    if(action.ActionType == DataAnalysatorTestN.ActionBase.etActionType.AEnterGeo)
                     {
                         DataAnalysatorTestN.ActionEnterGeo actionEnterGeo = (DataAnalysatorTestN.ActionEnterGeo)action;
                         if (actionEnterGeo.BEnter)
@@ -611,7 +611,7 @@ namespace BusStopStayRpt
                             listCurRgn.Remove(actionEnterGeo.GeoID);
                         }
                     }
-                    if (action.ActionType == DataAnalysatorTestN.ActionBase.etActionType.enLogInterval && listCurRgn.Count > 0)
+                    if (action.ActionType == DataAnalysatorTestN.ActionBase.etActionType.ALogInterval && listCurRgn.Count > 0)
                     {
                         DataAnalysatorTestN.ActionLogInterval logInterval = (DataAnalysatorTestN.ActionLogInterval)action;
                         foreach (int nGeoId in listCurRgn)

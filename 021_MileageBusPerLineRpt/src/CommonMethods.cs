@@ -34,6 +34,20 @@ namespace MileageBusPerLineRpt
 
             return ci;
         }
+        /// <summary>
+        /// The report filled with the data of the builder's XML file; the footer text goes after
+        /// the copyright line.
+        /// </summary>
+        public static ReportClass LoadReport(string strRptPath, string strReportsEngineVersion)
+        {
+            ReportClass objReport = new ReportClass();
+            System.Data.DataSet dsReport = new System.Data.DataSet();
+            dsReport.ReadXml(strRptPath);
+            objReport.SetDataSource(dsReport);
+            ReportHelper.TranslateReport(objReport, modConstants.CURRENT_LANGUAGE, strReportsEngineVersion);
+            return objReport;
+        }
+
         public static void ExportReport(ref CrystalDecisions.CrystalReports.Engine.ReportClass objReport, string strFileName, STmodConstants.ICOMExportFormatType ExportFormat)
         {
             try

@@ -13,6 +13,20 @@ namespace GeneralSummaryCoursesRpt
     public class CommonMethods
     {
         /// <summary>
+        /// The report filled with the data of the builder's XML file; the footer text goes after
+        /// the copyright line.
+        /// </summary>
+        public static ReportClass LoadReport(string strRptPath, string strReportsEngineVersion)
+        {
+            ReportClass objReport = new ReportClass();
+            DataSet dsReport = new DataSet();
+            dsReport.ReadXml(strRptPath);
+            objReport.SetDataSource(dsReport);
+            ReportHelper.TranslateReport(objReport, modConstants.CURRENT_LANGUAGE, strReportsEngineVersion);
+            return objReport;
+        }
+
+        /// <summary>
         /// Export Report to file with name and format
         /// </summary>
         /// <param name="objReport">Report handle</param>

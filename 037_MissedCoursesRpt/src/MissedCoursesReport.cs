@@ -568,6 +568,46 @@ public class CommonMethods
     }
 
     /// <summary>
+    /// The report filled with the builder's courses that were missed, not done, partly done (by the dispatcher or
+    /// not) or special (GetCourseStatus), each with its corrected status, and their counts in one "totals" row; the
+    /// footer text goes after the copyright line.
+    /// </summary>
+    public static ReportClass LoadReport(string strRptPath, string strReportsEngineVersion)
+    {
+        rptMissedCourses objReport = new rptMissedCourses();
+        DataSet dsReport = new DataSet();
+        dsReport.ReadXml(strRptPath);
+        TotalReportInfo objTotal = new TotalReportInfo();
+        if (dsReport.Tables.Contains("action"))
+        {
+            foreach (DataRow dr in dsReport.Tables["action"].Select())
+            {
+                int nStatus = GetCourseStatus(int.Parse(dr["n_status"].ToString()), dr);
+                dr["n_status"] = nStatus.ToString();
+                switch (nStatus)
+                {
+                    case 0: objTotal.nNotDone++; break;
+                    case 3: objTotal.nMissed++; break;
+                    case 6: objTotal.nPartlyDone++; break;
+                    case 7: objTotal.nPartlyDoneByDispetcher++; break;
+                    case 100: objTotal.nSpecial++; break;
+                    default: dr.Delete(); break;
+                }
+            }
+            dsReport.AcceptChanges();
+        }
+        DataTable dtTotals = dsReport.Tables.Add("totals");
+        foreach (string strColumn in new string[] { "not_done", "missed", "partly_done_by_dispetcher", "partly_done", "special" })
+        {
+            dtTotals.Columns.Add(strColumn, typeof(int));
+        }
+        dtTotals.Rows.Add(objTotal.nNotDone, objTotal.nMissed, objTotal.nPartlyDoneByDispetcher, objTotal.nPartlyDone, objTotal.nSpecial);
+        objReport.SetDataSource(dsReport);
+        ReportHelper.TranslateReport(objReport, modConstants.CURRENT_LANGUAGE, strReportsEngineVersion);
+        return objReport;
+    }
+
+    /// <summary>
     /// Exports Crystal report to file 
     /// </summary>
     /// <param name="objReport">ReportClass objReport-Report object that will be exported</param>
