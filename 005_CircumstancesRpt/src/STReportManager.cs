@@ -1,4 +1,5 @@
 using STmodConstants;
+using STReportIntrfc;
 
 using System;
 using System.Collections;

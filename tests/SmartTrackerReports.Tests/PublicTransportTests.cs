@@ -1,6 +1,7 @@
 using System;
 using System.Collections;
 using System.IO;
+using System.Linq;
 using System.Reflection;
 using System.Xml;
 using DataAnalysatorTestN;
@@ -211,6 +212,34 @@ namespace SmartTrackerReports.Tests
             // Only the 08:00 course: line, route, date, stop, its column and colour, group.
             Assert.Equal("300(09:05)(-300)", ExportedRows(strExported, "action")[2][4]);
             Assert.All(ExportedRows(strExported, "action"), cells => Assert.Equal(7, cells.Length));
+        }
+
+        [Fact]
+        public void CircumstancesCountsTheCoursesOfEachSectionsStatuses()
+        {
+            string strExported = null;
+            XmlDocument doc = null;
+            WithSetting("Software\\NorvoRo\\Settings\\Reports\\CircumstancesRpt", "Section1", "1,6", () =>
+                WithSetting("Software\\NorvoRo\\Settings\\Reports\\CircumstancesRpt", "Section13", "3",
+                    () => doc = Run("CircumstancesRpt", out strExported)));
+            Assert.Equal(27, doc.SelectNodes("//action").Count);
+            // table, section, its name (the language's), courses, planned kilometres
+            Assert.Equal(new[] { "1", "1", "2", "100.000" }, ExportedRow(strExported, "action", "1").Where((c, i) => i != 2));
+            Assert.Equal(new[] { "2", "13", "1", "50.000" }, ExportedRow(strExported, "action", "2").Where((c, i) => i != 2));
+            Assert.Equal("0", doc.SelectSingleNode("//action[id=2]/courses").InnerText);
+        }
+
+        [Fact]
+        public void ForfeitCountsTheAscertainmentsOnly()
+        {
+            string strExported = null;
+            XmlDocument doc = null;
+            WithSetting("Software\\NorvoRo\\Settings\\Reports\\ForfeitRpt", "Section14", "3,6",
+                () => doc = Run("ForfeitRpt", out strExported));
+            Assert.Equal(10, doc.SelectNodes("//action").Count);
+            Assert.Equal("2", doc.SelectSingleNode("//action[id=14]/courses").InnerText);
+            Assert.Equal("100.000", doc.SelectSingleNode("//action[id=14]/kilometers").InnerText);
+            Assert.Equal(1, ExportedRows(strExported, "action").Count(cells => cells[3] != "0"));
         }
     }
 }
