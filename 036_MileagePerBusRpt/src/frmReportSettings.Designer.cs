@@ -16,12 +16,12 @@ namespace MileagePerBusRpt
         private void InitializeComponent()
         {
             this.components = new System.ComponentModel.Container();
-            this.comboBoxLines = new MideTo.IcomComboBox();
+            this.comboBoxLines = new MideTo.DalbezaComboBox();
             this.lblLines = new System.Windows.Forms.Label();
-            this.listViewConnectedRoutes = new MideTo.IcomListView(this.components);
+            this.listViewConnectedRoutes = new MideTo.DalbezaListView(this.components);
             this.clmName = new System.Windows.Forms.ColumnHeader();
             this.clmRoutes = new System.Windows.Forms.ColumnHeader();
-            this.listViewNotConnectedRoutes = new MideTo.IcomListView(this.components);
+            this.listViewNotConnectedRoutes = new MideTo.DalbezaListView(this.components);
             this.btnAdd = new MideTo.IcomButton();
             this.btnEdit = new MideTo.IcomButton();
             this.btnDelete = new MideTo.IcomButton();
@@ -202,10 +202,10 @@ namespace MileagePerBusRpt
 
         }
 
-        private MideTo.IcomComboBox comboBoxLines;
+        private MideTo.DalbezaComboBox comboBoxLines;
         private System.Windows.Forms.Label lblLines;
-        private MideTo.IcomListView listViewConnectedRoutes;
-        private MideTo.IcomListView listViewNotConnectedRoutes;
+        private MideTo.DalbezaListView listViewConnectedRoutes;
+        private MideTo.DalbezaListView listViewNotConnectedRoutes;
         private MideTo.IcomButton btnAdd;
         private MideTo.IcomButton btnEdit;
         private MideTo.IcomButton btnDelete;

@@ -12,7 +12,7 @@ using DataAnalysatorTestN;
 
 namespace MileagePerBusRpt
 {
-    public partial class frmReportSettings : IcomForm
+    public partial class frmReportSettings : DalbezaForm
     {
         /// <summary>
         /// Used as a Hashtable key, so two keys match only when line id, grouping id and name are

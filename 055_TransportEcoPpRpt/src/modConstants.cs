@@ -1,9 +1,6 @@
 using System.Data.SqlClient;
-using RentaTro.ReportViewer;
-using RentaTro.Common;
 using CrystalDecisions.CrystalReports.Engine;
 using CrystalDecisions.Shared;
-using RentaTro.ExcelOutputs;
 
 namespace TransportEcoPpRpt
 {

@@ -3,7 +3,6 @@ using System.IO;
 using System.Data.SqlClient; 
 using RentaTro; 
 using STReportIntrfc;
-using STReportIntrfc.DBIntrfc;
 using STmodConstants;
 
 
