@@ -254,6 +254,12 @@ namespace STRECommon_ALB {
             }
         }
         
+        internal static string ForfeitRpt {
+            get {
+                return ResourceManager.GetString("ForfeitRpt", resourceCulture);
+            }
+        }
+        
         internal static string ClientStatusRpt {
             get {
                 return ResourceManager.GetString("ClientStatusRpt", resourceCulture);
