@@ -19,9 +19,16 @@ namespace CircumstancesRpt
         /// </summary>
         public static ReportClass LoadReport(string strRptPath, string strReportsEngineVersion)
         {
-            ReportClass objReport = new ReportClass();
+#if FORFEIT
+            ReportClass objReport = new ReportClass { ResourceName = "rptForfeit.rpt" };
+#else
+            ReportClass objReport = new ReportClass { ResourceName = "rptCircumstances.rpt" };
+#endif
             DataSet dsReport = new DataSet();
             dsReport.ReadXml(strRptPath);
+            // The layout's signature lines: the signatures set for this report.
+            dsReport.Tables.Add(new System.Data.DataTable("signatures") { Columns = { "position_left", "name_left", "position_right", "name_right" } });
+            ReportHelper.SignReport(objReport, ref dsReport);
             objReport.SetDataSource(dsReport);
             ReportHelper.TranslateReport(objReport, modConstants.CURRENT_LANGUAGE, strReportsEngineVersion);
             return objReport;

@@ -18,9 +18,12 @@ namespace GeneralSummaryCoursesRpt
         /// </summary>
         public static ReportClass LoadReport(string strRptPath, string strReportsEngineVersion)
         {
-            ReportClass objReport = new ReportClass();
+            ReportClass objReport = new ReportClass() { ResourceName = "rptGeneralSummaryCourses.rpt" };
             DataSet dsReport = new DataSet();
             dsReport.ReadXml(strRptPath);
+            // The layout's signature lines: the signatures set for this report.
+            dsReport.Tables.Add(new System.Data.DataTable("signatures") { Columns = { "position_left", "name_left", "position_right", "name_right" } });
+            ReportHelper.SignReport(objReport, ref dsReport);
             objReport.SetDataSource(dsReport);
             ReportHelper.TranslateReport(objReport, modConstants.CURRENT_LANGUAGE, strReportsEngineVersion);
             return objReport;

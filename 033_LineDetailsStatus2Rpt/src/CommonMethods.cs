@@ -50,9 +50,12 @@ namespace LineDetailsStatus2Rpt
         /// </summary>
         public static ReportClass LoadReport(string strRptPath, string strReportsEngineVersion)
         {
-            ReportClass objReport = new ReportClass();
+            ReportClass objReport = new ReportClass() { ResourceName = "rptLineDetailsStatus2.rpt" };
             DataSet dsReport = new DataSet();
             dsReport.ReadXml(strRptPath);
+            // The layout's signature lines: the signatures set for this report.
+            dsReport.Tables.Add(new System.Data.DataTable("signatures") { Columns = { "position_left", "name_left", "position_right", "name_right" } });
+            ReportHelper.SignReport(objReport, ref dsReport);
             eStatus eFilter = GetStatusFilter();
             if (dsReport.Tables.Contains("action"))
             {

@@ -28,6 +28,7 @@ namespace SmartTrackerReports.Tests
             Directory.CreateDirectory(strFolder);
             string strData = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "data", "Lines.xml");
             ReportDataLoader loader = new ReportDataLoader(strData, "dispatcher", "fleet", "", 1, 0, 0);
+            ReportHelper.DBName = "Lines";  // as the start sets it: the report folder holds the signatures
             ReportHelper.ReleaseTransportRouteManager();
             ReportHelper.LoadDevices(loader, ReportDataLoader.ConvertToUnixTimestamp(From.ToUniversalTime()),
                 ReportDataLoader.ConvertToUnixTimestamp(From.AddDays(1).ToUniversalTime()));
