@@ -80,7 +80,11 @@ namespace ReportsConfigurator
 		private void RunWizard(ReportsTask task, bool bAdd)
 		{
 			if (m_loader == null)
+			{
 				ReportConsole.ConnectToDB(out m_loader, ReportDataLoader.ConvertToUnixTimestamp(DateTime.Now), ReportDataLoader.ConvertToUnixTimestamp(DateTime.Now));
+				// The region and tank pages and frmAddRegions read the loader's regions.
+				m_loader.LoadRegionsInfo();
+			}
 
 			frmTaskWizard frm = new frmTaskWizard(m_loader, bAdd);
 			frm.reports = m_reports;
