@@ -21,11 +21,19 @@ namespace ReportsGenerator
         {
             foreach(Process clsProcess in Process.GetProcesses())
             {
-                if(clsProcess.ProcessName == name && nCurrentID != clsProcess.Id)
+                // The program is one of the process's modules (under Mono the process itself is
+                // mono); a process whose modules can't be read has ended or isn't ours.
+                try
                 {
-                    WriteLog(clsProcess.ToString());
-                    WriteLog("Process id: " + clsProcess.Id.ToString());
-                    return true;
+                    if(clsProcess.Modules.Cast<ProcessModule>().Any(m => m.ModuleName == name) && nCurrentID != clsProcess.Id)
+                    {
+                        WriteLog(clsProcess.ToString());
+                        WriteLog("Process id: " + clsProcess.Id.ToString());
+                        return true;
+                    }
+                }
+                catch (Exception)
+                {
                 }
             }
             
@@ -37,7 +45,7 @@ namespace ReportsGenerator
             // Single-instance guard: any other process with the same name ends this run before any
             // folder is touched. Our own Id is excluded, otherwise the check would always match
             // itself.
-            if (IsProcessOpen(Process.GetCurrentProcess().ProcessName, Process.GetCurrentProcess().Id))
+            if (IsProcessOpen(AppDomain.CurrentDomain.FriendlyName, Process.GetCurrentProcess().Id))
             {
                 WriteLog("Process already run");
                 return;
@@ -217,7 +225,7 @@ namespace ReportsGenerator
             {
                 strPara += "\"" + rt.Wizard_file + "\" ";
                 strPara += "\"" + rt.Generation_file + "\"";
-                startInf = new ProcessStartInfo("\"" + strReportsExe + "\"", strPara);
+                startInf = new ProcessStartInfo(strReportsExe, strPara);
                 procRun.StartInfo = startInf;
                 procRun.StartInfo.UseShellExecute = false;
                 procRun.StartInfo.RedirectStandardOutput = true;
