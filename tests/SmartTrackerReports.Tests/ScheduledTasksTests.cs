@@ -154,6 +154,8 @@ namespace SmartTrackerReports.Tests
                 Assert.Contains("RCPT TO:<admin@example.com>", mail.Result);
                 Assert.Contains("Subject: ReportsGenerator report", mail.Result);
                 Assert.Contains("Status: OK", mail.Result);
+                // The console run leaves its report data (the program's report folder of that stamp).
+                Directory.Delete(Path.Combine(Path.GetTempPath(), "SmartTracker Reports", task.TimeStampKey), true);
             }
             finally
             {
@@ -201,8 +203,9 @@ namespace SmartTrackerReports.Tests
             finally
             {
                 Directory.Delete(strHome, true);
-                if (Directory.Exists(strTemp))
-                    Directory.Delete(strTemp, true);
+                foreach (string strDir in new[] { strTemp, Path.Combine(Path.GetTempPath(), "SmartTracker Reports", "1") })
+                    if (Directory.Exists(strDir))
+                        Directory.Delete(strDir, true);
             }
         }
 
