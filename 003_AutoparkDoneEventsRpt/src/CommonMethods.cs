@@ -43,6 +43,20 @@ namespace AutoparkDoneEventsRpt
             }
         }
         /// <summary>
+        /// The report filled with the data of the builder's XML file; the footer text goes after
+        /// the copyright line.
+        /// </summary>
+        public static ReportClass LoadReport(string strRptPath, string strReportsEngineVersion)
+        {
+            ReportClass objReport = new ReportClass();
+            DataSet dsReport = new DataSet();
+            dsReport.ReadXml(strRptPath);
+            objReport.SetDataSource(dsReport);
+            ReportHelper.TranslateReport(objReport, modConstants.CURRENT_LANGUAGE, strReportsEngineVersion);
+            return objReport;
+        }
+
+        /// <summary>
         /// A null report and a missing output file both throw. Any failure reaches callers as a
         /// plain Exception with the message only.
         /// </summary>

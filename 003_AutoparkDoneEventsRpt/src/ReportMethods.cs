@@ -35,8 +35,8 @@ namespace AutoparkDoneEventsRpt
                 
                 // Local bounds become UTC before the Unix conversion, so the range matches
                 // absolute event times.
-                objFleetManager2.LoadFleetNotifications(ReportDataLoader.ConvertToUnixTimestamp(dtDateFrom.ToUniversalTime()), ReportDataLoader.ConvertToUnixTimestamp(dtDateTo.ToUniversalTime()), Convert.ToInt64(3));
-                objFleetManager2.LoadFleetNotifications(ReportDataLoader.ConvertToUnixTimestamp(dtDateFrom.ToUniversalTime()), ReportDataLoader.ConvertToUnixTimestamp(dtDateTo.ToUniversalTime()), Convert.ToInt64(4));
+                objFleetManager2.LoadFleetNotifications(ReportDataLoader.ConvertToUnixTimestamp(dtDateFrom.ToUniversalTime()), ReportDataLoader.ConvertToUnixTimestamp(dtDateTo.ToUniversalTime()), 3);
+                objFleetManager2.LoadFleetNotifications(ReportDataLoader.ConvertToUnixTimestamp(dtDateFrom.ToUniversalTime()), ReportDataLoader.ConvertToUnixTimestamp(dtDateTo.ToUniversalTime()), 4);
 
                 int nCount = objFleetManager2.GetNotificationsCount();
                 for (int j = 0; j < nCount; j++)

@@ -9,14 +9,26 @@ using CrystalDecisions.Shared;
 using CrystalDecisions;
 using CrystalDecisions.ReportSource;
 using CrystalDecisions.CrystalReports.Engine;
-using RentaTro.ExceptionHandling;
-using RentaTro.Utilities;
 using STmodConstants;
 
 namespace CombinedAlertsRpt
 {
     internal class CommonMethods
     {
+        /// <summary>
+        /// The report filled with the data of the builder's XML file; the footer text goes after
+        /// the copyright line.
+        /// </summary>
+        public static ReportClass LoadReport(string strRptPath, string strReportsEngineVersion)
+        {
+            rptCombinedAlerts objReport = new rptCombinedAlerts();
+            System.Data.DataSet dsReport = new System.Data.DataSet();
+            dsReport.ReadXml(strRptPath);
+            objReport.SetDataSource(dsReport);
+            ReportHelper.TranslateReport(objReport, modConstants.CURRENT_LANGUAGE, strReportsEngineVersion);
+            return objReport;
+        }
+
         //For Exporting the report to doc or pdf
         public static void ExportReport(ref ReportClass objReport, string strFileName, ICOMExportFormatType ExportFormat)
         {

@@ -136,12 +136,12 @@ namespace CombinedAlertsRpt
                 {
                     switch (action.ActionType)
                     {
-                        case ActionBase.etActionType.AT_LABEL:
+                        case ActionBase.etActionType.ABegin:
                             {
                                 period = action.TimeBegin;
                             }
                             break;
-                        case ActionBase.etActionType.AT_MOVEMENT_TAG:
+                        case ActionBase.etActionType.AMovementTag:
                             {
                                 ActionMovementTag amt = (ActionMovementTag)action;
                                 DateTime dtAlert = ReportDataLoader.ConvertFromUnixTimestamp(amt.TimeBegin);
@@ -155,7 +155,7 @@ namespace CombinedAlertsRpt
                                     // at most one tag.
                                     if (FindAlert(dtAlert, alertID, out br, ref listBroken))
                                     {
-                                        if (br.StartStop == EStartStop.ESS_START)
+                                        if (br.StartStop == EStartStop.eStart)
                                         {
                                             // Only one start per alarm ID is kept open at a time.
                                             // A repeated start is ignored, so the interval runs
@@ -202,7 +202,7 @@ namespace CombinedAlertsRpt
                                 }
                             }
                             break;
-                        case ActionBase.etActionType.AT_PERIOD:
+                        case ActionBase.etActionType.ATimeChange:
                             {
                                 TotalElement tltEl = new TotalElement();
                                 tltEl.device_id = dev.BoxID;
@@ -216,7 +216,7 @@ namespace CombinedAlertsRpt
                                 period = action.TimeEnd;
                                 break;
                             }
-                        case ActionBase.etActionType.AT_ENGINE_STOP:
+                        case ActionBase.etActionType.AEnd:
                             {
                                 TotalElement tltEl = new TotalElement();
                                 tltEl.device_id = dev.BoxID;
@@ -254,7 +254,7 @@ namespace CombinedAlertsRpt
                                 SaveTotal(objXml, DocRoot, tltEl);
                                 break;
                             }
-                        case ActionBase.etActionType.AT_DRIVER_CARD_IN:
+                        case ActionBase.etActionType.ADriverChange:
                             {
                                     ActionDriverChange driver = (ActionDriverChange)action;
 
@@ -270,7 +270,7 @@ namespace CombinedAlertsRpt
                                     }
                                 }
                                 break;
-                        case ActionBase.etActionType.AT_DRIVER_CARD_OUT:
+                        case ActionBase.etActionType.AFakeInterval:
                             {
                                 break;
                             }

@@ -9,6 +9,20 @@ namespace CombinedAlertsSummaryRpt
 	class CommonMethods
 	{
 		/// <summary>
+		/// The report filled with the data of the builder's XML file; the footer text goes after the
+		/// copyright line.
+		/// </summary>
+		public static ReportClass LoadReport(string strRptPath, string strReportsEngineVersion)
+		{
+			ReportClass objReport = new ReportClass();
+			System.Data.DataSet dsReport = new System.Data.DataSet();
+			dsReport.ReadXml(strRptPath);
+			objReport.SetDataSource(dsReport);
+			ReportHelper.TranslateReport(objReport, modConstants.CURRENT_LANGUAGE, strReportsEngineVersion);
+			return objReport;
+		}
+
+		/// <summary>
 		/// Checks the file after export because ExportToDisk returning does not prove a file was
 		/// written.
 		/// </summary>

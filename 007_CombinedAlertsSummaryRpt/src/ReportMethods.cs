@@ -115,13 +115,13 @@ namespace CombinedAlertsSummaryRpt
                     {
                         // Later actions are keyed by the start time of the current period, in Unix
                         // seconds.
-                        case ActionBase.etActionType.atPeriod:
+                        case ActionBase.etActionType.ABegin:
                             {
                                 period = action.TimeBegin;
                                 break;
                             }
 
-                        case ActionBase.etActionType.atMovementTag:
+                        case ActionBase.etActionType.AMovementTag:
                             {
                                 ActionMovementTag amt = (ActionMovementTag)action;
 
@@ -136,7 +136,7 @@ namespace CombinedAlertsSummaryRpt
                                         AddTotal(period, brCombined, ref m_totals, listCombinedAlerts);
                                         // A start is held open until its stop arrives; a repeated
                                         // start for the same alarm keeps the first one.
-                                        if (brCombined.StartStop == EStartStop.stsStart)
+                                        if (brCombined.StartStop == EStartStop.eStart)
                                         {
                                             if (nextAlerts.Contains(brCombined.AlarmID) == false)
                                             {
@@ -161,7 +161,7 @@ namespace CombinedAlertsSummaryRpt
                             }
                         // The period ends: open violations are counted up to its end, and the next
                         // period starts there.
-                        case ActionBase.etActionType.atProtocol:
+                        case ActionBase.etActionType.ATimeChange:
                             {
                                 SetTotalPeriod(period, action.TimeEnd, m_totals);
                                 // Open starts stay in nextAlerts, so a violation that spans
@@ -173,7 +173,7 @@ namespace CombinedAlertsSummaryRpt
                                 SaveActions(xmlDocDevice, DocRoot, ref actions);
                                 break;
                             }
-                        case ActionBase.etActionType.atNMEA:
+                        case ActionBase.etActionType.AEnd:
                             {
                                 // Final flush; totals are written only here, so if no NMEA action
                                 // arrives no new totals are saved.

@@ -140,10 +140,10 @@ namespace CombinedAlertViolationRpt
                 {
                     switch (action.ActionType)
                     {
-                        case ActionBase.etActionType.hystActionDrvChanged:
+                        case ActionBase.etActionType.ADriverChange:
                             ActionDriverChange driver_action = (ActionDriverChange)action;
 
-                            if (driver_action.Chanel == ActionDriverChange.EChannel.ecDriverBtn1)
+                            if (driver_action.Chanel == ActionDriverChange.EChannel.eDriver)
                             {
                                 // When the driver name is blank the card id is shown instead.
                                 if (driver_action.DriverName.Trim().Length == 0)
@@ -156,12 +156,12 @@ namespace CombinedAlertViolationRpt
                                 }
                             }
                             break;
-                        case ActionBase.etActionType.hystActionPeriod:
+                        case ActionBase.etActionType.ABegin:
                             // Holds the unix start time of the current period; it is the key
                             // shared by totals and actions.
                             period = action.TimeBegin;
                             break;
-                        case ActionBase.etActionType.hystActionMovTag:
+                        case ActionBase.etActionType.AMovementTag:
 
                             ActionMovementTag tag_action = (ActionMovementTag)action;
                             DateTime dtAlert = ReportDataLoader.ConvertFromUnixTimestamp(tag_action.TimeBegin);
@@ -178,7 +178,7 @@ namespace CombinedAlertViolationRpt
                                     // total even if no violation row is written for it.
                                     AddTotal(period, alert, ref m_totals);
 
-                                    if (alert.StartStop == EStartStop.ecStart) // start
+                                    if (alert.StartStop == EStartStop.eStart) // start
                                     {
                                         // A second start for an alarm already open is ignored, so
                                         // the duration runs from the first start.
@@ -220,14 +220,14 @@ namespace CombinedAlertViolationRpt
                         // A shift boundary closes the period but keeps open violations open, so
                         // they are reported again in the next period, counted from their original
                         // start.
-                        case ActionBase.etActionType.hystActionEndPeriodShift:
+                        case ActionBase.etActionType.ATimeChange:
                             SetTotalPeriod(period, action.TimeEnd, m_totals);
                             FillActions(vioaletions, ref actions, period, action.TimeEnd, group, driver);
                             // The next period starts where this one ended.
                             period = action.TimeEnd;
                             SaveActions(objXml, DocRoot, ref actions);
                             break;
-                        case ActionBase.etActionType.hystActionEndPeriod:
+                        case ActionBase.etActionType.AEnd:
                             SetTotalPeriod(period, action.TimeEnd, m_totals);
                             FillActions(vioaletions, ref actions, period, action.TimeEnd, group, driver);
                             SaveActions(objXml, DocRoot, ref actions);
@@ -235,7 +235,7 @@ namespace CombinedAlertViolationRpt
                             // has its label.
                             SaveTotals(objXml, DocRoot, m_totals);
                             break;
-                        case ActionBase.etActionType.dolvActionNone:
+                        case ActionBase.etActionType.AFakeInterval:
                             // do nothing
                             break;
                     }

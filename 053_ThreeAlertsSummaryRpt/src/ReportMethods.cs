@@ -177,10 +177,10 @@ namespace ThreeAlertsSummaryRpt
                 {
                     switch (action.ActionType)
                     {
-                        case ActionBase.etActionType.ACTION_DEVICE_ON:
+                        case ActionBase.etActionType.ABegin:
                             prevTime = action.TimeBegin;
                             break;
-                        case ActionBase.etActionType.ACTION_MOVEMENT_TAG:
+                        case ActionBase.etActionType.AMovementTag:
                             {
                                 ActionMovementTag actionmove = (ActionMovementTag)action;
                                 DateTime dtFrom = ReportDataLoader.ConvertFromUnixTimestamp(actionmove.TimeBegin);
@@ -198,7 +198,7 @@ namespace ThreeAlertsSummaryRpt
 
                                     // Only START events are counted. A stop event still creates an
                                     // action row, but with zero counts it is not written.
-                                    if (brCombined.StartStop == EStartStop.START)
+                                    if (brCombined.StartStop == EStartStop.eStart)
                                     {
                                         if (brCombined.AlarmID == alert_id_one)
                                             action_node.activations_count_one++;
@@ -213,14 +213,14 @@ namespace ThreeAlertsSummaryRpt
                                 }
                             }
                             break;
-                        case ActionBase.etActionType.ACTION_DEVICE_OFF:
+                        case ActionBase.etActionType.ATimeChange:
                             // Closes the period with its end time before the key moves on to the
                             // next period's start.
                             SetTotalPeriod(prevTime, action.TimeEnd, m_totals);
                             prevTime = action.TimeEnd;
                             SaveActions(objXml, DocRoot, ref actions);
                             break;
-                        case ActionBase.etActionType.ACTION_REPORT_STOP:
+                        case ActionBase.etActionType.AEnd:
                             SetTotalPeriod(prevTime, action.TimeEnd, m_totals);
                             SaveActions(objXml, DocRoot, ref actions);
                             // Totals are written only at report stop. A list with no report-stop
