@@ -43,6 +43,23 @@ namespace AutoparkDoneEventsRpt
             }
         }
         /// <summary>
+        /// The report filled with the data of the builder's XML file; the footer text goes after
+        /// the copyright line.
+        /// </summary>
+        public static ReportClass LoadReport(string strRptPath, string strReportsEngineVersion)
+        {
+            ReportClass objReport = new ReportClass() { ResourceName = "rptAutoparkDoneEvents.rpt" };
+            DataSet dsReport = new DataSet();
+            dsReport.ReadXml(strRptPath);
+            // The layout's signature lines: the signatures set for this report.
+            dsReport.Tables.Add(new System.Data.DataTable("signatures") { Columns = { "position_left", "name_left", "position_right", "name_right" } });
+            ReportHelper.SignReport(objReport, ref dsReport);
+            objReport.SetDataSource(dsReport);
+            ReportHelper.TranslateReport(objReport, modConstants.CURRENT_LANGUAGE, strReportsEngineVersion);
+            return objReport;
+        }
+
+        /// <summary>
         /// A null report and a missing output file both throw. Any failure reaches callers as a
         /// plain Exception with the message only.
         /// </summary>

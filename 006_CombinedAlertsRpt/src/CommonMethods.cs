@@ -9,14 +9,29 @@ using CrystalDecisions.Shared;
 using CrystalDecisions;
 using CrystalDecisions.ReportSource;
 using CrystalDecisions.CrystalReports.Engine;
-using RentaTro.ExceptionHandling;
-using RentaTro.Utilities;
 using STmodConstants;
 
 namespace CombinedAlertsRpt
 {
     internal class CommonMethods
     {
+        /// <summary>
+        /// The report filled with the data of the builder's XML file; the footer text goes after
+        /// the copyright line.
+        /// </summary>
+        public static ReportClass LoadReport(string strRptPath, string strReportsEngineVersion)
+        {
+            rptCombinedAlerts objReport = new rptCombinedAlerts();
+            System.Data.DataSet dsReport = new System.Data.DataSet();
+            dsReport.ReadXml(strRptPath);
+            // The layout's signature lines: the signatures set for this report.
+            dsReport.Tables.Add(new System.Data.DataTable("signatures") { Columns = { "position_left", "name_left", "position_right", "name_right" } });
+            ReportHelper.SignReport(objReport, ref dsReport);
+            objReport.SetDataSource(dsReport);
+            ReportHelper.TranslateReport(objReport, modConstants.CURRENT_LANGUAGE, strReportsEngineVersion);
+            return objReport;
+        }
+
         //For Exporting the report to doc or pdf
         public static void ExportReport(ref ReportClass objReport, string strFileName, ICOMExportFormatType ExportFormat)
         {
