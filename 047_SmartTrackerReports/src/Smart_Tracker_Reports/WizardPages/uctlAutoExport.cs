@@ -539,12 +539,14 @@ namespace Smart_Tracker_Reports.WizardPages
             string strDateFrom = m_container.GetValueFromNode("times_page", "begin");
             string strDateTo = m_container.GetValueFromNode("times_page", "end");
 
+            // Without reports, loader or period there is nothing to check: the wizard goes on (the current-moment
+            // wizard writes no times_page).
             if (_reportTypeList_ == null)
-                return ENextValidationType.VALIDATION_CANCEL;
+                return ENextValidationType.VALIDATION_OK;
             if (m_loader == null)
-                return ENextValidationType.VALIDATION_CANCEL;
+                return ENextValidationType.VALIDATION_OK;
             if (strDateFrom == null || strDateTo == null)
-                return ENextValidationType.VALIDATION_CANCEL;
+                return ENextValidationType.VALIDATION_OK;
 
             // DateTime.Parse uses the current culture and throws on text it cannot read.
             // ToUniversalTime treats a value without a zone as local time and shifts it to UTC
