@@ -55,6 +55,20 @@ public class CommonMethods
 	}
 
 	/// <summary>
+	/// The report filled with the data of the builder's XML file; the footer text goes after the
+	/// copyright line.
+	/// </summary>
+	public static ReportClass LoadReport(string strRptPath, string strReportsEngineVersion)
+	{
+		DrivingTimeRpt.rptDrivingTime objReport = new DrivingTimeRpt.rptDrivingTime();
+		DataSet dsReport = new DataSet();
+		dsReport.ReadXml(strRptPath);
+		objReport.SetDataSource(dsReport);
+		ReportHelper.TranslateReport(objReport, modConstants.CURRENT_LANGUAGE, strReportsEngineVersion);
+		return objReport;
+	}
+
+	/// <summary>
 	/// Errors are rethrown keeping only the message.
 	/// </summary>
 	public static void ExportReport(ref ReportClass objReport, string strFileName, ICOMExportFormatType ExportFormat)

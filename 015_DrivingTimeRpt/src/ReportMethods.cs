@@ -108,7 +108,7 @@ internal class ReportMethods
 		string value = "";
 		STmodConstants.ReportHelper.AddXMLTag(ref value, "driver", strDriverName);
 		// The driver tag text built above is passed back in as the value of group_table.
-		STmodConstants.ReportHelper.AddXMLTag(ref value, "group_table", value, bPureVal: true);
+		STmodConstants.ReportHelper.AddXMLTag(ref value, "group_table", value, resetXML: true);
 		xmlDocumentFragment = objXML.CreateDocumentFragment();
 		xmlDocumentFragment.InnerXml = value;
 		tmpDeviceActionsXMLElement.AppendChild(xmlDocumentFragment);
@@ -167,7 +167,7 @@ internal class ReportMethods
 	/// </summary>
 	private static string GetDriverName(DataAnalysatorTestN.ActionDriverChange objActionDriverChange)
 	{
-		if (objActionDriverChange != null && objActionDriverChange.Chanel == DataAnalysatorTestN.ActionDriverChange.EChannel.MANUAL)
+		if (objActionDriverChange != null && objActionDriverChange.Chanel == DataAnalysatorTestN.ActionDriverChange.EChannel.eDriver)
 		{
 			if (objActionDriverChange.DriverName.Trim().Length == 0)
 			{
@@ -203,11 +203,11 @@ internal class ReportMethods
 			STmodConstants.ReportHelper.AddXMLTag(ref value, "driver", detInfo.strDriver);
 			STmodConstants.ReportHelper.AddXMLTag(ref value, "period_rpt", detInfo.strRptPeriod);
 			STmodConstants.ReportHelper.AddXMLTag(ref value, "period_day", detInfo.strDayPeriod);
-			// When this privilege is held, the device is written as the value GetHIDforMVR returns
+			// When this privilege is held, the device is written as the value GetHIDforSOLVEREN returns
 			// instead of the raw HID.
 			if (STmodConstants.ReportHelper.TestPrivilege(137438953472L))
 			{
-				STmodConstants.ReportHelper.AddXMLTag(ref value, "device", STmodConstants.ReportHelper.GetHIDforMVR(detInfo.nHID).ToString());
+				STmodConstants.ReportHelper.AddXMLTag(ref value, "device", STmodConstants.ReportHelper.GetHIDforSOLVEREN(detInfo.nHID).ToString());
 			}
 			else
 			{
@@ -221,7 +221,7 @@ internal class ReportMethods
 			STmodConstants.ReportHelper.AddXMLTag(ref value, "begin", detInfo.strBegTime);
 			STmodConstants.ReportHelper.AddXMLTag(ref value, "end", detInfo.strEndTime);
 			STmodConstants.ReportHelper.AddXMLTag(ref value, "str_duration", DataAnalysatorTestN.ReportDataLoader.GetStringPeriod(ts));
-			STmodConstants.ReportHelper.AddXMLTag(ref value, "action", value, bPureVal: true);
+			STmodConstants.ReportHelper.AddXMLTag(ref value, "action", value, resetXML: true);
 			Frag.InnerXml = value;
 		}
 	}
@@ -297,20 +297,20 @@ internal class ReportMethods
 				foreach (DataAnalysatorTestN.ActionBase action in actionList.actionList)
 				{
 					DataAnalysatorTestN.ActionBase.etActionType etActionType = action.ActionType;
-					// MODEM_ONLINE is reclassified by distance: any distance above zero counts as
+					// A log interval is reclassified by distance: any distance above zero counts as
 					// moving.
-					if (etActionType == DataAnalysatorTestN.ActionBase.etActionType.MODEM_ONLINE)
+					if (etActionType == DataAnalysatorTestN.ActionBase.etActionType.ALogInterval)
 					{
-						etActionType = (action.DistanceDecimeters > 0.0) ? DataAnalysatorTestN.ActionBase.etActionType.MODEM_ONLINE_MOVING : DataAnalysatorTestN.ActionBase.etActionType.MODEM_ONLINE_STANDING;
+						etActionType = (action.DistanceDecimeters > 0.0) ? DataAnalysatorTestN.ActionBase.etActionType.ALogInterval : DataAnalysatorTestN.ActionBase.etActionType.AStop;
 					}
 					switch (etActionType)
 					{
-						case DataAnalysatorTestN.ActionBase.etActionType.TAG:
+						case DataAnalysatorTestN.ActionBase.etActionType.AMovementTag:
 							// The tag value is cast straight to ETimeStatus, so the two must share
 							// numeric values.
 							eTimeStatus = (DataAnalysatorTestN.ReportDataLoader.ETimeStatus)((DataAnalysatorTestN.ActionMovementTag)action).Tag;
 							break;
-						case DataAnalysatorTestN.ActionBase.etActionType.MANUAL_DRIVER_CHANGE:
+						case DataAnalysatorTestN.ActionBase.etActionType.ADriverChange:
 							{
 								DataAnalysatorTestN.ActionDriverChange actionDriverChange = (DataAnalysatorTestN.ActionDriverChange)action;
 								// The current row is closed before switching driver. A row not
@@ -353,7 +353,7 @@ internal class ReportMethods
 								}
 								break;
 							}
-						case DataAnalysatorTestN.ActionBase.etActionType.MODEM_ONLINE_MOVING:
+						case DataAnalysatorTestN.ActionBase.etActionType.ALogInterval:
 							{
 								// TimeBegin and TimeEnd are Unix seconds, shown in local time.
 								System.DateTime d = DataAnalysatorTestN.ReportDataLoader.ConvertFromUnixTimestamp(action.TimeBegin);
@@ -379,7 +379,7 @@ internal class ReportMethods
 								}
 								break;
 							}
-						case DataAnalysatorTestN.ActionBase.etActionType.MODEM_OFFLINE:
+						case DataAnalysatorTestN.ActionBase.etActionType.AEnd:
 							{
 								if (!rptInfo.bInserted)
 								{
@@ -389,10 +389,10 @@ internal class ReportMethods
 								}
 								break;
 							}
-						case DataAnalysatorTestN.ActionBase.etActionType.CARD_INSERTED:
-						case DataAnalysatorTestN.ActionBase.etActionType.CARD_REMOVED:
+						case DataAnalysatorTestN.ActionBase.etActionType.ABegin:
+						case DataAnalysatorTestN.ActionBase.etActionType.ATimeChange:
 							break;
-						case DataAnalysatorTestN.ActionBase.etActionType.UNKNOWN:
+						case DataAnalysatorTestN.ActionBase.etActionType.AFakeInterval:
 							// UNKNOWN actions skip the distance step below. Card actions still
 							// reach it.
 							continue;

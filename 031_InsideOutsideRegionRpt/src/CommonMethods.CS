@@ -12,6 +12,20 @@ namespace InsideOutsideRegionRpt
 	/// </summary>
 	public class CommonMethods
 	{
+		/// <summary>
+		/// The report filled with the data of the builder's XML file; the footer text goes after
+		/// the copyright line.
+		/// </summary>
+		static public ReportClass LoadReport(string strRptPath, string strReportsEngineVersion)
+		{
+			ReportClass objReport = new ReportClass();
+			System.Data.DataSet dsReport = new System.Data.DataSet();
+			dsReport.ReadXml(strRptPath);
+			objReport.SetDataSource(dsReport);
+			ReportHelper.TranslateReport(objReport, modConstants.CURRENT_LANGUAGE, strReportsEngineVersion);
+			return objReport;
+		}
+
 		static public void ExportReport(ref ReportClass objReport, 
 			string strFileName, ICOMExportFormatType ExportFormat)
 		{

@@ -111,7 +111,7 @@ namespace InsideOutsideRegionRpt
 				throw new Exception("Null reference");
             
             // Activity counts as outside work time until the first day-status action arrives.
-            EDayStatus dayStatus = EDayStatus.DAY_STATUS_OUTSIDE_WORKTIME;
+            EDayStatus dayStatus = EDayStatus.eOff;
 
             string strDeviceMask = ReportHelper.FormatDeviceMask(objDevice.BoxID);
             SettingsManager settings = new SettingsManager();
@@ -148,23 +148,23 @@ namespace InsideOutsideRegionRpt
                 Action.etActionType actionType;
                 // A GPS movement with positive distance counts as running; zero or negative counts
                 // as stopped.
-                if(baseAction.ActionType == Action.etActionType.E_GPS_MOVEMENT) {
+                if(baseAction.ActionType == Action.etActionType.ALogInterval) {
 					if(baseAction.DistanceDecimeters > 0) {
-						actionType = Action.etActionType.E_RUN;
+						actionType = Action.etActionType.ALogInterval;
 					}
                     else {
-                        actionType = Action.etActionType.E_STOP;
+                        actionType = Action.etActionType.AStop;
                     }
                 }
                 else
                     actionType = baseAction.ActionType;
                 switch(actionType)
 				{
-                      case Action.etActionType.E_RUN:
+                      case Action.etActionType.ALogInterval:
                         // Each setting applies only to its matching day status. With both on,
                         // everything is counted.
-                        if (settings.WorkTime && dayStatus == EDayStatus.DAY_STATUS_INSIDE_WORKTIME ||
-                           settings.OutsideWorkTime && dayStatus == EDayStatus.DAY_STATUS_OUTSIDE_WORKTIME ||
+                        if (settings.WorkTime && dayStatus == EDayStatus.eWork ||
+                           settings.OutsideWorkTime && dayStatus == EDayStatus.eOff ||
                            !blnResult) {
                             timeSpan = ReportHelper.ConverTimeStampToTimeSpan(baseAction.TimeBegin,
                                 baseAction.TimeEnd);
@@ -187,9 +187,9 @@ namespace InsideOutsideRegionRpt
                         }
                         break;
 
-                      case Action.etActionType.E_STOP:
-                        if (settings.WorkTime && dayStatus == EDayStatus.DAY_STATUS_INSIDE_WORKTIME ||
-                           settings.OutsideWorkTime && dayStatus == EDayStatus.DAY_STATUS_OUTSIDE_WORKTIME ||
+                      case Action.etActionType.AStop:
+                        if (settings.WorkTime && dayStatus == EDayStatus.eWork ||
+                           settings.OutsideWorkTime && dayStatus == EDayStatus.eOff ||
                            !blnResult) {
                             timeSpan = ReportHelper.ConverTimeStampToTimeSpan(baseAction.TimeBegin,
                                                baseAction.TimeEnd);
@@ -204,7 +204,7 @@ namespace InsideOutsideRegionRpt
                         }
                         break;
 
-					  case Action.etActionType.E_ENTER_GEO:
+					  case Action.etActionType.AEnterGeo:
                         ActionEnterGeo action = (ActionEnterGeo) baseAction;
 						if(action.BEnter)
 						{
@@ -244,7 +244,7 @@ namespace InsideOutsideRegionRpt
 						}
 						break;
 
-					  case Action.etActionType.E_BEGIN : // file begin
+					  case Action.etActionType.ABegin : // file begin
 						nTimeBegin = baseAction.TimeBegin;
                         objRptData = new ReportData();
 						objRptData.strDriver = strDriver;
@@ -256,12 +256,12 @@ namespace InsideOutsideRegionRpt
 						reportDataList[nSelReportItem].nTimeBegin = nTimeBegin;
 						break;
 
-					  case Action.etActionType.E_END: 
+					  case Action.etActionType.AEnd: 
                         // Maps the segment start to its end. A second end for the same start
                         // throws, because Dictionary.Add rejects duplicate keys.
                         timeBeginEnd.Add(nTimeBegin, baseAction.TimeEnd);
-                        if (settings.WorkTime && dayStatus == EDayStatus.DAY_STATUS_INSIDE_WORKTIME ||
-                           settings.OutsideWorkTime && dayStatus == EDayStatus.DAY_STATUS_OUTSIDE_WORKTIME ||
+                        if (settings.WorkTime && dayStatus == EDayStatus.eWork ||
+                           settings.OutsideWorkTime && dayStatus == EDayStatus.eOff ||
                            !blnResult) {
                            // The end action's own span is counted as stop time.
                            timeSpan = ReportHelper.ConverTimeStampToTimeSpan(baseAction.TimeBegin,
@@ -277,7 +277,7 @@ namespace InsideOutsideRegionRpt
                         }
                         break;
 
-					  case Action.etActionType.E_DRIVER_ID: 
+					  case Action.etActionType.ADriverChange: 
                         DateTime dtDate = reportDataList[nSelReportItem].dtDate;
                         strDriver = ReportHelper.GetDriverName(baseAction);
                         // When only one row exists, the driver is written onto it instead of
@@ -297,7 +297,7 @@ namespace InsideOutsideRegionRpt
 						reportDataList[nSelReportItem].nTimeBegin = nTimeBegin;						
 						break;
 
-					  case Action.etActionType.E_WORK_START: 
+					  case Action.etActionType.ATimeChange: 
                         // Closes the current segment before starting a new day row for the same
                         // driver.
                         timeBeginEnd.Add(nTimeBegin, baseAction.TimeEnd);
@@ -313,7 +313,7 @@ namespace InsideOutsideRegionRpt
                         reportDataList[nSelReportItem].nTimeBegin = nTimeBegin;
                         break;
 
-					  case Action.etActionType.E_DAY_STATUS:
+					  case Action.etActionType.AMovementTag:
                         ActionMovementTag dayStatusAction = (ActionMovementTag)baseAction;
                         // The tag value is read directly as an EDayStatus. Later run and stop
                         // actions are filtered against it.

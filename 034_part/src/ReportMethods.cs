@@ -91,7 +91,7 @@ public class ReportMethods {
 		ReportHelper.AddXMLTag(ref strActionXML, "location", strLocation, false);
 
 		if (ReportHelper.TestPrivilege(137438953472L)) {
-			ReportHelper.AddXMLTag(ref strActionXML, "device", ReportHelper.GetHIDforMVR(objDev.HID).ToString(), false);
+			ReportHelper.AddXMLTag(ref strActionXML, "device", ReportHelper.GetHIDforSOLVEREN(objDev.HID).ToString(), false);
 		} else {
 			ReportHelper.AddXMLTag(ref strActionXML, "device", objDev.HID.ToString(), false);
 		}

@@ -42,6 +42,20 @@ public class CommonMethods
         }
     }
 
+    /// <summary>
+    /// The report filled with the data of the builder's XML file; the footer text goes after the
+    /// copyright line.
+    /// </summary>
+    public static ReportClass LoadReport(string strRptPath, string strReportsEngineVersion)
+    {
+        StopsPerRegionRpt.rptStopsPerRegion objReport = new StopsPerRegionRpt.rptStopsPerRegion();
+        DataSet dsReport = new DataSet();
+        dsReport.ReadXml(strRptPath);
+        objReport.SetDataSource(dsReport);
+        ReportHelper.TranslateReport(objReport, Phoenix.Report.modConstants.CURRENT_LANGUAGE, strReportsEngineVersion);
+        return objReport;
+    }
+
     public static void ExportReport(ref ReportClass objReport, string strFileName, ICOMExportFormatType ExportFormat)
     {
         try

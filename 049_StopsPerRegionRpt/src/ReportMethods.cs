@@ -5,6 +5,7 @@ using DataAnalysatorTestN;
 using STmodConstants;
 using System.IO;
 using System;
+using Phoenix.Report;
 
 
 public class ReportMethods
@@ -166,7 +167,7 @@ public class ReportMethods
                 // stay in agreement.
                 if (ReportHelper.TestPrivilege(137438953472L))
                 {
-                    device.InnerText = (ReportHelper.GetHIDforMVR(objDevice.HID)).ToString()
+                    device.InnerText = (ReportHelper.GetHIDforSOLVEREN(objDevice.HID)).ToString()
                         + ' ' + objDevice.name + ' ' + regNo;
                 }
                 else
@@ -192,12 +193,12 @@ public class ReportMethods
                 {
                     switch (act.ActionType)
                     {
-                        case ActionBase.etActionType.START:
+                        case ActionBase.etActionType.ABegin:
 
                             nCurGroupTime = act.TimeBegin;
 
                             break;
-                        case ActionBase.etActionType.END:
+                        case ActionBase.etActionType.AEnd:
                             {
                                 string objGlobInfo = "";
 
@@ -213,7 +214,7 @@ public class ReportMethods
                             }
                             break;
 
-                        case ActionBase.etActionType.DAY_SPLIT:
+                        case ActionBase.etActionType.ATimeChange:
                             {
                                 string objGlobInfo = "";
 
@@ -230,7 +231,7 @@ public class ReportMethods
                             }
                             break;
 
-                        case ActionBase.etActionType.REGION:
+                        case ActionBase.etActionType.AEnterGeo:
                             {
                                 var rgn = (ActionEnterGeo)act;
 
@@ -265,7 +266,7 @@ public class ReportMethods
                             }
                             break;
 
-                        case ActionBase.etActionType.STOP:
+                        case ActionBase.etActionType.AStop:
                             {
                                 // A stop inside several regions gives one action per region, and a
                                 // stop outside every region gives none.
@@ -281,7 +282,7 @@ public class ReportMethods
 
                                     if (ReportHelper.TestPrivilege(137438953472L))
                                     {
-                                        ReportHelper.AddXMLTag(ref objID, "device", (ReportHelper.GetHIDforMVR(objDevice.HID)).ToString() + ' ' + objDevice.name + ' ' + regNo, false);
+                                        ReportHelper.AddXMLTag(ref objID, "device", (ReportHelper.GetHIDforSOLVEREN(objDevice.HID)).ToString() + ' ' + objDevice.name + ' ' + regNo, false);
                                     }
                                     else
                                     {

@@ -2,7 +2,6 @@ using System;
 using System.Collections;
 
 using DataAnalysatorTestN;
-using STRecords;
 using STReportIntrfc;
 using STmodConstants;
 

@@ -8,7 +8,9 @@ using CrystalDecisions.Shared;
 using CrystalDecisions.CrystalReports.Engine;
 using STmodConstants;
 
-public class CommonMethods
+namespace STReportsCommon
+{
+public partial class CommonMethods
 {
     public static CultureInfo GetDefaultCultureInfo()
     {
@@ -60,4 +62,5 @@ public class CommonMethods
             throw new Exception(ex.Message);
         }
     }
+}
 }

@@ -3,7 +3,7 @@
 // _ISTMapDeviceConstructorEvents events for the device's stored records in that period, in time order (the data file
 // holds the actions and events themselves), between one Begin at the period's start and one End at its end. The
 // splitter adds its tags (MovementTag) and its day/week/month splits (TimeChange) and limits EnterGeo to its special
-// regions, if it has any.
+// regions, if it has any; with a time delta the intervals are cut to the part of each day (STIntervalSplitterClass.Windows).
 namespace ObvaZo
 {
     using System;
@@ -110,6 +110,11 @@ namespace ObvaZo
             {
                 if (sp.SpecialRegions.Count > 0)
                     actions = actions.Where(x => x.Name != "STActionEnterGeo" || sp.SpecialRegions.Contains(Tuple.Create(Db.Int(x, "GeoID"), Db.Int(x, "GeoType"))));
+                List<Tuple<int, int>> windows = sp.Windows(a.From, a.To).ToList();
+                if (windows.Count > 0)
+                    actions = windows.SelectMany(w => new[] { Generated("STActionMovementTag", nDeviceId, w.Item1, new XAttribute("Tag", 1)),
+                            Generated("STActionMovementTag", nDeviceId, w.Item2, new XAttribute("Tag", 0)) })
+                        .Concat(actions.SelectMany(x => InWindows(x, windows)));
                 actions = actions.Concat(sp.Tags.Where(t => t.Key >= a.From && t.Key <= a.To)
                         .Select(t => Generated("STActionMovementTag", nDeviceId, t.Key, new XAttribute("Tag", t.Value))))
                     .Concat(sp.Splits(a.From, a.To).Select(t => Generated("STActionTimeChange", nDeviceId, t)))
@@ -119,6 +124,26 @@ namespace ObvaZo
             foreach (XElement x in new[] { Generated("STActionBegin", nDeviceId, a.From) }.Concat(actions)
                     .Concat(new[] { Generated("STActionEnd", nDeviceId, a.To) }).ToList())
                 RaiseAction(x);
+        }
+
+        /// <summary>
+        /// A part-of-day analysis: a record of a moment stays; an interval is cut to each window it overlaps (its distance
+        /// pro rata) and is left out outside them.
+        /// </summary>
+        static IEnumerable<XElement> InWindows(XElement x, List<Tuple<int, int>> windows)
+        {
+            int b = Db.TimeOf(x), e = Db.Int(x, "TimeEnd");
+            if (e <= b)
+                return new[] { x };
+            return windows.Where(w => w.Item1 < e && w.Item2 > b).Select(w =>
+            {
+                XElement cut = new XElement(x);
+                int cb = Math.Max(b, w.Item1), ce = Math.Min(e, w.Item2);
+                cut.SetAttributeValue("TimeBegin", cb);
+                cut.SetAttributeValue("TimeEnd", ce);
+                cut.SetAttributeValue("DistanceDecimeters", Db.Num(x, "DistanceDecimeters") * (ce - cb) / (e - b));
+                return cut;
+            });
         }
 
         /// <summary>An action the stand-in makes (period ends, splits, tags): zero length, at the device's position at the time.</summary>
@@ -435,6 +460,24 @@ namespace ObvaZo
         public void AddTagRealTime(int nTime, int nRealTime, int Tag) { Tags.Add(new KeyValuePair<int, int>(nTime, Tag)); }
 
         public void SplitByTownHighWay(int bSplitByTownHighWay) => throw new NotImplementedException();
+
+        /// <summary>
+        /// With a time delta (both ends set), the part of each local day the analysis covers, within [from, to]: from
+        /// DeltaBegin to DeltaEnd, past midnight when DeltaEnd is not after DeltaBegin. The engine marks each with a
+        /// movement tag 1 at its begin and 0 at its end.
+        /// </summary>
+        internal IEnumerable<Tuple<int, int>> Windows(int from, int to)
+        {
+            if (DeltaBegin < 0 || DeltaEnd < 0)
+                yield break;
+            for (DateTime day = Db.FromUnix(from).ToLocalTime().Date.AddDays(-1); Db.Unix(day.ToUniversalTime()) < to; day = day.AddDays(1))
+            {
+                int midnight = Db.Unix(day.ToUniversalTime());
+                int b = Math.Max(from, midnight + DeltaBegin), e = Math.Min(to, midnight + DeltaEnd + (DeltaEnd <= DeltaBegin ? 86400 : 0));
+                if (b < e)
+                    yield return Tuple.Create(b, e);
+            }
+        }
 
         /// <summary>The split times inside (from, to): each local day/week/month start (moved by the time deltas); End closes the last.</summary>
         internal IEnumerable<int> Splits(int from, int to)
