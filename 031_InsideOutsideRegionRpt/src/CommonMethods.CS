@@ -12,6 +12,23 @@ namespace InsideOutsideRegionRpt
 	/// </summary>
 	public class CommonMethods
 	{
+		/// <summary>
+		/// The report filled with the data of the builder's XML file; the footer text goes after
+		/// the copyright line.
+		/// </summary>
+		static public ReportClass LoadReport(string strRptPath, string strReportsEngineVersion)
+		{
+			ReportClass objReport = new ReportClass() { ResourceName = "rptInsideOutsideRegion.rpt" };
+			System.Data.DataSet dsReport = new System.Data.DataSet();
+			dsReport.ReadXml(strRptPath);
+			// The layout's signature lines: the signatures set for this report.
+			dsReport.Tables.Add(new System.Data.DataTable("signatures") { Columns = { "position_left", "name_left", "position_right", "name_right" } });
+			ReportHelper.SignReport(objReport, ref dsReport);
+			objReport.SetDataSource(dsReport);
+			ReportHelper.TranslateReport(objReport, modConstants.CURRENT_LANGUAGE, strReportsEngineVersion);
+			return objReport;
+		}
+
 		static public void ExportReport(ref ReportClass objReport, 
 			string strFileName, ICOMExportFormatType ExportFormat)
 		{
