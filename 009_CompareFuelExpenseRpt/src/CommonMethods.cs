@@ -50,6 +50,20 @@ namespace CompareFuelExpenseRpt
 		}
 
 		/// <summary>
+		/// The report filled with the data of the builder's XML file; the footer text goes after
+		/// the copyright line.
+		/// </summary>
+		public static ReportClass LoadReport(string strRptPath, string strReportsEngineVersion)
+		{
+			ReportClass objReport = new ReportClass();
+			System.Data.DataSet dsReport = new System.Data.DataSet();
+			dsReport.ReadXml(strRptPath);
+			objReport.SetDataSource(dsReport);
+			ReportHelper.TranslateReport(objReport, modConstants.CURRENT_LANGUAGE, strReportsEngineVersion);
+			return objReport;
+		}
+
+		/// <summary>
 		/// Exports the report in the requested format, then checks that the target file exists. Any
 		/// failure is rethrown as a plain Exception that keeps only the message.
 		/// </summary>

@@ -3,6 +3,7 @@ using CompareFuelExpenseRpt;
 using CrystalDecisions.CrystalReports.Engine;
 using CrystalDecisions.Shared;
 using STmodConstants;
+using STReportIntrfc;
 
 namespace CompareFuelExpenseRpt
 {

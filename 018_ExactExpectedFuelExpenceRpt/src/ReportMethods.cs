@@ -59,7 +59,7 @@ namespace ExactExpectedFuelExpenceRpt
 				{
 					foreach (ActionBase a in result.actionList)
 					{
-						if (a.ActionType == ActionBase.etActionType.etStad)
+						if (a.ActionType == ActionBase.etActionType.AStop)
 						{
 							// Each parked interval is its end time minus its begin time, both
 							// converted from Unix timestamps to local time.
@@ -70,7 +70,7 @@ namespace ExactExpectedFuelExpenceRpt
 				}
 				foreach (RefuelAnalyser refuel in result.refuelListAnalyser)
 				{
-					if (refuel.RefuelType == RefuelAnalyser.ERefuelTypeAnalyser.etRefuel || refuel.RefuelType == RefuelAnalyser.ERefuelTypeAnalyser.etRefuelTerminal)
+					if (refuel.RefuelType == RefuelAnalyser.ERefuelTypeAnalyser.TypeConnect || refuel.RefuelType == RefuelAnalyser.ERefuelTypeAnalyser.TypeUser)
 					{
 						if (refuel.UserRefuel.Fuel > 0)
 						{

@@ -4,6 +4,7 @@ using CrystalDecisions.CrystalReports.Engine;
 using CrystalDecisions.ReportSource;
 using CrystalDecisions.Shared;
 using DataAnalysatorTestN;
+using STReportIntrfc;
 
 namespace ExactExpectedFuelExpenceRpt
 {

@@ -286,7 +286,7 @@ namespace FuelConsumptionRpt
 
                         switch (action.ActionType)
                         {
-                            case (ActionBase.etActionType.eatRefuelDifference):
+                            case (ActionBase.etActionType.AEnd):
                                 {
                                     // The total refuel amount is accumulated each time a
                                     // refuel-difference action is met, without being reset first.
@@ -311,7 +311,7 @@ namespace FuelConsumptionRpt
                                     info.dFuelConsum = info.dTotalRefuelAmount + info.dFuelBegin - info.dFuelEnd;
                                     break;
                                 }
-                            case (ActionBase.etActionType.eatEnterGeoZone):
+                            case (ActionBase.etActionType.AEnterGeo):
                                 {
                                     ActionEnterGeo ageo = (ActionEnterGeo)action;
                                     if (ageo.BEnter)

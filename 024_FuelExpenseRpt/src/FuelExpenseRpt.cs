@@ -68,7 +68,7 @@ public class ReportMethods
             ECalibrationType calibration = objRptDataLoader.GetCalibration(stDevice.BoxID);
             // Calibration reads "yes" for every type except etOriginal.
             bool flag = true;
-            if (calibration == ECalibrationType.etOriginal)
+            if (calibration == ECalibrationType.eNotCalibrated)
             {
                 flag = false;
             }
@@ -119,7 +119,7 @@ public class ReportMethods
                 newChild2 = xmlDoc.CreateElement("device");
                 if (ReportHelper.TestPrivilege(137438953472L))
                 {
-                    newChild2.InnerText = ReportHelper.GetHIDforMVR(stDevice.HID).ToString();
+                    newChild2.InnerText = ReportHelper.GetHIDforSOLVEREN(stDevice.HID).ToString();
                 }
                 else
                 {
@@ -138,12 +138,12 @@ public class ReportMethods
                 // actions before it.
                 foreach (ActionBase actionBase in actionList.actionList)
                 {
-                    if (actionBase.ActionType == ActionBase.etActionType.etDriverChanged)
+                    if (actionBase.ActionType == ActionBase.etActionType.ADriverChange)
                     {
                         ActionDriverChange actionDriverChange = (ActionDriverChange)actionBase;
                         // Only pass-card changes update the driver. Any other channel reuses the
                         // last name, which the hashtable then skips as a duplicate.
-                        if (actionDriverChange.Chanel == ActionDriverChange.EChannel.etPassCard)
+                        if (actionDriverChange.Chanel == ActionDriverChange.EChannel.eDriver)
                         {
                             if (actionDriverChange.DriverName.Trim().Length == 0)
                             {
@@ -163,18 +163,18 @@ public class ReportMethods
                             hashtable.Add(st_itmDriver, st_itmDriver);
                         }
                     }
-                    if (actionBase.ActionType == ActionBase.etActionType.etRefull || actionBase.ActionType == ActionBase.etActionType.etDrainage)
+                    if (actionBase.ActionType == ActionBase.etActionType.AStop || actionBase.ActionType == ActionBase.etActionType.AEnd)
                     {
                         string st_tmpChangeCostCenter = objRptDataLoader.GetCostCenter(stDevice.automobileID, actionBase.TimeBegin);
                         // A refuel starts a new row only when the cost centre at its time differs
                         // from the current one. A drainage always starts one.
-                        if (!(st_tmpCostCenter == st_tmpChangeCostCenter) || actionBase.ActionType == ActionBase.etActionType.etDrainage)
+                        if (!(st_tmpCostCenter == st_tmpChangeCostCenter) || actionBase.ActionType == ActionBase.etActionType.AEnd)
                         {
                             float num3 = 0f;
                             float num4 = 0f;
                             // The loop relies on time order: it stops at the first analysed refuel
                             // ending after this action. Ignored entries and those ending before
-                            // the period start are skipped.
+                            // the row's start are skipped.
                             foreach (RefuelAnalyser refuelAnalyser in actionList.refuelListAnalyser)
                             {
                                 if (refuelAnalyser.Ignored)
@@ -221,36 +221,37 @@ public class ReportMethods
                             string text3 = "";
                             if (ReportHelper.TestPrivilege(137438953472L))
                             {
-                                ReportHelper.AddXMLTag(ref text3, "device", ReportHelper.GetHIDforMVR(stDevice.HID).ToString(), bBold: false);
+                                ReportHelper.AddXMLTag(ref text3, "device", ReportHelper.GetHIDforSOLVEREN(stDevice.HID).ToString(), resetXML: false);
                             }
                             else
                             {
-                                ReportHelper.AddXMLTag(ref text3, "device", stDevice.HID.ToString(), bBold: false);
+                                ReportHelper.AddXMLTag(ref text3, "device", stDevice.HID.ToString(), resetXML: false);
                             }
-                            ReportHelper.AddXMLTag(ref text3, "driver", st_Driver, bBold: false);
-                            ReportHelper.AddXMLTag(ref text3, "automobile", st_Name, bBold: false);
-                            ReportHelper.AddXMLTag(ref text3, "reg_num", st_Reg, bBold: false);
-                            ReportHelper.AddXMLTag(ref text3, "distance", num8.ToString("0.000"), bBold: false);
-                            ReportHelper.AddXMLTag(ref text3, "fuel_beg", fuelBegin.ToString("0.00"), bBold: false);
-                            ReportHelper.AddXMLTag(ref text3, "fuel_end", num5.ToString("0.00"), bBold: false);
-                            ReportHelper.AddXMLTag(ref text3, "refuel", num3.ToString("0.00"), bBold: false);
-                            ReportHelper.AddXMLTag(ref text3, "drain", num4.ToString("0.00"), bBold: false);
-                            ReportHelper.AddXMLTag(ref text3, "consumption", num6.ToString("0.00"), bBold: false);
-                            ReportHelper.AddXMLTag(ref text3, "calibration", st_tmpCalibration, bBold: false);
-                            ReportHelper.AddXMLTag(ref text3, "periodReport", ReportDataLoader.FormatLocalTimePeriod(dtDateFrom, dtDateTo), bBold: false);
-                            ReportHelper.AddXMLTag(ref text3, "devicesCount", "1", bBold: false);
-                            ReportHelper.AddXMLTag(ref text3, "Location", st_Note, bBold: false);
-                            ReportHelper.AddXMLTag(ref text3, "CostCenter", st_tmpCostCenter, bBold: false);
+                            ReportHelper.AddXMLTag(ref text3, "driver", st_Driver, resetXML: false);
+                            ReportHelper.AddXMLTag(ref text3, "automobile", st_Name, resetXML: false);
+                            ReportHelper.AddXMLTag(ref text3, "reg_num", st_Reg, resetXML: false);
+                            ReportHelper.AddXMLTag(ref text3, "distance", num8.ToString("0.000"), resetXML: false);
+                            ReportHelper.AddXMLTag(ref text3, "fuel_beg", fuelBegin.ToString("0.00"), resetXML: false);
+                            ReportHelper.AddXMLTag(ref text3, "fuel_end", num5.ToString("0.00"), resetXML: false);
+                            ReportHelper.AddXMLTag(ref text3, "refuel", num3.ToString("0.00"), resetXML: false);
+                            ReportHelper.AddXMLTag(ref text3, "drain", num4.ToString("0.00"), resetXML: false);
+                            ReportHelper.AddXMLTag(ref text3, "consumption", num6.ToString("0.00"), resetXML: false);
+                            ReportHelper.AddXMLTag(ref text3, "calibration", st_tmpCalibration, resetXML: false);
+                            ReportHelper.AddXMLTag(ref text3, "periodReport", ReportDataLoader.FormatLocalTimePeriod(dtDateFrom, dtDateTo), resetXML: false);
+                            ReportHelper.AddXMLTag(ref text3, "devicesCount", "1", resetXML: false);
+                            ReportHelper.AddXMLTag(ref text3, "Location", st_Note, resetXML: false);
+                            ReportHelper.AddXMLTag(ref text3, "CostCenter", st_tmpCostCenter, resetXML: false);
                             // All the tags built so far become the content of one "action"
                             // element. This must run after the other tags.
-                            ReportHelper.AddXMLTag(ref text3, "action", text3, bBold: true);
+                            ReportHelper.AddXMLTag(ref text3, "action", text3, resetXML: true);
                             xmlDocumentFragment = xmlDoc.CreateDocumentFragment();
                             // Assigning InnerXml parses the text, so text3 must be well-formed XML
                             // at this point.
                             xmlDocumentFragment.InnerXml = text3;
                             xmlElement.AppendChild(xmlDocumentFragment);
-                            // The end level, mileage and cost centre carry over as the next row's
-                            // starting values.
+                            // The end time, level, mileage and cost centre carry over as the next
+                            // row's starting values.
+                            dtDateFrom2 = ReportDataLoader.ConvertFromUnixTimestamp(actionBase.TimeEnd).ToLocalTime();
                             num3 = 0;
                             num = num7;
                             fuelBegin = num5;

@@ -32,6 +32,20 @@ public class CommonMethods
 			dsDestination.Tables[dt.TableName].Rows.Add(dr);
 		}
 	}
+	/// <summary>
+	/// The report (its only Crystal class, the logo variant) filled with the data of the builder's
+	/// XML file; the footer text goes after the copyright line.
+	/// </summary>
+	public static ReportClass LoadReport(string strRptPath, string strReportsEngineVersion)
+	{
+		FuelRunRpt.rptFuelRunNorvivio objReport = new FuelRunRpt.rptFuelRunNorvivio();
+		DataSet dsReport = new DataSet();
+		dsReport.ReadXml(strRptPath);
+		objReport.SetDataSource(dsReport);
+		ReportHelper.TranslateReport(objReport, modConstants.CURRENT_LANGUAGE, strReportsEngineVersion);
+		return objReport;
+	}
+
 	//Експортиране на отчета
 	public static void ExportReport(ref ReportClass objReport, string strFileName, ICOMExportFormatType ExportFormat)
 	{ 

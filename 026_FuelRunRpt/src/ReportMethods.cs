@@ -92,7 +92,7 @@ public class ReportMethods
 			bool calibrated = true;
 			// Only the explicit non-calibrated type shows as "no". Every other calibration value
 			// shows "yes".
-			if (calibration == ECalibrationType.enCalibrationTypeNonCalibrated)
+			if (calibration == ECalibrationType.eNotCalibrated)
 			{
 				calibrated = false;
 			}
@@ -125,7 +125,7 @@ public class ReportMethods
 				XmlElement deviceNode = xmlDocument.CreateElement("device");
 				if (ReportHelper.TestPrivilege(137438953472L))
 				{
-					deviceNode.InnerText = ReportHelper.GetHIDforMVR(device.HID).ToString();
+					deviceNode.InnerText = ReportHelper.GetHIDforSOLVEREN(device.HID).ToString();
 				}
 				else
 				{
@@ -136,10 +136,10 @@ public class ReportMethods
 				double refuelSum = 0.0;
 				foreach (ActionBase action in actionList.actionList)
 				{
-					if (action.ActionType == ActionBase.etActionType.enDriverChange)
+					if (action.ActionType == ActionBase.etActionType.ADriverChange)
 					{
 						ActionDriverChange driverChange = (ActionDriverChange)action;
-						if (driverChange.Chanel == ActionDriverChange.EChannel.enDriver1)
+						if (driverChange.Chanel == ActionDriverChange.EChannel.eDriver)
 						{
 							// Falls back to the card ID when the driver name is blank.
 							if (driverChange.DriverName.Trim().Length == 0)
@@ -155,16 +155,16 @@ public class ReportMethods
 						// ,Bob".
 						strDriver = strDriver + " ," + strDriverName;
 					}
-					if (action.ActionType == ActionBase.etActionType.enEngineStart)
+					if (action.ActionType == ActionBase.etActionType.ABegin)
 					{
 						strCostCenter = objRptDataLoader.GetCostCenter(device.automobileID, action.TimeBegin);
 					}
-					if (action.ActionType == ActionBase.etActionType.enEngineStop || action.ActionType == ActionBase.etActionType.enDeviceChange)
+					if (action.ActionType == ActionBase.etActionType.AStop || action.ActionType == ActionBase.etActionType.AEnd)
 					{
 						string costCenter = objRptDataLoader.GetCostCenter(device.automobileID, action.TimeBegin);
 						// A device change always closes a segment. An engine stop closes one only
 						// when the cost center has changed.
-						if (strCostCenter != costCenter || action.ActionType == ActionBase.etActionType.enDeviceChange)
+						if (strCostCenter != costCenter || action.ActionType == ActionBase.etActionType.AEnd)
 						{
 							char trimChar = ',';
 							strDriver = strDriver.Trim();
@@ -178,7 +178,7 @@ public class ReportMethods
 							ReportInfo reportInfo = new ReportInfo();
 							if (ReportHelper.TestPrivilege(137438953472L))
 							{
-								reportInfo.device = ReportHelper.GetHIDforMVR(device.HID).ToString();
+								reportInfo.device = ReportHelper.GetHIDforSOLVEREN(device.HID).ToString();
 							}
 							else
 							{

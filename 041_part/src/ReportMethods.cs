@@ -102,10 +102,10 @@ public class ReportMethods
                 ReportResult objReport = objRptDataLoader.GetActionList(device.BoxID);
                 objXmlElement = objXmlDoc.CreateElement("device");
                 // With the MaskMVR privilege, the HID written to the devices list goes through
-                // GetHIDforMVR instead of the raw HID.
-                if (STmodConstants.ReportHelper.TestPrivilege((long)ReportHelper.EPrivileges.MaskMVR))
+                // GetHIDforSOLVEREN instead of the raw HID.
+                if (STmodConstants.ReportHelper.TestPrivilege(ReportHelper.USER_SOLVEREN))
                 {
-                    objXmlElement.InnerText = STmodConstants.ReportHelper.GetHIDforMVR(device.HID).ToString();
+                    objXmlElement.InnerText = STmodConstants.ReportHelper.GetHIDforSOLVEREN(device.HID).ToString();
                 }
                 else
                 {
@@ -118,10 +118,10 @@ public class ReportMethods
 
                 foreach (ActionBase actionItem in objReport.actionList)
                 {
-                    if (actionItem.ActionType == ActionBase.etActionType.DriverChange)
+                    if (actionItem.ActionType == ActionBase.etActionType.ADriverChange)
                     {
                         ActionDriverChange action = (ActionDriverChange)actionItem;
-                        if (action.Chanel == ActionDriverChange.EChannel.ECH_Main)
+                        if (action.Chanel == ActionDriverChange.EChannel.eDriver)
                         {
                             // Only main-channel changes update the current driver; a change on
                             // another channel is still recorded, carrying the last main-channel
@@ -178,7 +178,7 @@ public class ReportMethods
 
                         switch (refuelItem.RefuelType)
                         {
-                            case DataAnalysatorTestN.RefuelAnalyser.ERefuelTypeAnalyser.tpSystem:
+                            case DataAnalysatorTestN.RefuelAnalyser.ERefuelTypeAnalyser.TypeSystem:
                                 strColorStr = "255;0;0";
                                 // The location is only reassigned in the three listed refuel
                                 // types, so any other type reuses the location of the previous
@@ -186,12 +186,12 @@ public class ReportMethods
                                 strLocation = objRptDataLoader.GetAddresByDeviceLoadedTime(refuelItem.DeviceID, refuelItem.TimeRealUtc);
                                 strNote = refuelItem.SystemRefuel.Note;
                                 break;
-                            case DataAnalysatorTestN.RefuelAnalyser.ERefuelTypeAnalyser.tpUser:
+                            case DataAnalysatorTestN.RefuelAnalyser.ERefuelTypeAnalyser.TypeUser:
                                 strColorStr = "0;0;255";
                                 strLocation = objRptDataLoader.GetAddresByDeviceLoadedTime(refuelItem.DeviceID, refuelItem.TimeRealUtc);
                                 strNote = refuelItem.UserRefuel.Note;
                                 break;
-                            case DataAnalysatorTestN.RefuelAnalyser.ERefuelTypeAnalyser.tpAdmin:
+                            case DataAnalysatorTestN.RefuelAnalyser.ERefuelTypeAnalyser.TypeConnect:
                                 // An admin-confirmed refuel is shown bold in blue; an unconfirmed
                                 // one stays black.
                                 if (refuelItem.UserRefuel.AdminConfirmed)
@@ -220,7 +220,7 @@ public class ReportMethods
                         // gets the same yes/no value.
                         ECalibrationType calType = objRptDataLoader.GetCalibration(device.BoxID);
                         bool bIsCalibrated = true;
-                        if (calType == ECalibrationType.NotCalibrated)
+                        if (calType == ECalibrationType.eNotCalibrated)
                         {
                             bIsCalibrated = false;
                         }

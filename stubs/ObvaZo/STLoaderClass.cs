@@ -12,7 +12,8 @@
 //     STDBFilter (+ Devices: box ids), OnCombinedAlertInfo, OnFleetNotificationType (raised by Load* calls)
 //   STDBAutomobile (a device's AutomobileID) -> its STDBAutomobileType (AutoTypeID) -> STDBAutomobileKind (AutomobileKindID)
 //   STDBDevice (+ GroupID, CalibrationType 0 auto/1 manual, FuelNormal l/100 km, FuelTank,
-//     FuelName) with children Sensor (RealID, SensorID) and FuelNorma (GetFuelNormaExt parameter names)
+//     FuelName) with children Sensor (RealID, SensorID) and FuelNorma (GetFuelNormaExt parameter names; the season
+//     dates summer_from, summer_to, winter_from, winter_to are day + 256 x month)
 //   STDBDriver (+ AutomobileID) with children Card (IDCardNumber, Work 1 = a work card)
 //   CostCenter AutomobileID Time ID     the automobile's cost centre from that time on
 //   CalendarDay Day                     a day the work calendar defines
@@ -34,8 +35,9 @@
 // An analysis of [from, to] raises the device's stored records whose time (TimeBegin, SensorTime, TimeStamp, nTime)
 // lies in [from, to], in time order, between a Begin at from and an End at to (positions from the track); the
 // engine's own GPS analysis is not rebuilt. A DriverChange without DriverName
-// gets the card's driver by the driver mask, an EnterGeo without regionName its region's name. Refuel edits and
-// SetReportsLogo are written back to the file. All the objects of a run share one copy of a data file.
+// gets the card's driver by the driver mask, an EnterGeo without regionName its region's name. Refuel edits are kept
+// in the data for the run, not in the file; SetReportsLogo is written back to the file. All the objects of a run
+// share one copy of a data file.
 namespace ObvaZo
 {
     using System;

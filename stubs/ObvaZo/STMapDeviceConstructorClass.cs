@@ -323,7 +323,6 @@ namespace ObvaZo
             Data.Root.Add(new XElement("STRefuel", new XAttribute("BoxID", nDeviceId), new XAttribute("RecID", id), new XAttribute("Type", 1),
                 new XAttribute("Fuel", AmountUserRefuel), new XAttribute("TimeBegin", timeSystemRefuel), new XAttribute("TimeEnd", timeSystemRefuel),
                 new XAttribute("PriceNoVAT", FuelPrice)));
-            Data.Save();
             return id;
         }
 
@@ -333,27 +332,23 @@ namespace ObvaZo
             XElement sys = ((STRefuelClass)systemRefuel).X, user = ((STRefuelClass)userRefuel).X;
             user.SetAttributeValue("TimeBegin", Db.Int(sys, "TimeBegin"));
             user.SetAttributeValue("TimeEnd", Db.Int(sys, "TimeEnd"));
-            Data.Save();
             return 1;
         }
 
         public void ZerroRefuel(STRefuel pRefuel)
         {
             ((STRefuelClass)pRefuel).X.SetAttributeValue("Fuel", 0);
-            Data.Save();
         }
 
         public void AddIgnoredRefuel(int TimeStampUINT, int nDeviceId)
         {
             Data.Root.Add(new XElement("STIgnoredRefuel", new XAttribute("BoxID", nDeviceId), new XAttribute("RecID", Data.NextRecID("STIgnoredRefuel")),
                 new XAttribute("TimeStamp", TimeStampUINT)));
-            Data.Save();
         }
 
         public void DeleteIgnoredRefuel(int RecID)
         {
             Data.All("STIgnoredRefuel").Where(x => Db.Int(x, "RecID") == RecID).Remove();
-            Data.Save();
         }
 
         /// <summary>1 when the refuel was found and noted, else 0.</summary>
@@ -373,7 +368,6 @@ namespace ObvaZo
             if (refuel == null)
                 return 0;
             refuel.SetAttributeValue("Note", note ?? "");
-            Data.Save();
             return 1;
         }
 

@@ -64,8 +64,8 @@ namespace SmartTrackerReports.Tests
                     // The menu bar lies inside the window, below its top edge.
                     Assert.True(menu.PointToScreen(System.Drawing.Point.Empty).Y >= frm.Top);
                     ToolStripMenuItem reports = (ToolStripMenuItem)menu.Items["mnuReports"];
-                    // Only General has installed reports; the other categories are removed.
-                    Assert.Equal(new[] { "mnuCommonReports" }, reports.DropDownItems.Cast<ToolStripItem>().Select(i => i.Name));
+                    // Only General, Fuel and Compare fuel expense have installed reports; the other categories are removed.
+                    Assert.Equal(new[] { "mnuCommonReports", "mnuFuelReport", "mnuCompareFuelReport" }, reports.DropDownItems.Cast<ToolStripItem>().Select(i => i.Name));
                     Assert.True(reports.DropDownItems[0].Available);
                     Assert.Equal("frmMain_mnuCommonReports", reports.DropDownItems[0].Text);
                 }

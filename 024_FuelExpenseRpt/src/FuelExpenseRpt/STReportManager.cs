@@ -203,7 +203,7 @@ Description	  :  This is a main class loads reports, and get the reports.Also it
             
             // Devices are passed by ref, so DevicesToReport may hold a different object after this
             // call.
-            ReportMethods.Create_Fuel_Expense_Report(m_strNameStamp  , m_dtDateFrom, m_dtDateTo, ref m_DeviceToReport,ref m_ReportFiles, ref objLoader, m_objTagReport);
+            global::ReportMethods.Create_Fuel_Expense_Report(m_strNameStamp  , m_dtDateFrom, m_dtDateTo, ref m_DeviceToReport,ref m_ReportFiles, ref objLoader, m_objTagReport);
           }
           catch(Exception oException)
           {

@@ -76,6 +76,10 @@ namespace Smart_Tracker_Reports
                         privateMemorySize = process.PrivateMemorySize;
                     }
 
+                    // .NET throws for a counter category the system lacks, and the catch below carries on;
+                    // Mono answers 0 for Windows' "Memory" category instead, so it is sent the same way.
+                    if (!PerformanceCounterCategory.Exists("Memory"))
+                        throw new InvalidOperationException("Memory");
                     PerformanceCounter ramCounter = new PerformanceCounter("Memory", "Available MBytes");
                     float availableMemory = ramCounter.NextValue();
 

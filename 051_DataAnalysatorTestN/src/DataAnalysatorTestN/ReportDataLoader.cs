@@ -1254,11 +1254,13 @@ namespace DataAnalysatorTestN
         }
 
         /// <summary>
-        /// Marks the analysed refuels whose time the engine keeps as ignored.
+        /// Marks the analysed refuels whose time the engine keeps as ignored; a device not analysed yet has none.
         /// </summary>
         public void ApplyIgnoredRefuels(int nDeviceID)
         {
             ReportResult result = GetActionList(nDeviceID);
+            if (result == null)
+                return;
             foreach (RefuelAnalyser refuel in result.refuelListAnalyser)
             {
                 int nTime = ConvertToUnixTimestamp(refuel.TimeRealUtc);
