@@ -32,6 +32,23 @@ public class CommonMethods
 			dsDestination.Tables[dt.TableName].Rows.Add(dr);
 		}
 	}
+	/// <summary>
+	/// The report (its only Crystal class, the logo variant) filled with the data of the builder's
+	/// XML file; the footer text goes after the copyright line.
+	/// </summary>
+	public static ReportClass LoadReport(string strRptPath, string strReportsEngineVersion)
+	{
+		FuelRunRpt.rptFuelRunNorvivio objReport = new FuelRunRpt.rptFuelRunNorvivio();
+		DataSet dsReport = new DataSet();
+		dsReport.ReadXml(strRptPath);
+		// The layout's signature lines: the signatures set for this report.
+		dsReport.Tables.Add(new System.Data.DataTable("signatures") { Columns = { "position_left", "name_left", "position_right", "name_right" } });
+		ReportHelper.SignReport(objReport, ref dsReport);
+		objReport.SetDataSource(dsReport);
+		ReportHelper.TranslateReport(objReport, modConstants.CURRENT_LANGUAGE, strReportsEngineVersion);
+		return objReport;
+	}
+
 	//Експортиране на отчета
 	public static void ExportReport(ref ReportClass objReport, string strFileName, ICOMExportFormatType ExportFormat)
 	{ 

@@ -65,8 +65,8 @@ namespace SmartTrackerReports.Tests
                     Assert.True(menu.PointToScreen(System.Drawing.Point.Empty).Y >= frm.Top);
                     ToolStripMenuItem reports = (ToolStripMenuItem)menu.Items["mnuReports"];
                     // Only these categories have installed reports; the other categories are removed.
-                    Assert.Equal(new[] { "mnuCommonReports", "mnuRegionReport", "mnuCurrentMoment", "mnuDayPart", "publicTransportToolStripMenuItem", "mnuCombinedAlerts", "mnuAutoparkReport" },
-                        reports.DropDownItems.Cast<ToolStripItem>().Select(i => i.Name));
+                    Assert.Equal(new[] { "mnuCommonReports", "mnuFuelReport", "mnuRegionReport", "mnuCurrentMoment", "mnuDayPart", "publicTransportToolStripMenuItem",
+                        "mnuCombinedAlerts", "mnuCompareFuelReport", "mnuAutoparkReport" }, reports.DropDownItems.Cast<ToolStripItem>().Select(i => i.Name));
                     Assert.True(reports.DropDownItems[0].Available);
                     Assert.Equal("frmMain_mnuCommonReports", reports.DropDownItems[0].Text);
                 }
