@@ -17,9 +17,7 @@ namespace CombinedAlertsSummaryRpt
 			ReportClass objReport = new ReportClass() { ResourceName = "rptCombinedAlertsSummary.rpt" };
 			System.Data.DataSet dsReport = new System.Data.DataSet();
 			dsReport.ReadXml(strRptPath);
-			// The layout's signature lines: the signatures set for this report.
-			dsReport.Tables.Add(new System.Data.DataTable("signatures") { Columns = { "position_left", "name_left", "position_right", "name_right" } });
-			ReportHelper.SignReport(objReport, ref dsReport);
+			ReportHelper.AddSignatures(objReport, dsReport);
 			objReport.SetDataSource(dsReport);
 			ReportHelper.TranslateReport(objReport, modConstants.CURRENT_LANGUAGE, strReportsEngineVersion);
 			return objReport;

@@ -15,9 +15,7 @@ namespace DistanceOutsideRegionRpt
 			ReportClass objReport = new ReportClass() { ResourceName = "rptDistanceOutsideRegion.rpt" };
 			System.Data.DataSet dsReport = new System.Data.DataSet();
 			dsReport.ReadXml(strRptPath);
-			// The layout's signature lines: the signatures set for this report.
-			dsReport.Tables.Add(new System.Data.DataTable("signatures") { Columns = { "position_left", "name_left", "position_right", "name_right" } });
-			STmodConstants.ReportHelper.SignReport(objReport, ref dsReport);
+			STmodConstants.ReportHelper.AddSignatures(objReport, dsReport);
 			objReport.SetDataSource(dsReport);
 			STmodConstants.ReportHelper.TranslateReport(objReport, modConstants.CURRENT_LANGUAGE, strReportsEngineVersion);
 			return objReport;

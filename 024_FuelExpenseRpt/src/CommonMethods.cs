@@ -15,9 +15,7 @@ public class CommonMethods
         FuelExpenseRpt.rptFuelExpense objReport = new FuelExpenseRpt.rptFuelExpense();
         DataSet dsReport = new DataSet();
         dsReport.ReadXml(strRptPath);
-        // The layout's signature lines: the signatures set for this report.
-        dsReport.Tables.Add(new System.Data.DataTable("signatures") { Columns = { "position_left", "name_left", "position_right", "name_right" } });
-        ReportHelper.SignReport(objReport, ref dsReport);
+        ReportHelper.AddSignatures(objReport, dsReport);
         objReport.SetDataSource(dsReport);
         ReportHelper.TranslateReport(objReport, modConstants.CURRENT_LANGUAGE, strReportsEngineVersion);
         return objReport;

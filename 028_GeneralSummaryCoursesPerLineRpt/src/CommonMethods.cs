@@ -18,9 +18,7 @@ namespace GeneralSummaryCoursesPerLineRpt
             rptGeneralSummaryCoursesPerLine objReport = new rptGeneralSummaryCoursesPerLine();
             DataSet dsReport = new DataSet();
             dsReport.ReadXml(strRptPath);
-            // The layout's signature lines: the signatures set for this report.
-            dsReport.Tables.Add(new System.Data.DataTable("signatures") { Columns = { "position_left", "name_left", "position_right", "name_right" } });
-            ReportHelper.SignReport(objReport, ref dsReport);
+            ReportHelper.AddSignatures(objReport, dsReport);
             SortedDictionary<string, TotalLineData> dictLines = new SortedDictionary<string, TotalLineData>();
             if (dsReport.Tables.Contains("action"))
             {

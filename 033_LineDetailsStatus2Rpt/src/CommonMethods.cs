@@ -53,9 +53,7 @@ namespace LineDetailsStatus2Rpt
             ReportClass objReport = new ReportClass() { ResourceName = "rptLineDetailsStatus2.rpt" };
             DataSet dsReport = new DataSet();
             dsReport.ReadXml(strRptPath);
-            // The layout's signature lines: the signatures set for this report.
-            dsReport.Tables.Add(new System.Data.DataTable("signatures") { Columns = { "position_left", "name_left", "position_right", "name_right" } });
-            ReportHelper.SignReport(objReport, ref dsReport);
+            ReportHelper.AddSignatures(objReport, dsReport);
             eStatus eFilter = GetStatusFilter();
             if (dsReport.Tables.Contains("action"))
             {

@@ -577,9 +577,7 @@ public class CommonMethods
         rptMissedCourses objReport = new rptMissedCourses();
         DataSet dsReport = new DataSet();
         dsReport.ReadXml(strRptPath);
-        // The layout's signature lines: the signatures set for this report.
-        dsReport.Tables.Add(new System.Data.DataTable("signatures") { Columns = { "position_left", "name_left", "position_right", "name_right" } });
-        ReportHelper.SignReport(objReport, ref dsReport);
+        ReportHelper.AddSignatures(objReport, dsReport);
         TotalReportInfo objTotal = new TotalReportInfo();
         if (dsReport.Tables.Contains("action"))
         {

@@ -2676,6 +2676,15 @@ namespace STmodConstants
         }
 
         /// <summary>
+        /// Gives the report data the layout's "signatures" table and fills it with the signatures set for this report.
+        /// </summary>
+        public static void AddSignatures(CrystalDecisions.CrystalReports.Engine.ReportClass rpt, System.Data.DataSet dsDest)
+        {
+            dsDest.Tables.Add(new DataTable("signatures") { Columns = { "position_left", "name_left", "position_right", "name_right" } });
+            SignReport(rpt, ref dsDest);
+        }
+
+        /// <summary>
         /// Fills the "signatures" table with the signatures set for this report, two per row, in
         /// list order: left, then right.
         /// </summary>

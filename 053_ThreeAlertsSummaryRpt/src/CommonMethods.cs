@@ -24,9 +24,7 @@ namespace ThreeAlertsSummaryRpt
             ReportClass objReport = new ReportClass() { ResourceName = "rptThreeAlertsSummary.rpt" };
             System.Data.DataSet dsReport = new System.Data.DataSet();
             dsReport.ReadXml(strRptPath);
-            // The layout's signature lines: the signatures set for this report.
-            dsReport.Tables.Add(new System.Data.DataTable("signatures") { Columns = { "position_left", "name_left", "position_right", "name_right" } });
-            ReportHelper.SignReport(objReport, ref dsReport);
+            ReportHelper.AddSignatures(objReport, dsReport);
             objReport.SetDataSource(dsReport);
             ReportHelper.TranslateReport(objReport, modConstants.CURRENT_LANGUAGE, strReportsEngineVersion);
             return objReport;

@@ -44,9 +44,7 @@ namespace TravelPassDriverCheckRpt
             rptTravelPassDriverCheck2_2 objReport = new rptTravelPassDriverCheck2_2();
             System.Data.DataSet dsReport = new System.Data.DataSet();
             dsReport.ReadXml(strRptPath);
-            // The layout's signature lines: the signatures set for this report.
-            dsReport.Tables.Add(new System.Data.DataTable("signatures") { Columns = { "position_left", "name_left", "position_right", "name_right" } });
-            ReportHelper.SignReport(objReport, ref dsReport);
+            ReportHelper.AddSignatures(objReport, dsReport);
 
             List<Total> listTotal = new List<Total>();
             if (dsReport.Tables.Contains("action"))
