@@ -101,7 +101,7 @@ namespace SmartTrackerReports.Tests
         /// Runs the action on a thread of its own, whose message loop holds only its own windows' timers (a window
         /// another test disposed unclosed keeps its timer on that test's thread).
         /// </summary>
-        private static void OnOwnThread(Action action)
+        internal static void OnOwnThread(Action action)
         {
             Exception error = null;
             Thread thread = new Thread(() => { try { action(); } catch (Exception ex) { error = ex; } });

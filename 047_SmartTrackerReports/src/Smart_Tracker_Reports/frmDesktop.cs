@@ -780,6 +780,11 @@ namespace Smart_Tracker_Reports
                 // The keys are copied so the hashtable can be changed inside the loop.
                 object[] objKeys = new object[m_objReports.Keys.Count];
                 m_objReports.Keys.CopyTo(objKeys, 0);
+                // Mono's ListView keeps the focused item by its place in the list and reads it while it lays out
+                // the rest after each removal; a place left behind by the removals ends the program. The focus
+                // is let go first.
+                if (lvReports.FocusedItem != null)
+                    lvReports.FocusedItem.Focused = false;
 
                 foreach (ListViewItem item in objItems)
                 {

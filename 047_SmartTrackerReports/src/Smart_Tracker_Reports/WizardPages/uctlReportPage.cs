@@ -214,6 +214,10 @@ namespace Smart_Tracker_Reports.WizardPages
 
         private void SelectReports()
         {
+            // Both lists lay themselves out once after the move (Mono's ListView grows its table of item
+            // places only then; a paint between the moves reads past it).
+            lvReports.BeginUpdate();
+            lvSelectedReports.BeginUpdate();
             foreach (ListViewItem lv in lvReports.SelectedItems)
             {
                 // The clone is added because a ListViewItem can belong to only one ListView;
@@ -221,15 +225,21 @@ namespace Smart_Tracker_Reports.WizardPages
                 lvSelectedReports.Items.Add((ListViewItem)lv.Clone());
                 lvReports.Items.Remove(lv);
             }
+            lvSelectedReports.EndUpdate();
+            lvReports.EndUpdate();
         }
 
         private void DeselectReports()
         {
+            lvReports.BeginUpdate();
+            lvSelectedReports.BeginUpdate();
             foreach(ListViewItem lv in lvSelectedReports.SelectedItems)
             {
                 lvReports.Items.Add((ListViewItem)lv.Clone());
                 lvSelectedReports.Items.Remove(lv);
             }
+            lvSelectedReports.EndUpdate();
+            lvReports.EndUpdate();
         }
     }
 }
