@@ -106,10 +106,10 @@ namespace CompareFuelExpenseRpt
 				STmodConstants.ReportHelper.AddXMLTag(ref strValue, "economycmp100", dCmp.ToString());
 				if (dCmp > 0.0)
 				{
-					// The per-100 difference is scaled by month 2's distance in metres / 1000. For
-					// example, 0.5 × 200000 / 1000 gives 100. Exactly one of economycmpL and
+					// The per-100 km difference is scaled by month 2's distance in km (metres / 1000) / 100. For
+					// example, 0.5 × 200000 / 1000 / 100 gives 1 litre. Exactly one of economycmpL and
 					// overexpensecmpL is non-zero, and both are 0 when dCmp is 0.
-					STmodConstants.ReportHelper.AddXMLTag(ref strValue, "economycmpL", (dCmp * stFuelExpensesMonth2.nTotalDistance / 1000).ToString());
+					STmodConstants.ReportHelper.AddXMLTag(ref strValue, "economycmpL", (dCmp * stFuelExpensesMonth2.nTotalDistance / 1000 / 100).ToString());
 				}
 				else
 				{
@@ -118,7 +118,7 @@ namespace CompareFuelExpenseRpt
 
 				if (dCmp < 0.0)
 				{
-					STmodConstants.ReportHelper.AddXMLTag(ref strValue, "overexpensecmpL", (-dCmp * stFuelExpensesMonth2.nTotalDistance / 1000).ToString());
+					STmodConstants.ReportHelper.AddXMLTag(ref strValue, "overexpensecmpL", (-dCmp * stFuelExpensesMonth2.nTotalDistance / 1000 / 100).ToString());
 				}
 				else
 				{

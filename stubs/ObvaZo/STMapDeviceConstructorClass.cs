@@ -4,6 +4,7 @@
 // holds the actions and events themselves), between one Begin at the period's start and one End at its end. The
 // splitter adds its tags (MovementTag) and its day/week/month splits (TimeChange) and limits EnterGeo to its special
 // regions, if it has any; with a time delta the intervals are cut to the part of each day (STIntervalSplitterClass.Windows).
+// The stored movement tags (the work-day tags) come only to an analysis whose splitter asks for them (WorkDayTags).
 namespace ObvaZo
 {
     using System;
@@ -104,8 +105,8 @@ namespace ObvaZo
             Analysis a;
             if (!m_analysed.TryGetValue(nDeviceId, out a))
                 return;
-            IEnumerable<XElement> actions = Records(nDeviceId, ActionNames);
             STIntervalSplitterClass sp = a.Splitter;
+            IEnumerable<XElement> actions = Records(nDeviceId, ActionNames).Where(x => x.Name != "STActionMovementTag" || (sp != null && sp.WorkDayTags));
             if (sp != null)
             {
                 if (sp.SpecialRegions.Count > 0)
@@ -421,6 +422,12 @@ namespace ObvaZo
         internal int Device = -1, TimeBegin, TimeEnd, PeriodType, DeltaBegin = -1, DeltaEnd = -1;
         internal readonly List<KeyValuePair<int, int>> Tags = new List<KeyValuePair<int, int>>();
         internal readonly HashSet<Tuple<int, int>> SpecialRegions = new HashSet<Tuple<int, int>>();
+
+        /// <summary>
+        /// SplitParams.addWorkDayTags, which the engine's interface (032) has no call for: only the stand-in takes it,
+        /// from ReportDataLoader, and raises the stored work-day tags to the analyses that ask for them.
+        /// </summary>
+        public bool WorkDayTags;
 
         public void SetTimes(int nDeviceId, int TimeBegin, int TimeEnd)
         {

@@ -181,6 +181,8 @@ namespace SmartTrackerReports.Tests
             Assert.Equal("110", row["m2distance"].InnerText);
             Assert.Equal("-10", row["m2drains"].InnerText);
             Assert.Equal("0", row["economycmpL"].InnerText);
+            // The l/100 km over the first month's, in litres over the second month's 110 km.
+            Assert.Equal((dExpense2 - 30) * 110 / 100, double.Parse(row["overexpensecmpL"].InnerText), 6);
             Assert.Contains("110", strExported);
         }
 

@@ -14,7 +14,7 @@ namespace SmartTrackerReports.Tests
     /// <summary>
     /// The General report plug-ins of part 2, each driven as ReportMethods.Run_Report drives it, over two days of one
     /// vehicle split by day (data/WorkDays.xml; UTC): 4 March: work-day tag 08:00, ignition on 08:00, card of Ivan
-    /// Petrov 08:05, 50 km 08:10-09:10, stop to 11:00, work card of Maria Ivanova 11:00, 20 km in Town 11:00-11:30,
+    /// Petrov 08:05, 50 km 08:10-09:10, stop to 11:00 (a refuel of 50 l 09:30-09:40), work card of Maria Ivanova 11:00, 20 km in Town 11:00-11:30,
     /// stop to 12:10, off-work tag 12:00, 30 km 12:10-12:40, ignition off 13:00, a speed alert 12:20-12:25; 5 March: work-day tag and ignition on
     /// 08:00, 40 km 08:00-09:00, ignition off 09:00.
     /// </summary>
@@ -153,7 +153,8 @@ namespace SmartTrackerReports.Tests
             XmlNode main = doc.SelectSingleNode("//devicesMain");
             Assert.Equal(100.0.ToString("0.00"), main["fuel_begin"].InnerText);
             Assert.Equal(70.0.ToString("0.00"), main["fuel_end"].InnerText);
-            Assert.Equal(30.0.ToString("0.00"), main["spentfuel"].InnerText);
+            // The refuel of the period and the tank's fall: 50 + 100 - 70.
+            Assert.Equal(80.0.ToString("0.00"), main["spentfuel"].InnerText);
             Assert.Equal("4-6", main["norm"].InnerText);
             // Engine-on time per group opened by a stop: before the first stop (to the card at 08:05), from the stop
             // at 09:10 (to the card at 11:00), from the stop at 11:30 (to 13:00 and on 5 March 08:00-09:00).
@@ -163,7 +164,7 @@ namespace SmartTrackerReports.Tests
             Assert.Contains("00:05:00", strPeriods);
             Assert.Contains("01:50:00", strPeriods);
             Assert.Contains("02:30:00", strPeriods);
-            Assert.Contains(30.0.ToString("0.00"), strExported);
+            Assert.Contains(80.0.ToString("0.00"), strExported);
         }
 
         [Fact]

@@ -12,7 +12,7 @@ namespace SmartTrackerReports.Tests
 {
     /// <summary>
     /// The Regions, Current moment and Part of day plug-ins, each driven as ReportMethods.Run_Report drives its category,
-    /// over one day split by day (data/RegionDay.xml; UTC). Truck 1: card of Ivan Petrov 08:05, 50 km 08:10-09:10, in North
+    /// over one day split by day (data/RegionDay.xml; UTC). Truck 1: work-day tag 08:02, card of Ivan Petrov 08:05, 50 km 08:10-09:10, in North
     /// yard 09:10-10:30 (stop 1 h, 2 km 10:10-10:30), 100 km 10:30-12:30, stop 12:30-13:00. Truck 2: 3 km in North yard
     /// 08:00-08:30, stop 08:30-09:00 in North yard and East terminal, 10 km in East terminal 09:00-09:30, 5 km outside
     /// 09:30-10:00 (passing Fuel station), stop 10:00-10:30.

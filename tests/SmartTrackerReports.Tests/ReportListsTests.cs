@@ -95,7 +95,7 @@ namespace SmartTrackerReports.Tests
             {
                 Hashtable reports = new Hashtable();
                 foreach (string strName in new[] { "DistanceOutsideRegionRpt_", "DistancePerDayRpt_", "GeneralOvertimeRpt_", "OvertimeRpt_",
-                    "UrbanSuburbanDrivingRpt_" })
+                    "UrbanSuburbanDrivingRpt_", "EngineHoursExpensesRpt__" })
                 {
                     reports[strName + "1.xml"] = STConstants.APP_RPT_FOLDER + strName + "1.xml";
                     File.WriteAllText(STConstants.APP_RPT_FOLDER + strName + "1.xml", "");
@@ -104,17 +104,17 @@ namespace SmartTrackerReports.Tests
                 {
                     Call(frm, "ConfigureListview", new object[] { null });
                     ListView lv = Field<ListView>(frm, "lvReports");
-                    Assert.Equal(new[] { "lvReports_OtherRpt", "lvReports_OvertimeRpt" },
+                    Assert.Equal(new[] { "lvReports_EngineHoursExpensesRpt_EngineHoursExpensesRpt", "lvReports_OtherRpt", "lvReports_OvertimeRpt" },
                         lv.Groups.Cast<ListViewGroup>().Select(g => g.Header).OrderBy(h => h));
 
                     Assert.NotEqual(IntPtr.Zero, lv.Handle);  // Mono's ListView selects only with its window made
                     foreach (ListViewItem item in lv.Items)
-                        item.Selected = !item.Text.StartsWith("DistancePerDay");
+                        item.Selected = !item.Text.StartsWith("DistancePerDay") && !item.Text.StartsWith("EngineHours");
                     Call(frm, "DeleteReports", true);
-                    Assert.Equal(new[] { "DistancePerDayRpt_1.xml" },
+                    Assert.Equal(new[] { "DistancePerDayRpt_1.xml", "EngineHoursExpensesRpt__1.xml" },
                         Directory.GetFiles(STConstants.APP_RPT_FOLDER).Select(Path.GetFileName).OrderBy(f => f));
-                    Assert.Equal(1, lv.Items.Count);
-                    Assert.Equal(1, reports.Count);
+                    Assert.Equal(2, lv.Items.Count);
+                    Assert.Equal(2, reports.Count);
                 }
             }
             finally

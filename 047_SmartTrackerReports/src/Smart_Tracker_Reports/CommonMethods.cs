@@ -269,7 +269,7 @@ namespace Smart_Tracker_Reports
         }
 
         private static readonly string[] RPT_GROUPS = {
-            "Gardatix", "AnalogSensorRpt", "DigitalSensor", "DrivingTimeRpt", "EfectiveUsageRpt", "EngineHoursExpensesRpt",
+            "Gardatix", "AnalogSensorRpt", "DigitalSensor", "DrivingTimeRpt", "EfectiveUsageRpt", "EngineHoursExpensesRpt_EngineHoursExpensesRpt",
             "EngineWorkHoursRpt", "EnterLeavePerHourRpt", "FuelExpenseRpt", "FuelRun", "FuelSpecialRpt", "GeneralSummary",
             "LocationRpt", "OvertimeRpt", "PersonalMileageRpt", "ReFuelRpt", "RestrictionsRpt", "RevolutionCounterRpt",
             "RouteCheckRpt", "Routes", "SpeedRestrictionsRpt", "StopsPerRegionRpt", "TravelPass", "WorkDiaryRpt",
@@ -277,14 +277,14 @@ namespace Smart_Tracker_Reports
 
         /// <summary>
         /// The list group of a generated report (resource key lvReports_&lt;group&gt;): the first
-        /// group whose name starts the report name, else OtherRpt.
+        /// group whose name (up to a '_') starts the report name, else OtherRpt.
         /// </summary>
         public static string GetRptGroupName(string strKey)
         {
             string strName = strKey.Split('_')[0];
             foreach (string strGroup in RPT_GROUPS)
             {
-                if (strName.StartsWith(strGroup, StringComparison.OrdinalIgnoreCase))
+                if (strName.StartsWith(strGroup.Split('_')[0], StringComparison.OrdinalIgnoreCase))
                     return strGroup;
             }
             return "OtherRpt";

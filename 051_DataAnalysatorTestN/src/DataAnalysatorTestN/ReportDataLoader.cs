@@ -1490,6 +1490,10 @@ namespace DataAnalysatorTestN
                 sp.regionTypeAgrarianReport, sp.regionTypeVehicleConcentration);
             splitter.SetSplitPeriodType(sp.dwm);
             splitter.SetTimeDelta(sp.nSplitTimeDeltaBegin, sp.nSplitTimeDeltaEnd);
+#if OBVAZO_STAND_IN
+            // The native engine's splitter has no call for the work-day tags; the engine stand-in's takes them here.
+            ((STIntervalSplitterClass)splitter).WorkDayTags = sp.addWorkDayTags;
+#endif
             foreach (GeoContainer.Region rgn in sp.rgns)
                 splitter.AddSpecialRegion(rgn.GeoID, (int)rgn.GeoType);
             foreach (SplitParams.CustomTags tag in sp.customTags)
@@ -1502,7 +1506,7 @@ namespace DataAnalysatorTestN
 
         /// <summary>
         /// Reads the analysed device into its ReportResult, which is kept (and emptied) across
-        /// analyses, because callers hold it.
+        /// analyses, because callers hold it; its refuels are paired as RefreshRefuelList(device, false) pairs them.
         /// </summary>
         private void DumpDevice(int nDeviceID, bool bExpandManeuver)
         {
@@ -1514,7 +1518,6 @@ namespace DataAnalysatorTestN
             }
             result.actionList.Clear();
             result.sensorChangeList.Clear();
-            result.refuelListAnalyser.Clear();
             m_curResult = result;
             try
             {
@@ -1526,6 +1529,7 @@ namespace DataAnalysatorTestN
                 m_curResult = null;
             }
             ReloadRefuels(nDeviceID);
+            RefreshRefuelList(nDeviceID, false);
             result.Conclusion = m_mapDeviceConstructor.GetMapDevice(nDeviceID);
         }
 
