@@ -1,0 +1,124 @@
+using System;
+using System.CodeDom.Compiler;
+using System.IO;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+using DataAnalysatorTestN;
+using Microsoft.CSharp;
+using Smart_Tracker_Reports;
+using Smart_Tracker_Reports.WizardPages;
+using STmodConstants;
+using Xunit;
+
+namespace SmartTrackerReports.Tests
+{
+    using CommonMethods = Smart_Tracker_Reports.CommonMethods;
+
+    /// <summary>
+    /// The wizard's pages, built and given their loader and XML as frmMain and frmWizard do, on the sample database
+    /// (bin/data/Fleet.xml: Truck 1 and Truck 2 in Trucks, Van 1 in Vans).
+    /// </summary>
+    public class WizardPagesTests
+    {
+        private static T Field<T>(object obj, string strName)
+        {
+            return (T)obj.GetType().GetField(strName, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(obj);
+        }
+
+        /// <summary>Logs in to the sample database for the period as the wizard does; the wizard's XML.</summary>
+        private static ReportDataLoader Connect(out XmlRepManager xml, DateTime dtFrom, DateTime dtTo)
+        {
+            CommonMethods.strDbName = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "data", "Fleet.xml");
+            CommonMethods.strUserName = "dispatcher";
+            CommonMethods.strPassword = "fleet";
+            CommonMethods.bUseCache = CommonMethods.bEngineState = CommonMethods.bEnableFiltration = "0";
+            ReportHelper.Mask = "%n";
+            xml = new XmlRepManager();
+            xml.InitMainTag("wizards");
+            xml.AddValue(xml.GetCleanPageTag("times_page"), "begin", dtFrom.ToString());
+            xml.AddValue(xml.GetPageNode("times_page"), "end", dtTo.ToString());
+            object[] args = { null, ReportDataLoader.ConvertToUnixTimestamp(dtFrom), ReportDataLoader.ConvertToUnixTimestamp(dtTo) };
+            typeof(frmMain).Assembly.GetType("Smart_Tracker_Reports.ReportConsole").GetMethod("ConnectToDB").Invoke(null, args);
+            return (ReportDataLoader)args[0];
+        }
+
+        /// <summary>Shows the page in a window of the wizard's size, given its XML and loader.</summary>
+        private static Form Show(UserControl page, XmlRepManager xml, ReportDataLoader loader, object type)
+        {
+            Form frm = new Form { Width = 660, Height = 520 };
+            frm.Controls.Add(page);
+            ((STReportIntrfc.IWizardPage)page).SetXmlContainer(xml);
+            ((STReportIntrfc.IWizardPage)page).InitForm(loader, null, type);
+            frm.Show();
+            Application.DoEvents();
+            return frm;
+        }
+
+        /// <summary>
+        /// Runs the action in a domain whose entry assembly holds the program's resources, as the program's does:
+        /// ReportHelper.GetImageResource reads the buttons' images from the entry assembly (the test host holds none).
+        /// </summary>
+        private static void InProgramDomain(CrossAppDomainDelegate action)
+        {
+            string strDir = Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString("N"));
+            Directory.CreateDirectory(strDir);
+            string strResources = Path.Combine(strDir, "Smart_Tracker_Reports.Properties.Resources.resources");
+            using (Stream source = typeof(frmMain).Assembly.GetManifestResourceStream("Smart_Tracker_Reports.Properties.Resources.resources"))
+            using (Stream target = File.Create(strResources))
+                source.CopyTo(target);
+            CompilerParameters options = new CompilerParameters { GenerateExecutable = true, OutputAssembly = Path.Combine(strDir, "Entry.exe") };
+            options.EmbeddedResources.Add(strResources);
+            Assert.Empty(new CSharpCodeProvider().CompileAssemblyFromSource(options, "static class Entry { static void Main() { } }").Errors);
+            AppDomain domain = AppDomain.CreateDomain("program", null, AppDomain.CurrentDomain.SetupInformation);
+            try
+            {
+                domain.ExecuteAssembly(options.OutputAssembly);
+                domain.DoCallBack(action);
+            }
+            finally
+            {
+                AppDomain.Unload(domain);
+                Directory.Delete(strDir, true);
+            }
+        }
+
+        [Fact]
+        public void VehiclesPageArrowButtonsKeepTheirDesignerSizeAndMoveTheSelectedVehicle()
+        {
+            InProgramDomain(MoveWithTheArrows);
+        }
+
+        private static void MoveWithTheArrows()
+        {
+            try
+            {
+                SettingsTests.OnOwnThread(MoveWithTheArrowsInProgramDomain);
+            }
+            catch (Exception ex)
+            {
+                throw new Exception(ex.ToString());  // xunit's exceptions don't cross domains
+            }
+        }
+
+        private static void MoveWithTheArrowsInProgramDomain()
+        {
+            XmlRepManager xml;
+            ReportDataLoader loader = Connect(out xml, new DateTime(2024, 2, 1), new DateTime(2024, 3, 1));
+            uctlDevicePage page = new uctlDevicePage(false);
+            using (Form frm = Show(page, xml, loader, null))
+            {
+                Button cmdSelect = Field<Button>(page, "cmdSelectDevice"), cmdDeselect = Field<Button>(page, "cmdDeselectDevice");
+                ListView lvDevices = Field<ListView>(page, "lvDevices");
+                Assert.True(cmdSelect.Width >= 27 && cmdSelect.Height >= 27 && cmdDeselect.Width >= 27 && cmdDeselect.Height >= 27);
+                TreeView trvDevices = Field<TreeView>(page, "trvDevices");
+                trvDevices.SelectedNode = trvDevices.Nodes[0].Nodes[0].Nodes[1];
+                cmdSelect.PerformClick();
+                Assert.Equal("Truck 2", lvDevices.Items.Cast<ListViewItem>().Single().Text);
+                lvDevices.Items[0].Selected = true;
+                cmdDeselect.PerformClick();
+                Assert.Empty(lvDevices.Items);
+            }
+        }
+    }
+}
