@@ -120,5 +120,77 @@ namespace SmartTrackerReports.Tests
                 Assert.Empty(lvDevices.Items);
             }
         }
+
+        [Fact]
+        public void FindStartsANewTextAtItsFirstMatchAndSearchesTheRebuiltTree()
+        {
+            SettingsTests.OnOwnThread(Find);
+        }
+
+        private static void Find()
+        {
+            XmlRepManager xml;
+            ReportDataLoader loader = Connect(out xml, new DateTime(2024, 3, 4), new DateTime(2024, 3, 5, 23, 59, 59));
+            uctlDevicePage devices = new uctlDevicePage(false);
+            uctlRegionsPage regions = new uctlRegionsPage();
+            using (Form frmDevices = Show(devices, xml, loader, null))
+            using (Form frmRegions = Show(regions, xml, loader, null))
+            {
+                TreeView trvDevices = Field<TreeView>(devices, "trvDevices");
+                Func<string, TreeNode> find = strText =>
+                {
+                    Field<TextBox>(devices, "textFind").Text = strText;
+                    Field<Button>(devices, "buttonFind").PerformClick();
+                    return trvDevices.SelectedNode;
+                };
+                Assert.Equal("Van 1", find("van").Text);
+                Assert.Equal("Truck 1", find("truck").Text);
+                Assert.Equal("Truck 2", find("truck").Text);
+                // Entering the page again (Previous, Next) builds the tree anew.
+                devices.ReloadListVehicles(loader, false);
+                TreeNode found = find("truck");
+                Assert.Same(trvDevices, found.TreeView);
+                Assert.Equal("Truck 1", found.Text);
+
+                TreeView trvRegion = Field<TreeView>(regions, "trvRegion");
+                Field<TextBox>(regions, "textFind").Text = "yard";
+                Field<Button>(regions, "buttonFind").PerformClick();
+                Assert.Equal("North yard", trvRegion.SelectedNode.Text);
+                Field<TextBox>(regions, "textFind").Text = "a";  // every region
+                Field<Button>(regions, "buttonFind").PerformClick();
+                Assert.Same(trvRegion.Nodes[0].Nodes[0].Nodes[0], trvRegion.SelectedNode);
+            }
+        }
+
+        [Fact]
+        public void RefuelsPageGivesASystemRefuelRowNoNoteWhenTheRowsMoveAfterAConnection()
+        {
+            SettingsTests.OnOwnThread(ConnectAndRefresh);
+        }
+
+        private static void ConnectAndRefresh()
+        {
+            XmlRepManager xml;
+            ReportDataLoader loader = Connect(out xml, new DateTime(2024, 3, 4), new DateTime(2024, 3, 5, 23, 59, 59));
+            System.Xml.XmlNode dev = xml.GetCleanPageTag("dev_page");
+            foreach (string strDev in new[] { "101", "102", "201" })
+                xml.AddValue(dev, "device", strDev);
+            uctlRefuelsPage page = new uctlRefuelsPage();
+            using (Form frm = Show(page, xml, loader, UDT.ReportType.EFuelRpt))
+            {
+                page.SetLoader(loader);
+                page.EnterForm();
+                ListView lvRefuels = Field<ListView>(page, "listViewRefuels");
+                Func<RefuelAnalyser.ERefuelTypeAnalyser, RefuelAnalyser> truck2 = type => lvRefuels.Items.Cast<ListViewItem>()
+                    .Select(item => (RefuelAnalyser)item.Tag).Single(r => r.DeviceID == 102 && r.RefuelType == type && r.TimeRealUtc.Day == 5);
+                // What mnuGridConnect does once its dialog is answered: Truck 2's refuel of 05.03 09:47 joins the user's of 10:40.
+                Assert.True(loader.ConnectRefuel(truck2(RefuelAnalyser.ERefuelTypeAnalyser.TypeUser), truck2(RefuelAnalyser.ERefuelTypeAnalyser.TypeSystem)));
+                page.GetType().GetMethod("FillReloadGridView", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(page, new object[] { true, "102" });
+                ListViewItem[] system = lvRefuels.Items.Cast<ListViewItem>()
+                    .Where(item => ((RefuelAnalyser)item.Tag).RefuelType == RefuelAnalyser.ERefuelTypeAnalyser.TypeSystem).ToArray();
+                Assert.Contains(system, item => ((RefuelAnalyser)item.Tag).DeviceID == 201);
+                Assert.All(system, item => Assert.Equal("", item.SubItems[4].Text));
+            }
+        }
     }
 }

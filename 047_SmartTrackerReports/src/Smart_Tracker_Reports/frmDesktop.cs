@@ -813,10 +813,10 @@ namespace Smart_Tracker_Reports
 
         private void frmDesktop_FormClosed(object sender, FormClosedEventArgs e)
         {
-            // This form still counts among MdiChildren while closing, so a length of 1 or less
-            // means it is the last child. BeginInvoke runs the button refresh after the close has
+            // The menu is disabled when no other child is left, whether or not MdiChildren still
+            // counts this closing form. BeginInvoke runs the button refresh after the close has
             // finished.
-            if (this.MdiParent.MdiChildren.Length <= 1)
+            if (Array.TrueForAll(this.MdiParent.MdiChildren, child => child == this))
             {
                 this.MdiParent.BeginInvoke(new frmMain.RefreshButtonsDelegate(((frmMain)this.MdiParent).RefreshButtons));
                 ((frmMain)this.MdiParent).mnuWindows.Enabled = false;

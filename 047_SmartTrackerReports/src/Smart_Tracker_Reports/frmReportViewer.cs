@@ -378,8 +378,9 @@ namespace Smart_Tracker_Reports
         private void frmReportViewer_FormClosed(object sender, FormClosedEventArgs e)
         {
             // BeginInvoke defers the button refresh until this handler returns; the Windows menu
-            // is disabled when at most one child remains.
-            if (MdiParent.MdiChildren.Length <= 1)
+            // is disabled when no other child remains, whether or not this closing form is still
+            // counted.
+            if (Array.TrueForAll(MdiParent.MdiChildren, child => child == this))
             {
                 ((frmMain)MdiParent).BeginInvoke
                     (new frmMain.RefreshButtonsDelegate(((frmMain)MdiParent).RefreshButtons));

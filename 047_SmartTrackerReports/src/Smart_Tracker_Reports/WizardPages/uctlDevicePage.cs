@@ -452,6 +452,8 @@ namespace Smart_Tracker_Reports.WizardPages
                 trvDevices.BackColor = System.Drawing.Color.White;
                 quanoRex = loader.StDeviceGroupInfo;
                 trvDevices.Nodes.Clear();
+                // The old nodes are gone, so the next Find searches the new tree.
+                this.strPreviousSearch = null;
                 rootNode = trvDevices.Nodes.Add("Устройства");
                 rootNode.ImageKey = "2.bmp";
                 rootNode.SelectedImageKey = "3.bmp";
@@ -835,9 +837,9 @@ namespace Smart_Tracker_Reports.WizardPages
         }
 
         /// <summary>
-        /// The match list is rebuilt only when the text differs from the last search. Further
-        /// clicks with the same text step through the matches: with 3 matches the index goes 0, 1,
-        /// 2 and then resets to 0.
+        /// The match list is rebuilt only when the text differs from the last search, and a new
+        /// text starts at its first match. Further clicks with the same text step through the
+        /// matches: with 3 matches the index goes 0, 1, 2 and then resets to 0.
         /// </summary>
         private void buttonFind_Click(object sender, EventArgs e)
         {
@@ -847,6 +849,7 @@ namespace Smart_Tracker_Reports.WizardPages
             if (strCurrentSearch != this.strPreviousSearch)
             {             
                 this.arrFound.Clear();
+                this.nPreviousFoundIndex = 0;
                 
                 foreach (TreeNode node in trvDevices.Nodes)
                 {

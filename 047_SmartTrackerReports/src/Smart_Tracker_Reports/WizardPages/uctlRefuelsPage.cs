@@ -520,6 +520,7 @@ namespace Smart_Tracker_Reports.WizardPages
                         activeListItem.SubItems[2].Text = lstSourceRefuel[nRefAnal].SystemRefuel.Fuel.ToString();
                         activeListItem.ForeColor = Color.Red;
                         activeListItem.SubItems[3].Text = CommonMethods.GetCommonResourceString("RefuelNecessary");
+                        activeListItem.SubItems[4].Text = "";
                         break;
                 }
 

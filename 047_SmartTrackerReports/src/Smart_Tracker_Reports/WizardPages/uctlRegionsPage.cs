@@ -609,11 +609,11 @@ namespace Smart_Tracker_Reports.WizardPages
         private void buttonFind_Click(object sender, EventArgs e)
         {
             string strFind = textFind.Text;
-            // A new search text rebuilds the match list; the index is not reset here but is
-            // brought back into range below.
+            // A new search text rebuilds the match list and starts at its first match.
             if (strFind != strPreviousSearch)
             {
                 arrFound.Clear();
+                nPreviousFoundIndex = 0;
                 foreach (TreeNode treeNode in trvRegion.Nodes)
 		        {
                     if (treeNode.Tag.ToString() != "g" && treeNode.Tag.ToString() != "d")
