@@ -18,7 +18,7 @@ namespace SmartTrackerReports.Tests
     /// </summary>
     public class ReportListsTests
     {
-        private static T Field<T>(object obj, string strName)
+        internal static T Field<T>(object obj, string strName)
         {
             return (T)obj.GetType().GetField(strName, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(obj);
         }

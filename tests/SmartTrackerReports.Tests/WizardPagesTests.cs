@@ -21,11 +21,6 @@ namespace SmartTrackerReports.Tests
     /// </summary>
     public class WizardPagesTests
     {
-        private static T Field<T>(object obj, string strName)
-        {
-            return (T)obj.GetType().GetField(strName, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(obj);
-        }
-
         /// <summary>Logs in to the sample database for the period as the wizard does; the wizard's XML.</summary>
         private static ReportDataLoader Connect(out XmlRepManager xml, DateTime dtFrom, DateTime dtTo)
         {
@@ -108,10 +103,10 @@ namespace SmartTrackerReports.Tests
             uctlDevicePage page = new uctlDevicePage(false);
             using (Form frm = Show(page, xml, loader, null))
             {
-                Button cmdSelect = Field<Button>(page, "cmdSelectDevice"), cmdDeselect = Field<Button>(page, "cmdDeselectDevice");
-                ListView lvDevices = Field<ListView>(page, "lvDevices");
+                Button cmdSelect = ReportListsTests.Field<Button>(page, "cmdSelectDevice"), cmdDeselect = ReportListsTests.Field<Button>(page, "cmdDeselectDevice");
+                ListView lvDevices = ReportListsTests.Field<ListView>(page, "lvDevices");
                 Assert.True(cmdSelect.Width >= 27 && cmdSelect.Height >= 27 && cmdDeselect.Width >= 27 && cmdDeselect.Height >= 27);
-                TreeView trvDevices = Field<TreeView>(page, "trvDevices");
+                TreeView trvDevices = ReportListsTests.Field<TreeView>(page, "trvDevices");
                 trvDevices.SelectedNode = trvDevices.Nodes[0].Nodes[0].Nodes[1];
                 cmdSelect.PerformClick();
                 Assert.Equal("Truck 2", lvDevices.Items.Cast<ListViewItem>().Single().Text);
@@ -127,6 +122,14 @@ namespace SmartTrackerReports.Tests
             SettingsTests.OnOwnThread(Find);
         }
 
+        /// <summary>Types the text in the page's Find box and clicks Find; the node the page's tree then selects.</summary>
+        private static TreeNode Find(UserControl page, string strTree, string strText)
+        {
+            ReportListsTests.Field<TextBox>(page, "textFind").Text = strText;
+            ReportListsTests.Field<Button>(page, "buttonFind").PerformClick();
+            return ReportListsTests.Field<TreeView>(page, strTree).SelectedNode;
+        }
+
         private static void Find()
         {
             XmlRepManager xml;
@@ -136,29 +139,18 @@ namespace SmartTrackerReports.Tests
             using (Form frmDevices = Show(devices, xml, loader, null))
             using (Form frmRegions = Show(regions, xml, loader, null))
             {
-                TreeView trvDevices = Field<TreeView>(devices, "trvDevices");
-                Func<string, TreeNode> find = strText =>
-                {
-                    Field<TextBox>(devices, "textFind").Text = strText;
-                    Field<Button>(devices, "buttonFind").PerformClick();
-                    return trvDevices.SelectedNode;
-                };
-                Assert.Equal("Van 1", find("van").Text);
-                Assert.Equal("Truck 1", find("truck").Text);
-                Assert.Equal("Truck 2", find("truck").Text);
+                Assert.Equal("Van 1", Find(devices, "trvDevices", "van").Text);
+                Assert.Equal("Truck 1", Find(devices, "trvDevices", "truck").Text);
+                Assert.Equal("Truck 2", Find(devices, "trvDevices", "truck").Text);
                 // Entering the page again (Previous, Next) builds the tree anew.
                 devices.ReloadListVehicles(loader, false);
-                TreeNode found = find("truck");
-                Assert.Same(trvDevices, found.TreeView);
+                TreeNode found = Find(devices, "trvDevices", "truck");
+                Assert.Same(ReportListsTests.Field<TreeView>(devices, "trvDevices"), found.TreeView);
                 Assert.Equal("Truck 1", found.Text);
 
-                TreeView trvRegion = Field<TreeView>(regions, "trvRegion");
-                Field<TextBox>(regions, "textFind").Text = "yard";
-                Field<Button>(regions, "buttonFind").PerformClick();
-                Assert.Equal("North yard", trvRegion.SelectedNode.Text);
-                Field<TextBox>(regions, "textFind").Text = "a";  // every region
-                Field<Button>(regions, "buttonFind").PerformClick();
-                Assert.Same(trvRegion.Nodes[0].Nodes[0].Nodes[0], trvRegion.SelectedNode);
+                TreeView trvRegion = ReportListsTests.Field<TreeView>(regions, "trvRegion");
+                Assert.Equal("North yard", Find(regions, "trvRegion", "yard").Text);
+                Assert.Same(trvRegion.Nodes[0].Nodes[0].Nodes[0], Find(regions, "trvRegion", "a"));  // "a": every region
             }
         }
 
@@ -180,7 +172,7 @@ namespace SmartTrackerReports.Tests
             {
                 page.SetLoader(loader);
                 page.EnterForm();
-                ListView lvRefuels = Field<ListView>(page, "listViewRefuels");
+                ListView lvRefuels = ReportListsTests.Field<ListView>(page, "listViewRefuels");
                 Func<RefuelAnalyser.ERefuelTypeAnalyser, RefuelAnalyser> truck2 = type => lvRefuels.Items.Cast<ListViewItem>()
                     .Select(item => (RefuelAnalyser)item.Tag).Single(r => r.DeviceID == 102 && r.RefuelType == type && r.TimeRealUtc.Day == 5);
                 // What mnuGridConnect does once its dialog is answered: Truck 2's refuel of 05.03 09:47 joins the user's of 10:40.
