@@ -155,6 +155,54 @@ namespace SmartTrackerReports.Tests
         }
 
         [Fact]
+        public void VehiclesPageEnteredAgainForTheSamePeriodListsAndStoresEachChosenVehicleOnce()
+        {
+            SettingsTests.OnOwnThread(EnterAgain);
+        }
+
+        private static void EnterAgain()
+        {
+            XmlRepManager xml;
+            DateTime dtFrom = new DateTime(2024, 3, 4), dtTo = new DateTime(2024, 3, 5, 23, 59, 59);
+            ReportDataLoader loader = Connect(out xml, dtFrom, dtTo);
+            uctlDevicePage page = new uctlDevicePage(false);
+            using (Form frm = Show(page, xml, loader, null))
+            {
+                TreeView trvDevices = ReportListsTests.Field<TreeView>(page, "trvDevices");
+                trvDevices.SelectedNode = trvDevices.Nodes[0].Nodes[0].Nodes[1];
+                ReportListsTests.Field<Button>(page, "cmdSelectDevice").PerformClick();
+                Assert.Equal(STReportIntrfc.ENextValidationType.VALIDATION_OK, page.CheckValidation());
+                // Next onto the page again with the same period: a new loader, and the list is rebuilt from "dev_page".
+                XmlRepManager xmlUnused;
+                page.ReloadListVehicles(Connect(out xmlUnused, dtFrom, dtTo), false);
+                Assert.Equal("Truck 2", ReportListsTests.Field<ListView>(page, "lvDevices").Items.Cast<ListViewItem>().Single().Text);
+                Assert.Equal(STReportIntrfc.ENextValidationType.VALIDATION_OK, page.CheckValidation());
+                Assert.Equal(new[] { "102" }, xml.GetArraySubNodes("dev_page"));
+            }
+        }
+
+        [Fact]
+        public void FuelWizardVehiclesPageMakesRoomForTheCalibrationNoteOnce()
+        {
+            SettingsTests.OnOwnThread(EnterFuelPageAgain);
+        }
+
+        private static void EnterFuelPageAgain()
+        {
+            XmlRepManager xml;
+            ReportDataLoader loader = Connect(out xml, new DateTime(2024, 3, 4), new DateTime(2024, 3, 5, 23, 59, 59));
+            uctlDevicePage general = new uctlDevicePage(false), fuel = new uctlDevicePage(true);
+            using (Form frmGeneral = Show(general, xml, loader, null))
+            using (Form frmFuel = Show(fuel, xml, loader, null))
+            {
+                for (int nEntry = 0; nEntry < 3; nEntry++)
+                    fuel.ReloadListVehicles(loader, false);
+                foreach (string strList in new[] { "trvDevices", "lvDevices" })
+                    Assert.Equal(ReportListsTests.Field<Control>(general, strList).Height - 25, ReportListsTests.Field<Control>(fuel, strList).Height);
+            }
+        }
+
+        [Fact]
         public void RefuelsPageGivesASystemRefuelRowNoNoteWhenTheRowsMoveAfterAConnection()
         {
             SettingsTests.OnOwnThread(ConnectAndRefresh);

@@ -331,6 +331,11 @@ namespace Smart_Tracker_Reports.WizardPages
         private bool bFilterCalibrated = true;
 
         /// <summary>
+        /// Set once the tree and the list have been made shorter for the calibration note.
+        /// </summary>
+        private bool bCalibrationRoomMade = false;
+
+        /// <summary>
         /// Constructor.
         /// </summary>
         /// <param name="bFilterCalibrated">Whether never calibrated devices are left out of the tree.</param>
@@ -437,9 +442,10 @@ namespace Smart_Tracker_Reports.WizardPages
             DeviceGroupInfo quanoRex = new DeviceGroupInfo();
             TreeNode rootNode = new TreeNode();
             // Makes room for the calibration note under the tree and the list, each 25 pixels
-            // shorter.
-            if (this.bFilterCalibrated)
+            // shorter, once: the page loads its devices each time it is entered.
+            if (this.bFilterCalibrated && !this.bCalibrationRoomMade)
             {
+                this.bCalibrationRoomMade = true;
                 trvDevices.Height -= 25;
                 lvDevices.Height -= 25;
                 labelCalibrationInfo.Left = trvDevices.Left;
@@ -915,8 +921,8 @@ namespace Smart_Tracker_Reports.WizardPages
         }
 
         /// <summary>
-        /// Rebuilds the tree from the loader. Then it either empties the selection list or re-adds
-        /// the devices stored under "dev_page".
+        /// Rebuilds the tree from the loader. Then it empties the selection list and, unless told
+        /// to clear the selection, re-adds the devices stored under "dev_page".
         /// </summary>
         public void ReloadListVehicles(ReportDataLoader loader, bool bClearSelectedElements)
         {
@@ -930,6 +936,9 @@ namespace Smart_Tracker_Reports.WizardPages
             }
             else
             {
+                // The list's items hold the old loader's devices, which DeviceExist does not match
+                // in the new tree, so the list is emptied before the stored devices are added again.
+                this.lvDevices.Items.Clear();
                 List<string> lst = this.m_container.GetArraySubNodes("dev_page");
 
                 if (lst != null)
