@@ -928,17 +928,13 @@ namespace Smart_Tracker_Reports.WizardPages
         {
             LoadDevices(loader);           
 
-            if (bClearSelectedElements)
+            // The list's items hold the old loader's devices, which DeviceExist does not match in
+            // the new tree, so the list is emptied either way. The stored "dev_page" values stay
+            // until CheckValidation writes them again.
+            this.lvDevices.Items.Clear();
+
+            if (!bClearSelectedElements)
             {
-                // Clears only the list. The stored "dev_page" values stay until CheckValidation
-                // writes them again.
-                this.lvDevices.Items.Clear();
-            }
-            else
-            {
-                // The list's items hold the old loader's devices, which DeviceExist does not match
-                // in the new tree, so the list is emptied before the stored devices are added again.
-                this.lvDevices.Items.Clear();
                 List<string> lst = this.m_container.GetArraySubNodes("dev_page");
 
                 if (lst != null)
