@@ -112,6 +112,7 @@ namespace AutoparkCurrentEventsRpt
             }
             catch (Exception)
             {
+                throw;
             }
         }
 
