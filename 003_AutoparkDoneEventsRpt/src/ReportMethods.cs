@@ -83,7 +83,7 @@ namespace AutoparkDoneEventsRpt
             }
             catch (Exception Ex)
             {
-
+                throw;
             }
 
         }
