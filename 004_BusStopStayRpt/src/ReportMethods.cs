@@ -133,12 +133,12 @@ namespace BusStopStayRpt
                             if (route == null)
                                 continue;
 
-                            // A trip belongs to the day whose start it follows by at most 86400 s;
-                            // a trip starting exactly at the next midnight matches both days.
+                            // A trip belongs to the day whose start it follows by less than 86400 s;
+                            // a trip starting exactly at the next midnight belongs to the next day.
                             if (listLines.Contains(route.nLineID)
                                 && devCourse.nDeviceId >= 1
                                 && nTimeCurrent <= devCourse.nTimeBegin
-                                && nTimeCurrent + 86400 >= devCourse.nTimeBegin)
+                                && nTimeCurrent + 86400 > devCourse.nTimeBegin)
                             {
                                     // Copied so removing visited stops leaves the trip's own stop
                                     // list intact.
@@ -578,10 +578,12 @@ namespace BusStopStayRpt
             
             List<int> listCurRgn = new List<int>();
             List<Pair<int, int>> listMinSpeed = new List<Pair<int, int>>();
+            List<int> listStopGeoIds = new List<int>();
 
             foreach (RentaTro.TransportRouteManager.RouteStop routeStop in listStops)
 			{
                 listMinSpeed.Add(new Pair<int,int>(routeStop.ID, modConstants.MIN_SPEED));
+                listStopGeoIds.Add(routeStop.nGeoId);
                 DataAnalysatorTestN.GeoContainer.Region rgnFormRgnInfo = objReportLoader.RegionsInfo.FindRegion(routeStop.nGeoId, routeStop.eType);
                 splitPars.rgns.Add(rgnFormRgnInfo);
 			}
@@ -616,9 +618,10 @@ namespace BusStopStayRpt
                         DataAnalysatorTestN.ActionLogInterval logInterval = (DataAnalysatorTestN.ActionLogInterval)action;
                         foreach (int nGeoId in listCurRgn)
                         {
-                            foreach (Pair<int, int> pair in listMinSpeed)
+                            for (int k = 0; k < listMinSpeed.Count; k++)
                             {
-                                if (pair.First == nGeoId)
+                                Pair<int, int> pair = listMinSpeed[k];
+                                if (listStopGeoIds[k] == nGeoId)
                                 {
                                     // With a threshold, only speeds above it and below the current
                                     // value are recorded; speeds at or below the threshold are
