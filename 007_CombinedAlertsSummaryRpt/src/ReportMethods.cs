@@ -152,8 +152,9 @@ namespace CombinedAlertsSummaryRpt
                                             int seconds = ReportDataLoader.ConvertToUnixTimestamp(brCombined.UtcTime);
 
                                             ActionElement actionEl = GetAction(brCombined, period, ref actions, strGroup);
-                                            actionEl.activations_count++;
-                                            actionEl.violation_time += seconds - first;
+                                            if (first >= period)
+                                                actionEl.activations_count++;
+                                            actionEl.violation_time += seconds - Math.Max(first, period);
                                         }
                                     }
                                 }
@@ -164,9 +165,9 @@ namespace CombinedAlertsSummaryRpt
                         case ActionBase.etActionType.ATimeChange:
                             {
                                 SetTotalPeriod(period, action.TimeEnd, m_totals);
-                                // Open starts stay in nextAlerts, so a violation that spans
-                                // periods is counted again in each following period, each time
-                                // from its original start time.
+                                // Open starts stay in nextAlerts; a violation that spans
+                                // periods adds only the time inside each period and is
+                                // counted as an activation in its starting period.
                                 FillActions(nextAlerts, ref actions, period, action.TimeEnd, strGroup);
                                 period = action.TimeEnd;
 
@@ -294,10 +295,11 @@ namespace CombinedAlertsSummaryRpt
             {
                 br = (BrokenRuleCombined)o.Value;
                 ActionElement actionEl = GetAction(br, period, ref actions, strGroup);
-                actionEl.activations_count++;
                 int first = ReportDataLoader.ConvertToUnixTimestamp(br.UtcTime);
+                if (first >= period)
+                    actionEl.activations_count++;
                 int seconds = period_new;
-                actionEl.violation_time += seconds - first;
+                actionEl.violation_time += seconds - Math.Max(first, period);
             }
         }
 

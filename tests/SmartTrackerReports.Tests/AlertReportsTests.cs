@@ -122,9 +122,9 @@ namespace SmartTrackerReports.Tests
             Assert.Equal(5, rows.Count);
             Assert.Equal("2", rows[Unix(4) + "/1"]["activations_count"].InnerText);
             Assert.Equal("900", rows[Unix(4) + "/1"]["violation_time"].InnerText);
-            // Open at the day change: counted to it, then again from its start when it ends.
+            // Open at the day change: counted to it, then from it when it ends.
             Assert.Equal("7200", rows[Unix(4) + "/3"]["violation_time"].InnerText);
-            Assert.Equal("10800", rows[Unix(5) + "/3"]["violation_time"].InnerText);
+            Assert.Equal("3600", rows[Unix(5) + "/3"]["violation_time"].InnerText);
             // Open at the period's end: counted to it.
             Assert.Equal("1", rows[Unix(5) + "/2"]["activations_count"].InnerText);
             Assert.Equal("43200", rows[Unix(5) + "/2"]["violation_time"].InnerText);
