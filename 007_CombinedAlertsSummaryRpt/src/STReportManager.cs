@@ -18,9 +18,9 @@ namespace CombinedAlertsSummaryRpt
 	{
 		/// <summary>
 		/// Passed as the split mode and cast straight to int in ReportMethods, so it must hold a
-		/// boxed int; the string default would fail that cast.
+		/// boxed int, as the default does.
 		/// </summary>
-		private object m_objTagReport = "0";
+		private object m_objTagReport = 0;
 		DateTime m_dtDateFrom;
 		DateTime m_dtDateTo;
 		string m_strNameStamp;
