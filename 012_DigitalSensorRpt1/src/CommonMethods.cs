@@ -54,10 +54,12 @@ public class CommonMethods
             dr = dsDestination.Tables[dt.TableName].NewRow();
             #region Define Fields
 
-            // Row n of the source copies only column "p" + n into its own new destination row, so
-            // the first source row fills p1, the second p2, and so on. The source needs at least
-            // as many "p" columns as rows, and the destination needs a table with the same name.
-            dr["p" + iCount.ToString()] = dataRow["p" + iCount.ToString()];
+            // Each source row copies all of its columns into its own new destination row. The
+            // destination needs a table with the same name and columns.
+            foreach (DataColumn dataColumn in dt.Columns)
+            {
+                dr[dataColumn.ColumnName] = dataRow[dataColumn];
+            }
 
             #endregion
 
