@@ -5,8 +5,8 @@ internal class ReportMethods
 {
 
 	/// <summary>
-	/// One accumulated report row for a driver. bInserted is true only on copies made by
-	/// AddDetails.
+	/// One accumulated report row for a driver. bInserted is true once the row is in the
+	/// list.
 	/// </summary>
 	public class ReportsDetailsInfo
 	{
@@ -383,9 +383,10 @@ internal class ReportMethods
 							{
 								if (!rptInfo.bInserted)
 								{
-									// Adds the live object, not a copy, so its bInserted stays
-									// false.
+									// Adds the live object, not a copy, and marks it as
+									// inserted.
 									lstGroupDriverInfo.Add(rptInfo);
+									rptInfo.bInserted = true;
 								}
 								break;
 							}
@@ -403,6 +404,10 @@ internal class ReportMethods
 					{
 						rptInfo.dDistance += action.DistanceDecimeters;
 					}
+				}
+				if (!rptInfo.bInserted)
+				{
+					AddDetails(rptInfo, lstGroupDriverInfo, dtDateFrom, dtDateTo);
 				}
 				foreach (ReportsDetailsInfo item2 in lstGroupDriverInfo)
 				{
