@@ -132,12 +132,14 @@ public class ReportMethods
             }
             else if (this.nTimeAction == ((SplitTime)obj).nTimeAction)
             {
-                // Never returns 0 on a tie, so the relation is not symmetric and two tied items of
-                // the same kind may land in either order.
+                // Returns 0 on a tie between items of the same kind, so two such items may land in
+                // either order.
+                SplitTime objOther = (SplitTime)obj;
+                bool bOtherFirst = objOther.eType == EActionSplit.eGruop || objOther.eType == EActionSplit.eDriver;
                 if (eType == EActionSplit.eGruop || eType == EActionSplit.eDriver)
-                    return -1;
+                    return bOtherFirst ? 0 : -1;
                 else 
-                    return 1;
+                    return bOtherFirst ? 1 : 0;
             }
             return 0;
         }
@@ -335,6 +337,15 @@ public class ReportMethods
                     // Groups are keyed by the group time; the driver key is the same for every
                     // entry, so the totals are per group.
                     Hashtable hash = SplitGroupAndContact(ref lstSplit, ref objReportDevice, ref objRptDataLoader, nRealID);
+                    int nTotalOnTime = 0, nTotalOffTime = 0;
+                    foreach (DictionaryEntry o_Group in hash)
+                    {
+                        foreach (DictionaryEntry o_Driver in ((SplitTimeDelta)o_Group.Value).hashDrivers)
+                        {
+                            nTotalOnTime += ((SplitDriver)o_Driver.Value).nOnTime;
+                            nTotalOffTime += ((SplitDriver)o_Driver.Value).nOffTime;
+                        }
+                    }
                     //result sort data
                     foreach (DictionaryEntry Item in hash)
                     {
@@ -348,8 +359,8 @@ public class ReportMethods
                             if (!bAdd)
                             {
                                 //firstly put time and driver
-                                TimeSpan tpsPeriodON = new TimeSpan(0, 0, objSplitDriver.nOnTime);
-                                TimeSpan tpsPeriodOFF = new TimeSpan(0, 0, objSplitDriver.nOffTime);
+                                TimeSpan tpsPeriodON = new TimeSpan(0, 0, nTotalOnTime);
+                                TimeSpan tpsPeriodOFF = new TimeSpan(0, 0, nTotalOffTime);
                                 double dblComsuption = 0;
                                 double dblOverComuption = 0;
 
