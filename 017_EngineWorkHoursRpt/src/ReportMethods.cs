@@ -281,7 +281,7 @@ public class ReportMethods
             xmlDoc.Save(strFullNameFile);
 
             if (File.Exists(strFullNameFile))
-                objReports.Add(strRepFileName, strFullNameFile);
+                objReports[strRepFileName] = strFullNameFile;
         }
         catch (Exception ex)
         {
