@@ -288,10 +288,10 @@ namespace FuelConsumptionRpt
                         {
                             case (ActionBase.etActionType.AEnd):
                                 {
-                                    // The total refuel amount is accumulated each time a
-                                    // refuel-difference action is met, without being reset first.
-                                    // A refuel counted for one such action is added again for any
-                                    // later one.
+                                    // The total refuel amount is recounted from zero each time a
+                                    // refuel-difference action is met, so each refuel is counted
+                                    // once.
+                                    info.dTotalRefuelAmount = 0;
                                     foreach (RefuelAnalyser refuel in rr.refuelListAnalyser)
                                     {
                                         if (refuel.Ignored) continue;
@@ -299,7 +299,7 @@ namespace FuelConsumptionRpt
                                         // The break relies on refuels being ordered by end time.
                                         // Refuels ending after this action are left out of the
                                         // total.
-                                        if (ReportDataLoader.ConvertFromUnixTimestamp(action.TimeEnd).ToLocalTime() < refuel.TimeRealUtcEnd) break;
+                                        if (ReportDataLoader.ConvertFromUnixTimestamp(action.TimeEnd).ToLocalTime() < refuel.TimeRealUtcEnd.ToLocalTime()) break;
 
                                         // Only positive amounts are added to the total refuel
                                         // amount.
@@ -356,7 +356,7 @@ namespace FuelConsumptionRpt
                     // This guard avoids division by zero when no distance was driven. In that case
                     // the per-100 value stays 0.
                     if (info.dTotalMileage != 0)
-                        info.dFuelConsumPer100 = (info.dTotalConsum / info.dTotalMileage) * 100;
+                        info.dFuelConsumPer100 = (info.dFuelConsum / info.dTotalMileage) * 100;
 
                     WriteActionFragment(info, objXml, DocRoot);
                 }
