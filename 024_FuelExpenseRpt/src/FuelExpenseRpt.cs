@@ -185,7 +185,7 @@ public class ReportMethods
                                 {
                                     continue;
                                 }
-                                if (ReportDataLoader.ConvertFromUnixTimestamp(actionBase.TimeEnd).ToLocalTime() < refuelAnalyser.TimeRealUtcEnd)
+                                if (ReportDataLoader.ConvertFromUnixTimestamp(actionBase.TimeEnd).ToLocalTime() < refuelAnalyser.TimeRealUtcEnd.ToLocalTime())
                                 {
                                     break;
                                 }
@@ -266,8 +266,8 @@ public class ReportMethods
             xmlDoc.Save(text2);
             if (File.Exists(text2))
             {
-                // Hashtable.Add throws if the same file name is already registered in objReports.
-                objReports.Add(text, text2);
+                // Registering the same file name again keeps a single entry in objReports.
+                objReports[text] = text2;
             }
         }
         catch (Exception ex)
