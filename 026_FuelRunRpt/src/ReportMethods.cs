@@ -203,7 +203,7 @@ public class ReportMethods
 								{
 									if (!(periodStart > refuel.TimeRealUtcEnd.ToLocalTime()))
 									{
-										if (ReportDataLoader.ConvertFromUnixTimestamp((double)action.TimeEnd).ToLocalTime() < refuel.TimeRealUtcEnd)
+										if (ReportDataLoader.ConvertFromUnixTimestamp((double)action.TimeEnd).ToLocalTime() < refuel.TimeRealUtcEnd.ToLocalTime())
 										{
 											break;
 										}
@@ -251,7 +251,7 @@ public class ReportMethods
 			xmlDocument.Save(filename);
 			if (File.Exists(filename))
 			{
-				objReports.Add(fileName, filename);
+				objReports[fileName] = filename;
 			}
 		}
 		catch (Exception ex)
