@@ -132,9 +132,11 @@ public class ReportMethods
                     bCalibed = false;
                 }
 
-                // Start of the current period as a Unix timestamp. It stays 0 until a SENSOR
+                // Start of the current period as a Unix timestamp: the report's start until a SENSOR
                 // action or a closed period moves it.
-                int lStart = 0;
+                int lStart = ReportDataLoader.ConvertToUnixTimestamp(dtDateFrom.ToUniversalTime());
+                // Refuels at or before this time were already summed into a closed period.
+                DateTime dtCounted = DateTime.MinValue;
 
                 foreach (ActionBase action in rr.actionList)
                 {
@@ -233,6 +235,7 @@ public class ReportMethods
                             // Only refuels timed between the period start and this action's begin,
                             // both ends included, are summed.
                             if ((refuel.TimeRealUtc < ReportDataLoader.ConvertFromUnixTimestamp(lStart)) || 
+                                (refuel.TimeRealUtc <= dtCounted) ||
                                 (refuel.TimeRealUtc > ReportDataLoader.ConvertFromUnixTimestamp(action.TimeBegin)))
                                 continue;
 
@@ -309,6 +312,7 @@ public class ReportMethods
                         // Actions after the last refuel or drain are summed but never written.
                         driverList.Add(driverName);
                         lStart = action.TimeBegin;
+                        dtCounted = ReportDataLoader.ConvertFromUnixTimestamp(action.TimeBegin);
                         bCalibed = false;
                     }
                 }
