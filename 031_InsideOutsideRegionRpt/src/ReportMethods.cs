@@ -280,10 +280,10 @@ namespace InsideOutsideRegionRpt
 					  case Action.etActionType.ADriverChange: 
                         DateTime dtDate = reportDataList[nSelReportItem].dtDate;
                         strDriver = ReportHelper.GetDriverName(baseAction);
-                        // When only one row exists, the driver is written onto it instead of
-                        // opening a new row. The first driver ID then names the row begun with a
-                        // blank driver.
-                        if (reportDataList.Count == 1) {
+                        // When only one row exists and it still has the blank driver, the driver
+                        // is written onto it instead of opening a new row. The first driver ID then
+                        // names the row begun with a blank driver.
+                        if (reportDataList.Count == 1 && reportDataList[nSelReportItem].strDriver == " ") {
                             reportDataList[nSelReportItem].strDriver= strDriver;
                         }
                         else {
