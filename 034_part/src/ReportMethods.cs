@@ -114,9 +114,9 @@ public class ReportMethods {
 
 		// add to report
 		if (File.Exists(strFileName)) {
-			// The report is listed only if the file exists after saving; Hashtable.Add throws on a
-			// name stamp that is already listed.
-			objReports.Add(strRptNameStamp, strFileName);
+			// The report is listed only if the file exists after saving; a name stamp that is
+			// already listed keeps a single entry.
+			objReports[strRptNameStamp] = strFileName;
 		}
 	}
 }
