@@ -134,6 +134,8 @@ namespace MileagePerBusRpt
                 if (!bFound)
                 {
                     ConnectedRoute conRoute = new ConnectedRoute();
+                    conRoute.ShowNameInReport = routeName.bShowName;
+                    conRoute.Name = key.strName;
                     RentaTro.TransportRouteManager.Route route = GetRouteByParentId(routeName.nId);
                     if (route != null)
                     {
