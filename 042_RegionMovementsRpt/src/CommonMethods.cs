@@ -61,8 +61,11 @@ public class CommonMethods
         }
         // Meters to kilometers, e.g. 150000 m - 50000 m gives 100 km.
         dblMileage = (((ISTMapDevice)objReportResult.Conclusion).MileageEndInMeters - ((ISTMapDevice)objReportResult.Conclusion).MileageBeginInMeters) * 0.001;
-        // E.g. 60 - 20 + 30 litres over 100 km gives 70. A zero mileage gives Infinity, or NaN
-        // when no fuel was used.
+        // E.g. 60 - 20 + 30 litres over 100 km gives 70. A zero mileage gives 0.
+        if (dblMileage == 0)
+        {
+            return 0;
+        }
         dblComputedResult = (((ISTMapDevice)objReportResult.Conclusion).FuelBegin - ((ISTMapDevice)objReportResult.Conclusion).FuelEnd + dblRefuelVolume) / dblMileage * 100;
 
         return Math.Round(dblComputedResult, 2);
