@@ -388,7 +388,7 @@ public class ReportMethods
             objXML.Save(str_path_to_report);
             // The file is registered only once it exists on disk. The key is the file name and the
             // value is the full path.
-            if (File.Exists(str_path_to_report))
+            if (File.Exists(str_path_to_report) && !objReports.ContainsKey(str_file_spec))
             {
                 objReports.Add(str_file_spec, str_path_to_report);
             }
