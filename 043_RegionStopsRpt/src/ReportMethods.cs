@@ -295,7 +295,7 @@ using CrystalDecisions.Shared;
 
                 if (File.Exists(strReportPathXML))
                 {
-                    objReports.Add(strReportFileNameXML, strReportPathXML);
+                    objReports[strReportFileNameXML] = strReportPathXML;
                 }
             }
             catch (Exception ex)
