@@ -258,6 +258,7 @@ namespace RoutesRpt
                                 break;
                             case ActionBase.etActionType.AEnd: // == 2
                                 act.strKilometers = ReportHelper.DmToStrKm(dKilometers, "");
+                                dKilometers = 0;
                                 WriteActionFragment(ref objXml, ref ReportContents, act);
                                 total.strTimePeriod = ReportDataLoader.FormatTimePeriod(iTimeBegin, objAction.TimeEnd);
                                 total.strDate = ReportHelper.GetStringUTCDate(iTimeBegin);
@@ -328,7 +329,7 @@ namespace RoutesRpt
         private string m_strNameStamp;
         private object m_DevicesToReport;
         private Hashtable m_ReportFiles;
-        private object m_objTagReport = "0";
+        private object m_objTagReport = 0;
         private ReportClass m_Report;
 
         public STReportManager()
