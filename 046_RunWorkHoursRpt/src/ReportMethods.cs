@@ -371,10 +371,11 @@ namespace RunWorkHoursRpt
                                             reportTotal.nCount++;
                                         }
 
-                                        // Clears per-day state. The driver list and the driver
-                                        // name are not cleared here, so they carry over into later
-                                        // days.
+                                        // Clears per-day state, including the driver list and the
+                                        // driver name.
                                         bContactPrev = false;
+                                        driverList.Clear();
+                                        reportInfo.strDriver = "";
 
                                         reportInfo.nTimeLeave = 0;
                                         reportInfo.nTimeReturn = 0;

@@ -285,6 +285,17 @@ namespace SmartTrackerReports.Tests
         }
 
         [Fact]
+        public void RunWorkHoursGivesEachDayOnlyItsOwnDrivers()
+        {
+            string strExported;
+            XmlNodeList rows = Rows(Run("RunWorkHoursRpt", out strExported), "action");
+            Assert.Equal(2, rows.Count);
+            Assert.Equal("Ivan Petrov, Maria Ivanova", rows[0]["driver"].InnerText);
+            // No card is read on 5 March.
+            Assert.Equal("", rows[1]["driver"].InnerText);
+        }
+
+        [Fact]
         public void WorkingTimeByDriverMileageGivesEachDriversPeriodAndDistance()
         {
             WithSetting("Software\\NorvoRo\\Settings\\Reports\\WorkingTime", "bDriverMiliage", "True", () =>
