@@ -22,7 +22,7 @@ namespace RunWorkHoursRpt
 		/// Passed as objTagReport and unboxed to int for the split; a string value here makes that
 		/// cast throw.
 		/// </summary>
-		private object m_objTagReport = "0";
+		private object m_objTagReport = 0;
 		#endregion		
 		
 		
