@@ -329,17 +329,19 @@ namespace ReportsConfigurator.AddTaskWizardPages
                     }
                     else
                     {
-                        // A box ID is searched in every group and in the loose device list. Each
-                        // match adds an entry, so a device found in several places appears more
-                        // than once.
+                        // A box ID is searched in every group and in the loose device list. Only
+                        // the first match adds an entry, so a device found in several places
+                        // appears once.
                         int boxID = int.Parse(val);
+                        bool bFound = false;
                         //фирми
                         foreach (STGroup dgroup in m_loader.StDeviceGroupInfo.stGroupList) {
                             STGroup grp = dgroup;
                             foreach (STDevice sdev in grp.stDeviceList) {
                                 STDevice dev = sdev;
-                                if (boxID == dev.BoxID)
+                                if (!bFound && boxID == dev.BoxID)
                                 {
+                                    bFound = true;
                                     dev_list.Add(dev);
                                     listBoxDevices.Items.Add(ReportHelper.FormatDeviceMask(boxID));
                                 }
@@ -351,8 +353,9 @@ namespace ReportsConfigurator.AddTaskWizardPages
                         foreach (object devObj in m_loader.DeviceLists)
                         {
                             STDevice dev = (STDevice)devObj;
-                            if (boxID == dev.BoxID)
+                            if (!bFound && boxID == dev.BoxID)
                             {
+                                bFound = true;
                                 dev_list.Add(dev);
                                 listBoxDevices.Items.Add(ReportHelper.FormatDeviceMask(boxID));
                             }
