@@ -161,7 +161,8 @@ namespace ReportsConfigurator.AddTaskWizardPages
                 }
                 if (bAcceptedXPortTab == false) break;
             }
-            if (bAcceptedXPortTab == false) checkBoxTabDelimited.Enabled = false;
+            checkBoxTabDelimited.Enabled = bAcceptedXPortTab;
+            if (bAcceptedXPortTab == false) checkBoxTabDelimited.Checked = false;
             ///////////////////////////////////////////////////////////////////////////////////////////////////
             // CSV
             bool good_for_csv = true;
@@ -178,7 +179,8 @@ namespace ReportsConfigurator.AddTaskWizardPages
                 }
                 if (good_for_csv == false) break;
             }
-            if (good_for_csv == false) this.checkBoxCSV.Enabled = false;
+            this.checkBoxCSV.Enabled = good_for_csv;
+            if (good_for_csv == false) this.checkBoxCSV.Checked = false;
             ///////////////////////////////////////////////////////////////////////////////////////////////////
             // Export Types
             foreach (string strXPortType in m_reportsTask.listExportTypes) {
