@@ -199,7 +199,7 @@ namespace ReportsConfigurator.AddTaskWizardPages
             // Tag unset, and CheckValidation will then reject the page.
             if (listBoxAlerts.Tag is List<CombinedAlert>)
             {
-                foreach (CombinedAlert d in list1)
+                foreach (CombinedAlert d in (List<CombinedAlert>)listBoxAlerts.Tag)
                 {
                     CombinedAlert dev = (CombinedAlert)d;
                     listBoxAlerts.Items.Add(dev.AlertName);
