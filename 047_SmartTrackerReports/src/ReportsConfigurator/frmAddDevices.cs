@@ -553,6 +553,7 @@ namespace ReportsConfigurator
             {
                 arrFound.Clear();
                 nPreviousFoundIndex = 0;
+                strPreviousSearch = strFind;
 
                 foreach (TreeNode node in treeViewDevices.Nodes)
                 {
