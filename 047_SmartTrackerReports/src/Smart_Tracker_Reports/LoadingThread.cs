@@ -73,6 +73,7 @@ namespace Smart_Tracker_Reports
                     float privateMemorySize = 0;
                     if (process != null)
                     {
+                        process.Refresh();
                         privateMemorySize = process.PrivateMemorySize;
                     }
 
