@@ -176,18 +176,18 @@ namespace Smart_Tracker_Reports
                         objErrMsg.ShowDialog();
                         if (objErrMsg.dlgResult == frmDlgMSG.DialogResultEx.TryAgain)
                         {
-                            ExportReports(strRptName, strRptPath, ExportFormat, strFileName);
+                            bool bRetryResult = ExportReports(strRptName, strRptPath, ExportFormat, strFileName);
                             ((CrystalDecisions.CrystalReports.Engine.ReportDocument)objRptman.Report).Close();
                             ((CrystalDecisions.CrystalReports.Engine.ReportDocument)objRptman.Report).Dispose();
-                            return true;
+                            return bRetryResult;
                         }
                         else if (objErrMsg.dlgResult == frmDlgMSG.DialogResultEx.Cancel)
                         {
                             ((CrystalDecisions.CrystalReports.Engine.ReportDocument)objRptman.Report).Close();
                             ((CrystalDecisions.CrystalReports.Engine.ReportDocument)objRptman.Report).Dispose();
                             Environment.ExitCode = 22;   // error code of damaging exporting file : close all applications .. with incompleted settings
-                            // False is returned only after Cancel; every other path returns true
-                            // or throws.
+                            // False is returned only after Cancel, here or in a retried export;
+                            // every other path returns true or throws.
                             return false;
                         }
                     }
