@@ -219,7 +219,10 @@ namespace Smart_Tracker_Reports.SettingsPages
                     // driver-name report, and entering it removes this signature from
                     // arrSignatures.
                     if ( bDrvNameReps && !frm.bDrvNameReps )
+                    {
                         signaturesManager.arrDriverNameReports.Clear();
+                        signaturesManager.arrSignatures.Add(rs);
+                    }
                     else if ( !bDrvNameReps && frm.bDrvNameReps )
                         signaturesManager.arrSignatures.RemoveAt(idx);
                     // reload list
