@@ -465,7 +465,7 @@ namespace Smart_Tracker_Reports.WizardPages
             }
 
 
-            if (b_csv_export_include_L)
+            if (b_csv_export_include_R)
             {
                 // add the option
                 foreach (ComboBoxItem cbTemp in comboSaveType.Items)
