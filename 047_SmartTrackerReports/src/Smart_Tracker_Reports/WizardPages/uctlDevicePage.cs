@@ -756,10 +756,10 @@ namespace Smart_Tracker_Reports.WizardPages
                             }
                         }
                     }
-                    else if (this.trvDevices.SelectedNode.Nodes.Count == 0 && this.trvDevices.SelectedNode.Tag.ToString() != "d" && this.trvDevices.SelectedNode.Tag.ToString() != "g")
+                    else if (this.trvDevices.SelectedNode.Nodes.Count == 0 && this.trvDevices.SelectedNode.Tag.ToString() != "d" && this.trvDevices.SelectedNode.Tag.ToString() != "g" && this.trvDevices.SelectedNode.Tag.ToString() != "f")
                     {
-                        // Reached when the selected node has no children and is neither a root nor
-                        // a group. The node's own Tag becomes the list item's Tag.
+                        // Reached when the selected node has no children and is neither a root, a
+                        // group nor a filter. The node's own Tag becomes the list item's Tag.
                         if (!DeviceExist(this.trvDevices.SelectedNode.Tag))
                         {
                             ListViewItem item = new ListViewItem(this.trvDevices.SelectedNode.Text);
