@@ -38,7 +38,7 @@ namespace Smart_Tracker_Reports.WizardPages
         {
             get
             {
-                return WizardPageHelp;
+                return string.Empty;
             }
         }
 
