@@ -326,7 +326,8 @@ namespace Smart_Tracker_Reports.WizardPages
             // Without a key nothing is written and validation fails.
             if (m_strUniqueKey != null)
             {
-                m_strUniqueKey = PictureFolder + m_strUniqueKey;
+                if (!m_strUniqueKey.StartsWith(PictureFolder))
+                    m_strUniqueKey = PictureFolder + m_strUniqueKey;
                 XmlNode node = m_container.GetCleanPageTag("graphic_page");
                 m_container.AddValue(node, "unique_key", m_strUniqueKey);
 
@@ -394,7 +395,7 @@ namespace Smart_Tracker_Reports.WizardPages
 
                 ++nPictureIndex;
             }
-            while (nPictureIndex * nDrawingRectHeight + (nPictureIndex-1) * graphicDrawer.RowHeight * nScaleCoef < nWholeHeight);
+            while (nPictureIndex * nDrawingRectHeight - (nPictureIndex-1) * graphicDrawer.RowHeight * nScaleCoef * 2 < nWholeHeight);
         }
 
         public void DrawScaledPicture(int nScaleCoef)
