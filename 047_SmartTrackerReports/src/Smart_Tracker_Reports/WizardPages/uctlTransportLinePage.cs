@@ -114,6 +114,8 @@ namespace Smart_Tracker_Reports.WizardPages
             foreach (ListViewItem item in lvLines.Items)
             {
                 Hashtable htdevices = (Hashtable)m_htLines[(int)item.Tag];
+                if (htdevices == null)
+                    continue;
 
                 foreach (int unit in htdevices.Keys)
                 {
@@ -241,7 +243,7 @@ namespace Smart_Tracker_Reports.WizardPages
                                     course.Status != TransportRouteManager.RouteCourse.EStatus.EDonePart)
                                     continue;
                                 page.ListCourses.Add(course);
-                                if (ParentWizard != null)
+                                if (ParentWizard != null && page.ListCourses.Count == 1)
                                     ParentWizard.AddPage(page, frmWizard.EWizardPageType.GraphicPage);
 
                                 AddCourseToPage(course, page);
@@ -344,6 +346,8 @@ namespace Smart_Tracker_Reports.WizardPages
         /// </summary>
         public void EnterForm()
         {
+            m_htLines.Clear();
+            m_listLineOwner.Clear();
             Thread t = new Thread(this.LoadFormData);
             t.Start();
             this.Enabled = false;
