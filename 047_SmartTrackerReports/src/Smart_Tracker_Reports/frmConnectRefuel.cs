@@ -146,8 +146,9 @@ namespace Smart_Tracker_Reports
         private void cmdConnect_Click(object sender, EventArgs e)
         {
             DataGridViewSelectedRowCollection rowcoll = dvRefuelConnectInfo.SelectedRows;
-            if (rowcoll == null)
+            if (rowcoll == null || rowcoll.Count == 0)
             {
+                this.DialogResult = DialogResult.None;
                 MessageBox.Show("Please select record first!");
                 return;
             }
