@@ -512,7 +512,7 @@ namespace Smart_Tracker_Reports
 				System.IO.StreamWriter sr = new System.IO.StreamWriter(System.Reflection.Assembly.GetExecutingAssembly().Location + "messages.txt",true);
 
 				string dt = DateTime.Now.ToString();
-				sr.WriteLine(dt + " " + m_Message);
+				sr.WriteLine(dt + " " + (m_MessageCode == null ? m_Message : CommonMethods.GetCommonResourceString(m_MessageCode)));
 
 				sr.Close();
 				return System.Windows.Forms.DialogResult.OK;
