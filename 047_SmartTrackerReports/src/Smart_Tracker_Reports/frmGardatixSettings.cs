@@ -174,13 +174,15 @@ namespace Smart_Tracker_Reports
             }
 
             frmDlgMSG msg;
+            double percents, kilometers;
+            STDBDriver driver;
 
             // An empty field is refused, not treated as zero.
             if (textBoxPercents.Text != "")
             {
                 try
                 {
-                    aew.Percents = double.Parse(textBoxPercents.Text);
+                    percents = double.Parse(textBoxPercents.Text);
                 }
                 catch (System.FormatException)
                 {
@@ -201,7 +203,7 @@ namespace Smart_Tracker_Reports
             {
                 try
                 {
-                    aew.Kilometers = double.Parse(textBoxKilometers.Text);
+                    kilometers = double.Parse(textBoxKilometers.Text);
                 }
                 catch (System.FormatException)
                 {
@@ -218,10 +220,9 @@ namespace Smart_Tracker_Reports
 
             }
 
-            // Allowed range is 1 to 100 inclusive. Percents and Kilometers are already written to
-            // aew at this point, so this and the later returns leave them updated while the dialog
-            // stays open.
-            if (aew.Percents < 1 || aew.Percents > 100)
+            // Allowed range is 1 to 100 inclusive. Values are written to aew only once every check
+            // has passed.
+            if (percents < 1 || percents > 100)
             {
                 msg = new frmDlgMSG("", STConstants.MsgBoxStyle.Information, CommonMethods.GetCommonResourceString("wrong_percentage"));
                 msg.ShowDialog();
@@ -230,9 +231,7 @@ namespace Smart_Tracker_Reports
             {
                 if (comboBoxDriver.SelectedItem != null && ((DriverComboInfo)comboBoxDriver.SelectedItem).Driver != null)
                 {
-                    aew.DriverID = ((DriverComboInfo)comboBoxDriver.SelectedItem).Driver.DriverID;
-                    // Only the first ID card is stored; a driver with no cards gets an empty card.
-                    aew.DriverCard = ((DriverComboInfo)comboBoxDriver.SelectedItem).Driver.CardsCount > 0 ? ((DriverComboInfo)comboBoxDriver.SelectedItem).Driver.GetIDCardNumber(0) : "";
+                    driver = ((DriverComboInfo)comboBoxDriver.SelectedItem).Driver;
                 }
                 else
                 {
@@ -243,6 +242,11 @@ namespace Smart_Tracker_Reports
 
                 if (comboBoxDevice.SelectedItem != null && ((DeviceComboInfo)comboBoxDevice.SelectedItem).Device != 0)
                 {
+                    aew.Percents = percents;
+                    aew.Kilometers = kilometers;
+                    aew.DriverID = driver.DriverID;
+                    // Only the first ID card is stored; a driver with no cards gets an empty card.
+                    aew.DriverCard = driver.CardsCount > 0 ? driver.GetIDCardNumber(0) : "";
                     aew.DriverDeviceID = ((DeviceComboInfo)comboBoxDevice.SelectedItem).Device;
                 }
                 else
