@@ -107,7 +107,14 @@ namespace Smart_Tracker_Reports
             /// </summary>
             public void ThreadProc()
             {
-                this.mmainFrm.CreateReportStructureEx(this.mobjAllReports, this.meRprType, this.mobjRptDataLoader, this.mobjDocument, false, false);
+                try
+                {
+                    this.mmainFrm.CreateReportStructureEx(this.mobjAllReports, this.meRprType, this.mobjRptDataLoader, this.mobjDocument, false, false);
+                }
+                catch (Exception ex)
+                {
+                    new frmDlgMSG("", STConstants.MsgBoxStyle.Critical, ex.Message.Replace(". ", ".\n\r")).ShowDialog();
+                }
                 this.mobjRptDataLoader.Clear();
             }
 
@@ -655,7 +662,7 @@ namespace Smart_Tracker_Reports
             {
                 try
                 {
-                    foreach (ToolStripMenuItem Men in ParentMenu)
+                    foreach (ToolStripItem Men in ParentMenu)
                     {
                         if (ReportHelper.TestPrivilege(4294967296L))
                             Men.BackColor = ColorTranslator.FromHtml("#EEEEF4");
@@ -664,11 +671,12 @@ namespace Smart_Tracker_Reports
                         else
                             Men.BackColor = ColorTranslator.FromHtml("#CCE4FE");
 
-                        if (Men.GetType().Name != "ToolStripSeparator")
+                        ToolStripMenuItem MenuItem = Men as ToolStripMenuItem;
+                        if (MenuItem != null)
                         {
-                            if (Men.DropDownItems.Count > 0)
+                            if (MenuItem.DropDownItems.Count > 0)
                             {                            
-                                ColorMenu(Men.DropDownItems);
+                                ColorMenu(MenuItem.DropDownItems);
                             }
                         }
                     }
@@ -881,9 +889,10 @@ namespace Smart_Tracker_Reports
             {
                 try
                 {
-                    foreach (ToolStripMenuItem Men in ParentMenu)
+                    foreach (ToolStripItem Item in ParentMenu)
                     {
-                        if (Men.GetType().Name != "ToolStripSeparator")
+                        ToolStripMenuItem Men = Item as ToolStripMenuItem;
+                        if (Men != null)
                         {
                             Men.Text = CommonMethods.GetCommonResourceString(Name + "_" + Men.Name);
 
@@ -1700,7 +1709,7 @@ namespace Smart_Tracker_Reports
 
 				if(objGasOvergas.Count != 0)
                 {
-                    noSensorMsg = CommonMethods.GetCommonResourceString("TempPressureSensorsWarning");
+                    string strOvergasMsg = CommonMethods.GetCommonResourceString("TempPressureSensorsWarning");
 
                     string strList = "";
 
@@ -1709,13 +1718,13 @@ namespace Smart_Tracker_Reports
                         strList = String.Concat(strList, i.ToString(), ", ");
                     }
 
-                    noSensorMsg = noSensorMsg.Replace("|S1", strList);
+                    noSensorMsg += strOvergasMsg.Replace("|S1", strList);
 
                 }
 
 				if(objNoTemp.Count != 0)
 					{
-                    noSensorMsg = CommonMethods.GetCommonResourceString("TempSensorsWarning");
+                    string strTempMsg = CommonMethods.GetCommonResourceString("TempSensorsWarning");
 
                     string strList = "";
 
@@ -1724,8 +1733,8 @@ namespace Smart_Tracker_Reports
                         strList = String.Concat(strList, ReportHelper.FormatDeviceMask(i), ", ");
                     }
 
-					noSensorMsg = noSensorMsg.Replace("|S1", objNoTemp.Count.ToString());
-                    noSensorMsg = noSensorMsg.Replace("|S2", strList);
+					strTempMsg = strTempMsg.Replace("|S1", objNoTemp.Count.ToString());
+                    noSensorMsg += strTempMsg.Replace("|S2", strList);
 					}
 
                 // The message box appears only when at least one list has devices.
