@@ -63,6 +63,7 @@ namespace Smart_Tracker_Reports
             if (objReports.Count == 0)
                 return;
             listViewReports.Items.Clear();
+            bShownDriver = bDriver;
             bool hasPlaten = false;
 
             int row = 0;
@@ -155,7 +156,7 @@ namespace Smart_Tracker_Reports
                                     arrReportsPrivate.Add(item.Checked);
                                 }
                                 else
-                                    item.Checked = bHasNalogOtgovortnoLice = arrReportsPrivate[row];
+                                    item.Checked = arrReportsPrivate[row];
 
                                 listViewReports.Items.Add(item);
                                 row++;
@@ -170,7 +171,7 @@ namespace Smart_Tracker_Reports
                                     arrReportsPrivate.Add(item.Checked);
                                 }
                                 else
-                                    item.Checked = bHasNalogOvlastenoLice = arrReportsPrivate[row];
+                                    item.Checked = arrReportsPrivate[row];
 
                                 listViewReports.Items.Add(item);
                                 row++;
@@ -183,10 +184,9 @@ namespace Smart_Tracker_Reports
 
         private void buttonOK_Click(object sender, EventArgs e)
         {
-            // For an existing record the mode stays as passed to the constructor. For a new one it
-            // follows the radio buttons.
-            if (bNewRec)
-                bDrvNameReps = radioButtonDriver.Checked;
+            // The check follows the radio buttons, as the save below does; the caller handles a
+            // switch of mode on an existing record.
+            bDrvNameReps = radioButtonDriver.Checked;
 
             foreach (ListViewItem item in listViewReports.Items)
             {
@@ -200,6 +200,9 @@ namespace Smart_Tracker_Reports
                     for (int i = 0; i < signaturesManager.arrSignatures.Count; i++)
                     {
                         SignaturesManager.ReportSignature value = signaturesManager.arrSignatures[i];
+                        // A record switched to driver-name mode is removed by the caller.
+                        if (value == signature)
+                            continue;
 
                         //за справките за водачи проверява дали справката е избрана 
                         //и за някои от частните подписи
@@ -307,16 +310,19 @@ namespace Smart_Tracker_Reports
         public bool bNewRec;
         private List<bool> arrReportsDriver;
         private List<bool> arrReportsPrivate;
+        private bool bShownDriver;
         private void radioButtonDriver_Click(object sender, EventArgs e)
         {
             textPosition.Enabled = false;
             textName.Enabled = false;
 
-            // Stores the ticks of the list now shown before it is refilled for the other mode.
-            if (arrReportsPrivate != null)
+            // Stores the ticks of the list now shown, in the cache of the mode it was filled for,
+            // before the list is refilled.
+            List<bool> arrShown = bShownDriver ? arrReportsDriver : arrReportsPrivate;
+            if (arrShown != null)
             {
                 for (int i = 0; i < listViewReports.Items.Count; i++)
-                    arrReportsPrivate[i] = listViewReports.Items[i].Checked;
+                    arrShown[i] = listViewReports.Items[i].Checked;
             }
             fillReports(true);
         }
@@ -326,10 +332,11 @@ namespace Smart_Tracker_Reports
             textPosition.Enabled = true;
             textName.Enabled = true;
 
-            if (arrReportsDriver != null)
+            List<bool> arrShown = bShownDriver ? arrReportsDriver : arrReportsPrivate;
+            if (arrShown != null)
             {
                 for (int i = 0; i < listViewReports.Items.Count; i++)
-                    arrReportsDriver[i] = listViewReports.Items[i].Checked;
+                    arrShown[i] = listViewReports.Items[i].Checked;
             }
             fillReports(false);
         }
