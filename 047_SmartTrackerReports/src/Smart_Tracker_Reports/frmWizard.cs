@@ -161,8 +161,10 @@ namespace Smart_Tracker_Reports
                 // the page count. On page 3 of 5 they become "3" and "5".
                 ChangeTitleText(strTitle + CommonMethods.GetCommonResourceString("WZ_TITLE").Replace("|S1", (FrameIndex + 1).ToString()).Replace("|S2", WizardFrameCollection.Count.ToString()));
             }
-            catch (Exception)
+            catch (Exception ex)
             {
+                new frmDlgMSG("", STConstants.MsgBoxStyle.Critical, ex.Message.Replace(". ", ".\n\r")).ShowDialog();
+                this.DialogResult = DialogResult.Cancel;
                 Close();
             }
         
