@@ -167,10 +167,10 @@ namespace STmodConstants
                 dtDateEnd_PlusMonth = dtDateEnd_PlusMonth.AddMonths(1);
                 TimeSpan tsSpan = dtDateEnd_PlusMonth - dtDateEnd; 
                 
-                // Only a gap above 2 seconds is rejected; an end date later than begin plus one
-                // month gives a negative span and is not caught here.
+                // A gap above 2 seconds in either direction is rejected, so an end date later than
+                // begin plus one month is caught as well.
                 if (dtDateBegin.Day != 1 || dtDateBegin.Hour != 0 || dtDateBegin.Minute != 0 || dtDateBegin.Second != 0
-                    || tsSpan.TotalSeconds > 2)
+                    || Math.Abs(tsSpan.TotalSeconds) > 2)
                 {
                     throw new Exception("Грешка! Периодът на справката трябва да е от първия до последния ден на избран месец!");
                 }
@@ -287,13 +287,14 @@ namespace STmodConstants
 
         private class COwnerSubsidy 
         {
+            public int lineID;
             public int ownerID;
             public double subsidy;
         }
       
         /// <summary>
-        /// Sums real_subsidy per line from the "action" table and writes one subsidy per line for
-        /// the month of "TimePeriod".timeBegin.
+        /// Sums real_subsidy per line and owner from the "action" table and writes one subsidy per
+        /// line and owner for the month of "TimePeriod".timeBegin.
         /// </summary>
         public static bool ImportSubsidiesToDB(string strXmlPath, string strDbName, string strUserName, string strPassword)
         {
@@ -333,19 +334,21 @@ namespace STmodConstants
                                 Int32 nOwnerID = Int32.Parse(objRow["ownerID"].ToString());
                                 double dSubsidy = double.Parse(objRow["real_subsidy"].ToString());
 
-                                // Lines are keyed by line ID alone: the owner of the first row for
-                                // a line is kept and later owners' subsidies are added to it.
-                                if (!htLinesSubsidy.Contains(nLineID))
+                                // Subsidies are keyed by line ID and owner ID, so each owner of a
+                                // line keeps its own total.
+                                string strKey = nLineID.ToString() + "_" + nOwnerID.ToString();
+                                if (!htLinesSubsidy.Contains(strKey))
                                 {
                                     COwnerSubsidy ownerSubsidy = new COwnerSubsidy();
+                                    ownerSubsidy.lineID = nLineID;
                                     ownerSubsidy.ownerID = nOwnerID;
                                     ownerSubsidy.subsidy = dSubsidy;
 
-                                    htLinesSubsidy.Add(nLineID, ownerSubsidy);
+                                    htLinesSubsidy.Add(strKey, ownerSubsidy);
                                 }
                                 else
                                 {
-                                    COwnerSubsidy tempOwnerSubsidy = (COwnerSubsidy)htLinesSubsidy[nLineID];
+                                    COwnerSubsidy tempOwnerSubsidy = (COwnerSubsidy)htLinesSubsidy[strKey];
                                     tempOwnerSubsidy.subsidy += dSubsidy;
                                 }
                             }                            
@@ -355,10 +358,9 @@ namespace STmodConstants
 
                 // This runs once per table, not once after the loop, so the hash table is written
                 // again after every table; Clear before Add keeps the result the same.
-                foreach (int nLineID in htLinesSubsidy.Keys)
+                foreach (COwnerSubsidy ownerSubsidy in htLinesSubsidy.Values)
                 {
-                    COwnerSubsidy ownerSubsidy = (COwnerSubsidy)htLinesSubsidy[nLineID];
-                    if (!SubmitImportSubsidiesInDB(objImport, ref dtDateBegin, ownerSubsidy.ownerID, ownerSubsidy.subsidy, nLineID))
+                    if (!SubmitImportSubsidiesInDB(objImport, ref dtDateBegin, ownerSubsidy.ownerID, ownerSubsidy.subsidy, ownerSubsidy.lineID))
                     {
                         return false;
                     }
