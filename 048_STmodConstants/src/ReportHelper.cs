@@ -209,6 +209,8 @@ namespace STmodConstants
                 foreach (AutomobileToDriverInfo.Item item in listDrivers)
                 {
                     var driver = objRptDataLoader.GetDriverByID(item.DriverID);
+                    if (driver == null)
+                        continue;
                     strDriversName += driver.FirstName;
                     strDriversName += " ";
                     strDriversName += driver.LastName;
@@ -1185,7 +1187,9 @@ namespace STmodConstants
             XmlDocumentFragment objResult = objXML.CreateDocumentFragment();
             objResult.InnerXml = strCommonValues;
 
-            DocRoot.AppendChild(objXML.CreateElement("common").AppendChild(objResult));
+            XmlElement objCommon = objXML.CreateElement("common");
+            objCommon.AppendChild(objResult);
+            DocRoot.AppendChild(objCommon);
         }
 
         /// <summary>
@@ -1340,8 +1344,10 @@ namespace STmodConstants
                     else
                     {
                         strText = strText.Insert(nLastSpace + 1, Environment.NewLine);
+                        i = nLastSpace;
                         nSumWidth = 0;
                         nLastSpace = 0;
+                        continue;
                     }
                 }
 
@@ -2008,7 +2014,7 @@ namespace STmodConstants
 
                 case 3:
                     // # by month
-                    DateTime dtMonth = new DateTime(dtCurDate.Year, dtCurDate.Month, dtCurDate.Day);
+                    DateTime dtMonth = new DateTime(dtCurDate.Year, dtCurDate.Month, 1);
                     if (!htGrouptimeStrings.Contains(dtMonth))
                     {
                         htGrouptimeStrings.Add(dtMonth,
