@@ -85,10 +85,10 @@ namespace STmodConstants
 
 
             // Last year's data is loaded starting from the same day a year earlier. A 29 February
-            // start throws here.
+            // start uses 28 February.
             DateTime dtDateFromLastYear =
                 new DateTime(dtDateFrom.Year - 1, dtDateFrom.Month,
-                             dtDateFrom.Day);
+                             Math.Min(dtDateFrom.Day, DateTime.DaysInMonth(dtDateFrom.Year - 1, dtDateFrom.Month)));
             int unixTime = ReportDataLoader.ConvertToUnixTimestamp(dtDateFromLastYear.ToUniversalTime());
 
             int nDateToReport = ReportDataLoader.ConvertToUnixTimestamp(dtDateTo.ToUniversalTime());
@@ -102,6 +102,10 @@ namespace STmodConstants
             {
                 STDeviceOldData curData = objOldInfoManager.GetDeviceData(stDevice.BoxID, i, dtDateFrom.Year,
                                                                           ref bKilometers, ref bFuel);
+                if (bKilometers && !rptInfo.bValidKilometers)
+                    rptInfo.bValidKilometers = true;
+                if (bFuel && !rptInfo.bValidFuel)
+                    rptInfo.bValidFuel = true;
 
                 rptInfo.dKilometresThisYear += curData.Distance;
                 rptInfo.dPriceThisYear += curData.FuelPrice;
@@ -120,8 +124,8 @@ namespace STmodConstants
                     rptInfo.bValidFuel = true;
             }
 
-            // The report month of last year is added to last year's totals, but its work hours are
-            // not.
+            // The report month of last year is added to last year's totals, including its work
+            // hours.
             STDeviceOldData curData2 = objOldInfoManager.GetDeviceData(stDevice.BoxID, dtDateFrom.Month,
                                                                        dtDateFrom.Year - 1,
                                                                        ref bKilometers, ref bFuel);
@@ -135,6 +139,7 @@ namespace STmodConstants
             rptInfo.dKilometresLastYear += curData2.Distance;
             rptInfo.dPriceLastYear += curData2.FuelPrice;
             rptInfo.dFuelLastYear += curData2.Fuel;
+            rptInfo.nWorkHoursLastYear += curData2.IdleWork;
 
             // Devices flagged IsFake take all figures from mileage and engine hour readings at
             // fixed times, replacing the summed monthly data. This year covers 1 January to the
@@ -169,7 +174,7 @@ namespace STmodConstants
                     objReportLoader.GetDevEngineHoursByTime(stDevice.BoxID, nJanFirstPerviousYear);
                 int nJanFirstPerviousYearKilometers =
                     objReportLoader.GetDeviceMileageByTime(stDevice.BoxID, nJanFirstPerviousYear);
-                DateTime dtDateToLastYear = new DateTime(dtDateTo.Year - 1, dtDateTo.Month, dtDateTo.Day, dtDateTo.Hour, dtDateTo.Minute, dtDateTo.Second);
+                DateTime dtDateToLastYear = new DateTime(dtDateTo.Year - 1, dtDateTo.Month, Math.Min(dtDateTo.Day, DateTime.DaysInMonth(dtDateTo.Year - 1, dtDateTo.Month)), dtDateTo.Hour, dtDateTo.Minute, dtDateTo.Second);
                 int nDateToLastYear = ReportDataLoader.ConvertToUnixTimestamp(dtDateToLastYear.ToUniversalTime());
                 int nToEngineHoursLastYear = objReportLoader.GetDevEngineHoursByTime(stDevice.BoxID, nDateToLastYear);
                 int nToKilometersLastYear = objReportLoader.GetDeviceMileageByTime(stDevice.BoxID, nDateToLastYear);
