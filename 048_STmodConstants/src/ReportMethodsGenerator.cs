@@ -235,8 +235,8 @@ namespace STmodConstants
 			// Uses the current culture's format, so the text depends on the machine's settings.
 			ReportHelper.AddXMLTag( ref strBuf, "dt_time", dtStartLocal.ToString() );
 			ReportHelper.AddXMLTag(ref strBuf, "str_mask", ReportHelper.FormatDeviceMask(empDustbin.nDeviceID));
-            // The segment start is written without ToLocalTime, unlike dt_time.
-            ReportHelper.AddXMLTag(ref strBuf, "dt_groupTime", ReportDataLoader.ConvertFromUnixTimestamp(nPeriodBegin).ToString());
+            // The segment start is written in local time, like dt_time.
+            ReportHelper.AddXMLTag(ref strBuf, "dt_groupTime", ReportDataLoader.ConvertFromUnixTimestamp(nPeriodBegin).ToLocalTime().ToString());
             ReportHelper.AddXMLTag(ref strBuf, "str_period", ReportDataLoader.FormatTimePeriod(nPeriodBegin, nPeriodEnd));
 
             if ((usedFields & UsedField.eUser) != 0)
