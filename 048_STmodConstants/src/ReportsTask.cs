@@ -458,6 +458,7 @@ namespace STmodConstants
             newRT.BackupFolder = BackupFolder;
 
             newRT.XmlWizard = XmlWizard.Clone();
+            newRT.xmlGeneration = xmlGeneration.Clone();
 
             return newRT;
         }
