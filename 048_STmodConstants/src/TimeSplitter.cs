@@ -70,8 +70,8 @@ namespace STmodConstants
             List<Split> retSplit = new List<Split>();
             
             retSplit.Add(new Split(ESplitType.eSplitBegin, dtTimeBegin));
-            DateTime dtWeekDayCounter = new DateTime(dtTimeBegin.Year, dtTimeBegin.Month, dtTimeBegin.Day, 0, 0, 0);
-            // Moves forward to the first Monday on or after the begin date, then steps back one
+            DateTime dtWeekDayCounter = new DateTime(dtTimeBegin.Year, dtTimeBegin.Month, dtTimeBegin.Day, 0, 0, 0).AddDays(1);
+            // Moves forward to the first Monday after the begin date, then steps back one
             // week so the loop's first +7 lands on that Monday.
             while (dtWeekDayCounter.DayOfWeek != DayOfWeek.Monday)
                 dtWeekDayCounter = dtWeekDayCounter.AddDays(1);
