@@ -374,7 +374,11 @@ public class ReportMethods
     {
         XmlNodeList xmlRegionList = objXML.SelectNodes("/actions/notvisited/region");
 
-        foreach (XmlNode objNode in xmlRegionList)
+        List<XmlNode> regionNodes = new List<XmlNode>();
+        foreach (XmlNode n in xmlRegionList)
+            regionNodes.Add(n);
+
+        foreach (XmlNode objNode in regionNodes)
         {
             // Every region written by AddNotVisitedTag has both child elements, so these lookups
             // find a node.
