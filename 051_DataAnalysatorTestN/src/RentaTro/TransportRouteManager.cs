@@ -295,14 +295,13 @@ namespace RentaTro
                 RouteCourse rc = new RouteCourse(courseArr, ref i, notesArr, ownerNotesArr, monitoringNotesArr, hashBusStop, bIgonreControllerStatus, bUseOldAnalysis);
                 DeviceTransportInfo deviceHash = GetDeviceHash(rc.nDeviceId);
                 // The duplicate check is linear and runs only while a device has fewer than 800
-                // trips, which caps the cost of IndexOf. When a duplicate is found the device's
-                // whole list is cleared, not just the matching entry, and then the new trip is
-                // added.
+                // trips, which caps the cost of IndexOf. When a duplicate is found only the
+                // matching entry is removed, and then the new trip is added.
                 if (deviceHash.ListRoutesCourses.Count < 800) // if small number, delete duplicates
                 {
                     int index = deviceHash.ListRoutesCourses.IndexOf(rc);
                     if (index >= 0)
-                        deviceHash.ListRoutesCourses.Clear();
+                        deviceHash.ListRoutesCourses.RemoveAt(index);
                 }
                 deviceHash.ListRoutesCourses.Add(rc);
             }
@@ -486,6 +485,27 @@ namespace RentaTro
 
                 var deviceInfo = (DeviceTransportInfo) de.Value;
 
+                // make hashtable geoID->times  only with enters
+                Hashtable hashGeoTimes = new Hashtable();
+                for (int j = 0; j < deviceInfo.ListRoutesEnterLeaves.Count; j++)
+                {
+                    if (deviceInfo.ListRoutesEnterLeaves[j].EnterParam != EnterLeave.EEnterParam.EEnter)
+                        continue;
+
+                    if (hashGeoTimes.Contains(deviceInfo.ListRoutesEnterLeaves[j].GeoID))
+                    {
+                        List<EnterLeave> tmpEl =
+                            (List<EnterLeave>)hashGeoTimes[deviceInfo.ListRoutesEnterLeaves[j].GeoID];
+                        tmpEl.Add(deviceInfo.ListRoutesEnterLeaves[j]);
+                    }
+                    else
+                    {
+                        List<EnterLeave> tmpEl = new List<EnterLeave>();
+                        tmpEl.Add(deviceInfo.ListRoutesEnterLeaves[j]);
+                        hashGeoTimes.Add(deviceInfo.ListRoutesEnterLeaves[j].GeoID, tmpEl);
+                    }
+                }
+
                 // for every course
                 for (int i = 0; i < deviceInfo.ListRoutesCourses.Count; i++)
                 {
@@ -497,27 +517,6 @@ namespace RentaTro
                     var eeeeeee = DataAnalysatorTestN.ReportDataLoader.ConvertFromUnixTimestamp(rc.nTimeBegin + rc.TimeLen);
                     var dtEnd = (eeeeeee).ToLocalTime();
                     DateTime bgEnd = new DateTime(dtEnd.Year, dtEnd.Month, dtEnd.Day, 23, 59, 59);
-
-                    // make hashtable geoID->times  only with enters
-                    Hashtable hashGeoTimes = new Hashtable();
-                    for (int j = 0; j < deviceInfo.ListRoutesEnterLeaves.Count; j++)
-                    {
-                        if (deviceInfo.ListRoutesEnterLeaves[j].EnterParam != EnterLeave.EEnterParam.EEnter)
-                            continue;
-
-                        if (hashGeoTimes.Contains(deviceInfo.ListRoutesEnterLeaves[j].GeoID))
-                        {
-                            List<EnterLeave> tmpEl =
-                                (List<EnterLeave>)hashGeoTimes[deviceInfo.ListRoutesEnterLeaves[j].GeoID];
-                            tmpEl.Add(deviceInfo.ListRoutesEnterLeaves[j]);
-                        }
-                        else
-                        {
-                            List<EnterLeave> tmpEl = new List<EnterLeave>();
-                            tmpEl.Add(deviceInfo.ListRoutesEnterLeaves[j]);
-                            hashGeoTimes.Add(deviceInfo.ListRoutesEnterLeaves[j].GeoID, tmpEl);
-                        }
-                    }
 
                     //find closest arrivals to busstops  
                     for (int j = 0; j < rc.BusStopNum; j++)
@@ -553,11 +552,11 @@ namespace RentaTro
                                 }
                             }
 
-                            if (bestTime != 0)
-                                arrivals.RemoveAt(bestIndex);
-                            // When nothing is found, the stop's times are set to 0 and TimeDelta
-                            // becomes the planned time itself. For example, a begin of 1000 with
-                            // an offset of 300 gives 1300.
+                            if (bestTime == 0)
+                                continue;
+                            arrivals.RemoveAt(bestIndex);
+                            // When nothing is found, the stop keeps its loaded times and
+                            // TimeDelta.
                             rc.ListStops[j].TimeEnter = bestTime;
                             rc.ListStops[j].TimeLeave = bestTime;
                             // TimeDelta is planned minus actual, so a positive value means the bus
