@@ -65,6 +65,8 @@ namespace MideTo
             g.DrawImage(m_bmp, rcDDArrow);
 
             e.Graphics.DrawImage(bmp, new Point(0, 0));
+            g.Dispose();
+            bmp.Dispose();
 
             e.Dispose();
         }
