@@ -191,7 +191,8 @@ namespace MideTo
             Rectangle PanelRect = this.ClientRectangle;
             // The page area starts below the first tab's height. GetTabRect(0) needs at least one
             // tab page to exist.
-            Rectangle drawRect = new Rectangle(PanelRect.X, this.ClientRectangle.Y + this.GetTabRect(0).Height, this.ClientRectangle.Width, this.ClientRectangle.Height - this.GetTabRect(0).Height);
+            int tabHeight = this.TabCount > 0 ? this.GetTabRect(0).Height : 0;
+            Rectangle drawRect = new Rectangle(PanelRect.X, this.ClientRectangle.Y + tabHeight, this.ClientRectangle.Width, this.ClientRectangle.Height - tabHeight);
             Color backColor = System.Drawing.ColorTranslator.FromHtml("#CCE4FE");
             if (ReportHelper.TestPrivilege(PRIVILEGE_FE_CASHUP))
             {
@@ -229,6 +230,8 @@ namespace MideTo
             {
                 pg.Invalidate(true);
             }
+            g.Dispose();
+            ReleaseDC(this.Handle, dc);
             e.Dispose();
         }
 
