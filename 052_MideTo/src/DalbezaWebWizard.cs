@@ -45,7 +45,6 @@ namespace MideTo
     public void Initialize ()
     {
       ValidLastStep = false;
-      ActiveStepNumber = 0;
       this.NextButtonClick += new WizardNavigationEventHandler (DalbezaWebWizard_NextButtonClick);
       this.FinishButtonClick += new WizardNavigationEventHandler (DalbezaWebWizard_FinishButtonClick);
       this.ActiveStepChanged += new EventHandler (DalbezaWebWizard_ActiveStepChanged);
@@ -69,7 +68,7 @@ namespace MideTo
     void DalbezaWebWizard_NextButtonClick (object sender, WizardNavigationEventArgs e)
     {
       // If a page fails its check, the pages after it in the step are neither checked nor saved,
-      // and navigation is not cancelled.
+      // and navigation is cancelled.
       foreach (Control control in ActiveStep.Controls)
       {
         if (control is IWebWizardPage)
@@ -79,28 +78,48 @@ namespace MideTo
             ((IWebWizardPage)control).SaveData ();
           }
           else
+          {
+            e.Cancel = true;
             return;
+          }
         }
       }
     }
 
     void DalbezaWebWizard_FinishButtonClick (object sender, WizardNavigationEventArgs e)
     {
+      bool failed = false;
       foreach (Control control in ActiveStep.Controls)
       {
         if (control is IWebWizardPage)
         {
-          // ValidLastStep is set only by a page that passes and is never cleared here, so one
-          // passing page is enough.
+          // ValidLastStep is set only while no page in the step has failed, and is cleared by a
+          // failing page.
           if (((IWebWizardPage)control).Validate ())
           {
-            ValidLastStep = true;
+            ValidLastStep = !failed;
             ((IWebWizardPage)control).SaveData ();
+          }
+          else
+          {
+            failed = true;
+            ValidLastStep = false;
           }
         }
       }
     }
 
-    private int       ActiveStepNumber;
+    private int       ActiveStepNumber
+    {
+      get
+      {
+        object number = ViewState ["ActiveStepNumber"];
+        return ((number == null) ? 0 : (int) number);
+      }
+      set
+      {
+        ViewState ["ActiveStepNumber"] = value;
+      }
+    }
   }
 }
