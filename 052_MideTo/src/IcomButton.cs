@@ -195,7 +195,10 @@ TextLocationX, System.Convert.ToSingle((this.Height - this.Font.Height) / 2), ei
 			}
 
 			if (bmpTemp != null)
+			{
 				g.DrawImage(bmpTemp, new Point(0, 0));
+				bmpTemp.Dispose();
+			}
 		}
 
 		private void DrawImages(Graphics g)
