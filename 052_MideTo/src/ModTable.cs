@@ -190,9 +190,9 @@ namespace MideTo
     private void DrawCustomLine (Graphics graphicDrawingArea, DrawPoint ptDrawBegin,
       DrawPoint ptDrawEnd, Color lineColor)
     {
-      // Only one end has to pass the check, so GetInnerPoint may still be given an index outside
+      // Both ends have to pass the check, so GetInnerPoint is only given indexes inside
       // the lists.
-      if (ValidateDrawPoint (ptDrawBegin) || ValidateDrawPoint (ptDrawEnd))
+      if (ValidateDrawPoint (ptDrawBegin) && ValidateDrawPoint (ptDrawEnd))
       {
         Point ptBegin = GetInnerPoint (ptDrawBegin.nHorizontalLineIndex, ptDrawBegin.nVerticalLineIndex,
           ptDrawBegin.fHorizontalOffest);
@@ -338,7 +338,7 @@ namespace MideTo
       
       //	ошибка в колонке
       if (ptDraw.nVerticalLineIndex < 0 ||
-        ptDraw.nVerticalLineIndex >= m_listLinesVertical.Count)
+        ptDraw.nVerticalLineIndex + 3 >= m_listLinesVertical.Count)
       {
         return false;
       }
