@@ -37,9 +37,9 @@ public partial class CommonMethods
             // The destination set must hold a table with the same name as dt, with columns p1 to
             // pN.
             objDRow = dsDestination.Tables[dt.TableName].NewRow();
-            // Row n copies only column "p" + n. So the first row carries p1, the second carries
-            // p2, and the other columns of each new row stay unset.
-            objDRow["p" + inx.ToString()] = dr["p" + inx.ToString()];
+            // Each row copies every column of dt into the new row by name.
+            foreach (DataColumn dc in dt.Columns)
+                objDRow[dc.ColumnName] = dr[dc.ColumnName];
             dsDestination.Tables[dt.TableName].Rows.Add(objDRow);
         }
     }
