@@ -33,8 +33,7 @@ namespace BusStopStayRpt
         static bool bDetailedTime = false;
         /// <summary>
         /// Writes the XML report file and adds it to ReportFiles under its file name. Every failure
-        /// after the existence check is swallowed, so a missing entry in ReportFiles is the only
-        /// sign of an error.
+        /// after the existence check is passed on to the caller.
         /// </summary>
         internal static void Create_BusStopStay_Report(String strNameStamp,
             DateTime dtDateFrom, DateTime dtDateTo, object DeviceToReport, ref Hashtable ReportFiles,
@@ -380,6 +379,7 @@ namespace BusStopStayRpt
             }
             catch (Exception)
             {
+                throw;
             }
         }
 

@@ -35,8 +35,8 @@ namespace DistanceOutsideRegionRpt
 
         /// <summary>
         /// Builds one XML report of distance and engine time outside assigned regions, split into
-        /// periods that end at each parking. Any exception is swallowed after a debug assertion, so
-        /// a failure leaves no saved file and adds no entry to objReports.
+        /// periods that end at each parking. Any exception is passed on to the caller after a debug
+        /// assertion.
         /// </summary>
         internal static void Create_DistancePerDay_Report(string strNameStamp,
 						DateTime dtDateFrom,
@@ -386,6 +386,7 @@ namespace DistanceOutsideRegionRpt
 			catch (Exception ex)
 			{
 				System.Diagnostics.Debug.Fail("", ex.Message);
+				throw;
 			}
 
 

@@ -227,7 +227,7 @@ internal class ReportMethods
 	}
 
 	/// <summary>
-	/// Any exception is swallowed. A failed run only shows as no entry added to objReports.
+	/// Any exception is passed on to the caller.
 	/// </summary>
 	public static void Create_Driving_Time_Report(string strNameStamp, System.DateTime dtDateFrom, System.DateTime dtDateTo, ref object objDeviceReport, ref System.Collections.Hashtable objReports, ref DataAnalysatorTestN.ReportDataLoader objRptDataLoader, object objTagReport, int nBeginDeltaTime, int nEndDeltaTime)
 	{
@@ -431,6 +431,7 @@ internal class ReportMethods
 		}
 		catch (System.Exception)
 		{
+			throw;
 		}
 	}
 }

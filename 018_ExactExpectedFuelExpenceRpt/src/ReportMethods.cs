@@ -15,7 +15,7 @@ namespace ExactExpectedFuelExpenceRpt
 		/// <summary>
 		/// Writes a single-device XML report for the period and registers the file in ReportFiles.
 		/// DevicesToReport must be one STDevice, and objTagReport must convert to an int split
-		/// parameter. Any exception is swallowed, so on failure no file is added.
+		/// parameter. Any exception is passed on to the caller.
 		/// </summary>
 		internal static void Create_Report(string strNameStamp, DateTime dtDateFrom, DateTime dtDateTo, ref object DevicesToReport, ref System.Collections.Hashtable ReportFiles, 
 			ref DataAnalysatorTestN.ReportDataLoader objReportLoader, object objTagReport)
@@ -143,6 +143,7 @@ namespace ExactExpectedFuelExpenceRpt
 			}
 			catch (Exception)
 			{
+				throw;
 			}
 		}
 

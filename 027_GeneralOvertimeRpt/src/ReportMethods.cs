@@ -9,8 +9,7 @@ namespace GeneralOvertimeRpt
     {
         /// <summary>
         /// Writes one XML entry per trip for the device into GeneralOvertimeRpt_&lt;stamp&gt;.xml
-        /// and registers the file in objReports. Any exception abandons the report without a file
-        /// entry.
+        /// and registers the file in objReports. Any exception is passed on to the caller.
         /// </summary>
         public static void Create_General_Overtime_Report(string strNameStamp, System.DateTime dtDateFrom, System.DateTime dtDateTo,
             ref object objDeviceReport, ref Hashtable objReports, ref DataAnalysatorTestN.ReportDataLoader objRptDataLoader, object objTagReport)
@@ -195,7 +194,7 @@ namespace GeneralOvertimeRpt
                 if (File.Exists(strFileSpec))
                     objReports.Add(strReportFileName, strFileSpec);
             }
-            catch (Exception) { }
+            catch (Exception) { throw; }
         }
 
         public static void WriteFragment(ref XmlDocument objXml, ref XmlElement DocRoot

@@ -14,7 +14,7 @@ namespace OvertimeRpt
         /// OvertimeRpt_&lt;stamp&gt;.xml: its date, vehicle, registration number, group, driver,
         /// duration and distance. Working time comes from the engine's work-day tags (the work
         /// calendar), or, when the common settings check working time by card, from whether the
-        /// driver's card is a work card. Any exception abandons the report without a file entry.
+        /// driver's card is a work card. Any exception is passed on to the caller.
         /// </summary>
         public static void Create_Overtime_Report(string strNameStamp, DateTime dtDateFrom, DateTime dtDateTo,
             ref object objDeviceReport, ref Hashtable objReports, ref ReportDataLoader objRptDataLoader, object objTagReport)
@@ -106,7 +106,7 @@ namespace OvertimeRpt
                 if (File.Exists(strFileSpec) && !objReports.Contains(strReportFileName))
                     objReports.Add(strReportFileName, strFileSpec);
             }
-            catch (Exception) { }
+            catch (Exception) { throw; }
         }
     }
 }

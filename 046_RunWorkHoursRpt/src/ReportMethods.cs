@@ -99,8 +99,8 @@ namespace RunWorkHoursRpt
 
         /// <summary>
         /// Writes one XML file for the single device in DevicesToReport and adds it to ReportFiles
-        /// only if the save produced a file. Any exception, including a null device, is swallowed,
-        /// so a failed run just leaves no file.
+        /// only if the save produced a file. Any exception, including a null device, is passed on
+        /// to the caller.
         /// </summary>
         internal static void Create_RunWorkHours_Report(string strNameStamp,
                            DateTime dtDateFrom,
@@ -435,7 +435,8 @@ namespace RunWorkHoursRpt
             }
 
             catch (System.Exception)
-            {              
+            {
+                throw;
             }
         }
 

@@ -99,8 +99,7 @@ namespace UrbanSuburbanDrivingRpt
 
                 // Split device
                 SplitParams splitPars = new SplitParams();
-                // objTagReport must be a boxed int. Any other type throws, the outer catch
-                // swallows it, and no file is written.
+                // objTagReport must be a boxed int. Any other type throws, and no file is written.
                 splitPars.dwm = (int)objTagReport;
                 splitPars.rfidSplit = false;
                 splitPars.expandManeuver = true;
@@ -281,6 +280,7 @@ namespace UrbanSuburbanDrivingRpt
             }
             catch (Exception)
             {
+                throw;
             }
         }
         #endregion
