@@ -22,10 +22,10 @@ namespace CombinedAlertsRpt
         Hashtable m_ReportFiles;
         ReportClass m_Report;
         /// <summary>
-        /// FilterOptions is unboxed to int when the report is built, so this string must be
-        /// replaced by a boxed int before MakeReportFiles.
+        /// FilterOptions is unboxed to int when the report is built, so it holds a boxed int, as
+        /// the default does.
         /// </summary>
-        object m_objTagReport = "0";
+        object m_objTagReport = 0;
         /// <summary>
         /// Empty by default, which produces no action rows.
         /// </summary>

@@ -23,9 +23,9 @@ namespace GeneralOvertimeRpt
 		private Hashtable m_ReportFiles;
 		private ReportClass m_Report;
 		/// <summary>
-		/// FilterOptions starts as the string "0" and is handed unchanged to the report builder.
+		/// FilterOptions starts as 0 and is handed unchanged to the report builder.
 		/// </summary>
-		private object m_objTagReport = "0";
+		private object m_objTagReport = 0;
 		#endregion
 		#region Constructor
 		public STReportManager()

@@ -22,7 +22,7 @@ namespace InsideOutsideRegionRpt
         private ReportClass m_Report;
         private List<DataAnalysatorTestN.GeoContainer.Region> m_rgns = new List<DataAnalysatorTestN.GeoContainer.Region>();
         private ReportDataLoader m_objRptDataLoader;
-        private object m_objTagReport = "0";
+        private object m_objTagReport = 0;
 
         public STReportManager()
         {

@@ -18,10 +18,10 @@ namespace OvertimeRpt
 	public class STReportManager : IRPTGeneric
 	{
 		/// <summary>
-		/// Passed unchanged to Create_Overtime_Report as the filter options; starts as the string
-		/// "0" until FilterOptions is set.
+		/// Passed unchanged to Create_Overtime_Report as the filter options; starts as 0 until
+		/// FilterOptions is set.
 		/// </summary>
-		private object m_objTagReport = "0";
+		private object m_objTagReport = 0;
         private DateTime m_dtDateFrom;
         private DateTime m_dtDateTo;
 		private string   m_strNameStamp;

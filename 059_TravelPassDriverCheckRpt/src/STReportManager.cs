@@ -27,9 +27,9 @@ namespace TravelPassDriverCheckRpt
 		private object m_DevicesToReport;  												// array of devices to report
 		private Hashtable m_ReportFiles = new Hashtable();								// holds names of generated reports
 		/// <summary>
-		/// The filter defaults to the string "0" and is passed unchanged to report creation.
+		/// The filter defaults to 0 and is passed unchanged to report creation.
 		/// </summary>
-		private object m_objTagReport = "0";                                            //filter objects
+		private object m_objTagReport = 0;                                            //filter objects
 		
 		/// <summary>
 		/// This starts as an empty ReportClass rather than null, so ExportReport's null check

@@ -31,10 +31,10 @@ namespace GeneralSummaryRpt
     public class STReportManager : IRPTGeneric
     {
         /// <summary>
-        /// Stored as the string "0" until set. ReportMethods casts this value to int, so callers
-        /// must assign a boxed int before MakeReportFiles or the cast fails.
+        /// Stored as 0 until set. ReportMethods casts this value to int, so it must hold a boxed
+        /// int.
         /// </summary>
-        private object m_objTagReport = (object)"0";
+        private object m_objTagReport = 0;
         private DateTime m_dtDateFrom;
         private DateTime m_dtDateTo;
         private string m_strNameStamp;

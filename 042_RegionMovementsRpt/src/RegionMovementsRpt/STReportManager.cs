@@ -21,7 +21,7 @@ namespace RegionMovementsRpt
 		private string m_strNameStamp = null;
 		private object m_DevicesToReport = null;
 		private Hashtable m_ReportFiles = new Hashtable();
-        private object m_objTagReport = null;
+        private object m_objTagReport = 0;
 
 		private CrystalDecisions.CrystalReports.Engine.ReportClass m_Report = new CrystalDecisions.CrystalReports.Engine.ReportClass();
 

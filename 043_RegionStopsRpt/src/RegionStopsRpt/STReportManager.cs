@@ -21,9 +21,9 @@ namespace RegionStopsRpt
 		private System.Collections.Hashtable m_ReportFiles;
 		private ReportClass m_Report;
 		/// <summary>
-		/// FilterOptions holds the string "0" until a caller sets it.
+		/// FilterOptions holds 0 until a caller sets it.
 		/// </summary>
-		private object m_objTagReport = "0";
+		private object m_objTagReport = 0;
 
 		#endregion
 

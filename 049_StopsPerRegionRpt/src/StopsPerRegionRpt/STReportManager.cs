@@ -28,9 +28,9 @@ namespace StopsPerRegionRpt
         private Hashtable m_ReportFiles;
         private ReportClass m_Report;
         /// <summary>
-        /// Filter options default to the string "0" until a caller sets FilterOptions.
+        /// Filter options default to 0 until a caller sets FilterOptions.
         /// </summary>
-        private Object m_objTagReport = "0";
+        private Object m_objTagReport = 0;
         /// <summary>
         /// Regions build up through AddRegionToReport and are passed to the report builder in
         /// insertion order.
