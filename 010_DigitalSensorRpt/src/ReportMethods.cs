@@ -357,11 +357,11 @@ public class ReportMethods
 				xmlRoot.AppendChild(xmlDevicesAction);
 				
 				xmlDocument.Save(strTmp2);
-				// The file is added to the report list only if it exists after saving. Adding a
-				// name that is already in the Hashtable throws.
+				// The file is added to the report list only if it exists after saving. A name that
+				// is already listed keeps a single entry.
 				if (File.Exists(strTmp2))
 				{
-					objReports.Add(strNameFile, strTmp2);
+					objReports[strNameFile] = strTmp2;
                 }
 			}
 		}

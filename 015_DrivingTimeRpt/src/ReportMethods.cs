@@ -423,9 +423,8 @@ internal class ReportMethods
 				xmlDocument.Save(strRptPath);
 				if (System.IO.File.Exists(strRptPath))
 				{
-					// Keyed by file name. Hashtable.Add throws on a repeated key, and the catch
-					// below swallows that.
-					objReports.Add(strFileName, strRptPath);
+					// Keyed by file name; a repeated name keeps a single entry.
+					objReports[strFileName] = strRptPath;
 				}
 			}
 		}

@@ -326,7 +326,7 @@ public class ReportMethods
             if (System.IO.File.Exists(strReportRootFile))
             {
                 // Only recorded when the save left a file on disk.
-                objReports.Add(strReportName, strReportRootFile);
+                objReports[strReportName] = strReportRootFile;
             }
         }
         catch (Exception ex)

@@ -267,9 +267,9 @@ public class ReportMethods
             objXmlDoc.Save(strFilePath);
             if (System.IO.File.Exists(strFilePath))
             {
-                // Hashtable.Add throws on a duplicate key, so calling again with the same
-                // strNameStamp and the same objReports fails after the file is saved.
-                objReports.Add(strReportName, strFilePath);
+                // Calling again with the same strNameStamp and the same objReports keeps a single
+                // entry.
+                objReports[strReportName] = strFilePath;
             }
         }
         catch (Exception ex)

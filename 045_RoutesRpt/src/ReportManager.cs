@@ -272,11 +272,11 @@ namespace RoutesRpt
                 objXml.AppendChild(ReportContents);
                 objXml.Save(strRptFilePath);
 
-                // The file is listed only if it was saved. A repeated name stamp makes
-                // Hashtable.Add throw, and the catch below absorbs it.
+                // The file is listed only if it was saved. A repeated name stamp keeps a single
+                // entry.
                 if (System.IO.File.Exists(strRptFilePath))
                 {
-                    objReports.Add(strFileName, strRptFilePath);
+                    objReports[strFileName] = strRptFilePath;
                 }
             }
             catch (Exception)

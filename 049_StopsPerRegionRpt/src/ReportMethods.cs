@@ -333,9 +333,9 @@ public class ReportMethods
             objXML.Save(strReportPath);
 
             // The key is the file name up to the first underscore, here StopsPerRegionRpt,
-            // whatever the stamp is; Hashtable.Add throws if objReports already holds that key.
+            // whatever the stamp is; a key that objReports already holds keeps a single entry.
             if (File.Exists(strReportPath))
-                objReports.Add(Path.GetFileName(strReportPath).Split(delimiterChars)[0], strReportPath);
+                objReports[Path.GetFileName(strReportPath).Split(delimiterChars)[0]] = strReportPath;
         }
         catch (System.Exception ex)
         {

@@ -154,8 +154,7 @@ namespace GeneralSummaryRpt
         }
 
         /// <summary>
-        /// Filled by MakeReportFiles. A second run with the same name stamp adds a duplicate key,
-        /// which Hashtable rejects with an exception.
+        /// Filled by MakeReportFiles. A second run with the same name stamp keeps a single entry.
         /// </summary>
         public System.Collections.Hashtable ReportFiles
         {
