@@ -338,16 +338,18 @@ namespace ReportsConfigurator.AddTaskWizardPages
                     else
                     {
                         int idbox = int.Parse(device);
+                        bool bFound = false;
                         // A saved BoxID is searched for both inside every group's device list and
-                        // in the loader's DeviceLists, and every match is added.
+                        // in the loader's DeviceLists, and only the first match is added.
                         foreach (DataAnalysatorTestN.STGroup s in m_loader.StDeviceGroupInfo.stGroupList)
                         {
                             STGroup tmp = (STGroup)s;
                             foreach (STDevice dev in tmp.stDeviceList)
                             {
                                 STDevice tmp1 = (STDevice)dev;
-                                if (idbox == tmp1.BoxID)
+                                if (!bFound && idbox == tmp1.BoxID)
                                 {
+                                    bFound = true;
                                     list.Add(tmp1);
                                     listBoxDevices.Items.Add(ReportHelper.FormatDeviceMask(idbox));
                                 }
@@ -361,8 +363,9 @@ namespace ReportsConfigurator.AddTaskWizardPages
                         foreach (object d in m_loader.DeviceLists)
                         {
                             STDevice dev = (STDevice)d;
-                            if (idbox == dev.BoxID)
+                            if (!bFound && idbox == dev.BoxID)
                             {
+                                bFound = true;
                                 list.Add(dev);
                                 listBoxDevices.Items.Add(ReportHelper.FormatDeviceMask(idbox));
                             }

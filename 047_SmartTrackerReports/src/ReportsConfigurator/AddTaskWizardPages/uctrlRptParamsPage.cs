@@ -432,14 +432,16 @@ namespace ReportsConfigurator.AddTaskWizardPages
                     else
                     {
                         int deviceID = Int32.Parse(devName);
+                        bool bFound = false;
 
                         foreach (STGroup group in m_loader.StDeviceGroupInfo.stGroupList)
                         {
                             foreach (STDevice sdev in group.stDeviceList)
                             {
 
-                                if (deviceID == sdev.BoxID)
+                                if (!bFound && deviceID == sdev.BoxID)
                                 {
+                                    bFound = true;
                                     devList.Add(sdev);
                                     listBoxDevices.Items.Add(STmodConstants.ReportHelper.FormatDeviceMask(deviceID));
                                 }
@@ -447,8 +449,9 @@ namespace ReportsConfigurator.AddTaskWizardPages
                         }
                         foreach (STDevice sdev in m_loader.StDeviceGroupInfo.stDeviceList)
                         {
-                            if (deviceID == sdev.BoxID)
+                            if (!bFound && deviceID == sdev.BoxID)
                             {
+                                bFound = true;
                                 devList.Add(sdev);
                                 listBoxDevices.Items.Add(STmodConstants.ReportHelper.FormatDeviceMask(deviceID));
                             }

@@ -440,14 +440,17 @@ namespace ReportsConfigurator.AddTaskWizardPages
                     else
                     {
                         // Plain entries are device BoxIDs. They are looked up first among the
-                        // members of every group and then in m_loader.DeviceLists.
+                        // members of every group and then in m_loader.DeviceLists; only the first match
+                        // is added.
                         int dev_id = int.Parse(str);
+                        bool bFound = false;
                         foreach (STGroup dev2 in m_loader.StDeviceGroupInfo.stGroupList)
                         {
                             foreach (STDevice dev1 in dev2.stDeviceList)
                             {
-                                if (dev_id == dev1.BoxID)
+                                if (!bFound && dev_id == dev1.BoxID)
                                 {
+                                    bFound = true;
                                     list1.Add(dev1);
                                     listBoxDevices.Items.Add(STmodConstants.ReportHelper.FormatDeviceMask(dev_id));
                                 }
@@ -460,8 +463,9 @@ namespace ReportsConfigurator.AddTaskWizardPages
                             // throws InvalidCastException.
                             STDevice dev1 = (STDevice)ob;
 
-                            if (dev_id == dev1.BoxID)
+                            if (!bFound && dev_id == dev1.BoxID)
                             {
+                                bFound = true;
                                 list1.Add(dev1);
                                 listBoxDevices.Items.Add(STmodConstants.ReportHelper.FormatDeviceMask(dev_id));
                             }
