@@ -856,6 +856,7 @@ namespace Smart_Tracker_Reports.WizardPages
             {             
                 this.arrFound.Clear();
                 this.nPreviousFoundIndex = 0;
+                this.strPreviousSearch = strCurrentSearch;
                 
                 foreach (TreeNode node in trvDevices.Nodes)
                 {
@@ -875,8 +876,7 @@ namespace Smart_Tracker_Reports.WizardPages
                 }
             }
 
-            // With no matches the selection and the stored search text stay unchanged, so the next
-            // click searches again.
+            // With no matches the selection stays unchanged.
             if (this.arrFound.Count == 0) return;
 
             // Wraps the index back to the first match once it runs past the last one.
@@ -888,8 +888,6 @@ namespace Smart_Tracker_Reports.WizardPages
             
             this.nPreviousFoundIndex++;
 
-            // Recorded only after a successful search, so an unchanged text on the next click
-            // cycles instead of rebuilding.
             this.strPreviousSearch = strCurrentSearch;
         }
 

@@ -614,6 +614,7 @@ namespace Smart_Tracker_Reports.WizardPages
             {
                 arrFound.Clear();
                 nPreviousFoundIndex = 0;
+                strPreviousSearch = strFind;
                 foreach (TreeNode treeNode in trvRegion.Nodes)
 		        {
                     if (treeNode.Tag.ToString() != "g" && treeNode.Tag.ToString() != "d")
@@ -631,8 +632,6 @@ namespace Smart_Tracker_Reports.WizardPages
                     }				
 		        }
             }
-            // When nothing matches, strPreviousSearch is left unchanged, so the next click
-            // searches again.
             if (arrFound.Count == 0) return;
             // Wraps back to the first match after the last one, for example three matches give 0,
             // 1, 2, 0.
