@@ -292,6 +292,8 @@ namespace ReportsConfigurator.AddTaskWizardPages {
         /// before the worker has assigned it.
         /// </summary>
         public void EnterForm() {
+            m_htLines.Clear( );
+            m_listLineOwner.Clear( );
             System.Threading.Thread thr = new System.Threading.Thread( LoadFormData );
             thr.Start( );
             Enabled = false;
