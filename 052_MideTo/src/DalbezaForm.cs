@@ -542,7 +542,10 @@ namespace MideTo
 
 			// finally output bitmap!!!
 			if (Repeater != null)
+			{
 				g.DrawImage(Repeater, new Point(0,1));
+				Repeater.Dispose();
+			}
 			
 			// (7) 上の線を描く
 			g.DrawLine (pen,0,0,this.Width,0);
