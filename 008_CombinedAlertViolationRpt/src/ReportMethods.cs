@@ -81,6 +81,8 @@ namespace CombinedAlertViolationRpt
                 foreach (AutomobileToDriverInfo.Item item in driverslist)
                 {
                     objDriver = objRptDataLoader.GetDriverByID(item.DriverID);
+                    if (objDriver == null)
+                        continue;
                     driver = objDriver.FirstName + " " + objDriver.LastName;
                     break;
                 }

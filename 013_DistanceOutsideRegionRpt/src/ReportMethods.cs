@@ -91,6 +91,8 @@ namespace DistanceOutsideRegionRpt
                     foreach (AutomobileToDriverInfo.Item driver in driverList)
                     {
                         STDBDriver driverDB = objReportLoader.GetDriverByID(driver.DriverID);
+                        if (driverDB == null)
+                            continue;
                         // Only the first driver bound to the automobile is used as the default
                         // name.
                         action.driver = driverDB.FirstName + " " + driverDB.LastName;

@@ -95,6 +95,8 @@ namespace DistancePerDayRpt
                 {
                     
                     stdbDriver = objReportLoader.GetDriverByID(item.DriverID);
+                    if (stdbDriver == null)
+                        continue;
                     rInfo.Driver = stdbDriver.FirstName + " " + stdbDriver.LastName;
                     rInfo.phoneNumber = stdbDriver.PhoneNumber;
                     rInfo.leader = stdbDriver.GroupLeader;
