@@ -25,23 +25,23 @@ public class ReportMethods
     public static void Create_Fuel_Expense_Report(string strNameStamp, DateTime dtDateFrom, DateTime dtDateTo, 
         ref object objDeviceReport, ref Hashtable objReports, ref ReportDataLoader objRptDataLoader, object objTagReport)
     {
-        DateTime dtDateFrom2 = dtDateFrom;
+        DateTime dtRowFrom = dtDateFrom;
         XmlDocument xmlDoc = new XmlDocument();
         // External references in a loaded report file are not fetched.
         xmlDoc.XmlResolver = null;
-        Hashtable hashtable = new Hashtable();
+        Hashtable hashDrivers = new Hashtable();
         XmlElement documentElement;
-        XmlElement newChild;
+        XmlElement xmlDevices;
         XmlElement xmlElement;
-        XmlElement newChild2;
+        XmlElement xmlDevice;
         XmlDocumentFragment xmlDocumentFragment;
         string st_itmDriver = "";
         try
         {
             // Every call with the same name stamp writes to one file, so several devices end up in
             // a single report.
-            string text = "FuelExpenseRpt_" + strNameStamp + ".xml";
-            string text2 = modConstants.RPT_FOLDER + text;
+            string strFileName = "FuelExpenseRpt_" + strNameStamp + ".xml";
+            string strFilePath = modConstants.RPT_FOLDER + strFileName;
             STDevice stDevice = (STDevice)objDeviceReport;
             // A null loader returns before the file is touched, so no file and no report entry are
             // produced.
@@ -52,7 +52,7 @@ public class ReportMethods
 
             // An existing file is extended rather than replaced. This device's blocks go under the
             // root that is already there.
-            if (!File.Exists(text2))
+            if (!File.Exists(strFilePath))
             {
                 xmlDoc.AppendChild(xmlDoc.CreateXmlDeclaration("1.0", "utf-8", "yes"));
                 documentElement = xmlDoc.CreateElement("actions");
@@ -60,21 +60,21 @@ public class ReportMethods
             }
             else
             {
-                xmlDoc.Load(text2);
+                xmlDoc.Load(strFilePath);
                 documentElement = xmlDoc.DocumentElement;
             }
             xmlElement = xmlDoc.CreateElement("device_actions");
-            newChild = xmlDoc.CreateElement("devices");
+            xmlDevices = xmlDoc.CreateElement("devices");
             ECalibrationType calibration = objRptDataLoader.GetCalibration(stDevice.BoxID);
             // Calibration reads "yes" for every type except etOriginal.
-            bool flag = true;
+            bool bCalibrated = true;
             if (calibration == ECalibrationType.eNotCalibrated)
             {
-                flag = false;
+                bCalibrated = false;
             }
 
             string st_tmpCalibration = "";
-            if (flag)
+            if (bCalibrated)
             {
                 st_tmpCalibration = ReportHelper.GetReportResourceString(modConstants.RPT_YES, modConstants.CURRENT_LANGUAGE);
             }
@@ -116,21 +116,21 @@ public class ReportMethods
             // "device_actions" elements are still appended below.
             if (objRptDataLoader.ResplitDevice(stDevice, dtDateFrom, dtDateTo, splitParams))
             {
-                newChild2 = xmlDoc.CreateElement("device");
+                xmlDevice = xmlDoc.CreateElement("device");
                 if (ReportHelper.TestPrivilege(137438953472L))
                 {
-                    newChild2.InnerText = ReportHelper.GetHIDforSOLVEREN(stDevice.HID).ToString();
+                    xmlDevice.InnerText = ReportHelper.GetHIDforSOLVEREN(stDevice.HID).ToString();
                 }
                 else
                 {
-                    newChild2.InnerText = stDevice.HID.ToString();
+                    xmlDevice.InnerText = stDevice.HID.ToString();
                 }
-                newChild.AppendChild(newChild2);
+                xmlDevices.AppendChild(xmlDevice);
                 ReportResult actionList = objRptDataLoader.GetActionList(stDevice.BoxID);
                 string st_tmpCostCenter = objRptDataLoader.GetCostCenter(stDevice.automobileID, ReportDataLoader.ConvertToUnixTimestamp(dtDateFrom));
                 // Meters to kilometres, for example 12345 m * 0.001 = 12.345 km. This is where the
                 // first row's distance starts.
-                double num = actionList.Conclusion.MileageBeginInMeters * 0.001;
+                double dMileageBegin = actionList.Conclusion.MileageBeginInMeters * 0.001;
                 double fuelNormal = actionList.Conclusion.FuelNormal;
                 double fuelBegin = actionList.Conclusion.FuelBegin;
                 string st_Driver = "";
@@ -157,10 +157,10 @@ public class ReportMethods
                         // The driver list and the hashtable are never cleared between rows, so
                         // each row lists every driver seen so far. For example, " ,A ,B" becomes
                         // "A ,B" after the trims below.
-                        if (!hashtable.Contains(st_itmDriver))
+                        if (!hashDrivers.Contains(st_itmDriver))
                         {
                             st_Driver = st_Driver + " ," + st_itmDriver;
-                            hashtable.Add(st_itmDriver, st_itmDriver);
+                            hashDrivers.Add(st_itmDriver, st_itmDriver);
                         }
                     }
                     if (actionBase.ActionType == ActionBase.etActionType.AStop || actionBase.ActionType == ActionBase.etActionType.AEnd)
@@ -170,8 +170,8 @@ public class ReportMethods
                         // from the current one. A drainage always starts one.
                         if (!(st_tmpCostCenter == st_tmpChangeCostCenter) || actionBase.ActionType == ActionBase.etActionType.AEnd)
                         {
-                            float num3 = 0f;
-                            float num4 = 0f;
+                            float fRefuel = 0f;
+                            float fDrain = 0f;
                             // The loop relies on time order: it stops at the first analysed refuel
                             // ending after this action. Ignored entries and those ending before
                             // the row's start are skipped.
@@ -181,7 +181,7 @@ public class ReportMethods
                                 {
                                     continue;
                                 }
-                                if (dtDateFrom2 > refuelAnalyser.TimeRealUtcEnd.ToLocalTime())
+                                if (dtRowFrom > refuelAnalyser.TimeRealUtcEnd.ToLocalTime())
                                 {
                                     continue;
                                 }
@@ -193,81 +193,81 @@ public class ReportMethods
                                 // count as drain.
                                 if (refuelAnalyser.Fuel > 0f)
                                 {
-                                    num3 += refuelAnalyser.Fuel;
+                                    fRefuel += refuelAnalyser.Fuel;
                                 }
                                 else
                                 {
-                                    num4 += refuelAnalyser.Fuel;
+                                    fDrain += refuelAnalyser.Fuel;
                                 }
                             }
-                            double num5 = objRptDataLoader.GetTankLevelByTime(actionBase.TimeEnd);
-                            double num6 = 0;
-                            double num7 = objRptDataLoader.GetMileageInTimeInMeters(stDevice.BoxID, ReportDataLoader.ConvertFromUnixTimestamp(actionBase.TimeEnd).ToLocalTime()) / 1000d;
+                            double dFuelEnd = objRptDataLoader.GetTankLevelByTime(actionBase.TimeEnd);
+                            double dConsumption = 0;
+                            double dMileageEnd = objRptDataLoader.GetMileageInTimeInMeters(stDevice.BoxID, ReportDataLoader.ConvertFromUnixTimestamp(actionBase.TimeEnd).ToLocalTime()) / 1000d;
                             // Distance is measured from where the previous row ended, or from the
                             // period start for the first row.
-                            double num8 = num7 - num;
+                            double dDistance = dMileageEnd - dMileageBegin;
                             // At zero distance, consumption stays 0 instead of dividing by zero.
-                            if (num8 != 0)
+                            if (dDistance != 0)
                             {
                                 // Litres per 100 km = (refuelled - end level + begin level) / km *
                                 // 100. For example, (50 - 30 + 40) / 200 * 100 = 30.
-                                num6 = (num3 - num5 + fuelBegin) / num8 * 100;
+                                dConsumption = (fRefuel - dFuelEnd + fuelBegin) / dDistance * 100;
                             }
                             char[] trimChars = new char[]
                             {
                                 ','
                             };
                             st_Driver = st_Driver.Trim().Trim(trimChars);
-                            string text3 = "";
+                            string strAction = "";
                             if (ReportHelper.TestPrivilege(137438953472L))
                             {
-                                ReportHelper.AddXMLTag(ref text3, "device", ReportHelper.GetHIDforSOLVEREN(stDevice.HID).ToString(), resetXML: false);
+                                ReportHelper.AddXMLTag(ref strAction, "device", ReportHelper.GetHIDforSOLVEREN(stDevice.HID).ToString(), resetXML: false);
                             }
                             else
                             {
-                                ReportHelper.AddXMLTag(ref text3, "device", stDevice.HID.ToString(), resetXML: false);
+                                ReportHelper.AddXMLTag(ref strAction, "device", stDevice.HID.ToString(), resetXML: false);
                             }
-                            ReportHelper.AddXMLTag(ref text3, "driver", st_Driver, resetXML: false);
-                            ReportHelper.AddXMLTag(ref text3, "automobile", st_Name, resetXML: false);
-                            ReportHelper.AddXMLTag(ref text3, "reg_num", st_Reg, resetXML: false);
-                            ReportHelper.AddXMLTag(ref text3, "distance", num8.ToString("0.000"), resetXML: false);
-                            ReportHelper.AddXMLTag(ref text3, "fuel_beg", fuelBegin.ToString("0.00"), resetXML: false);
-                            ReportHelper.AddXMLTag(ref text3, "fuel_end", num5.ToString("0.00"), resetXML: false);
-                            ReportHelper.AddXMLTag(ref text3, "refuel", num3.ToString("0.00"), resetXML: false);
-                            ReportHelper.AddXMLTag(ref text3, "drain", num4.ToString("0.00"), resetXML: false);
-                            ReportHelper.AddXMLTag(ref text3, "consumption", num6.ToString("0.00"), resetXML: false);
-                            ReportHelper.AddXMLTag(ref text3, "calibration", st_tmpCalibration, resetXML: false);
-                            ReportHelper.AddXMLTag(ref text3, "periodReport", ReportDataLoader.FormatLocalTimePeriod(dtDateFrom, dtDateTo), resetXML: false);
-                            ReportHelper.AddXMLTag(ref text3, "devicesCount", "1", resetXML: false);
-                            ReportHelper.AddXMLTag(ref text3, "Location", st_Note, resetXML: false);
-                            ReportHelper.AddXMLTag(ref text3, "CostCenter", st_tmpCostCenter, resetXML: false);
+                            ReportHelper.AddXMLTag(ref strAction, "driver", st_Driver, resetXML: false);
+                            ReportHelper.AddXMLTag(ref strAction, "automobile", st_Name, resetXML: false);
+                            ReportHelper.AddXMLTag(ref strAction, "reg_num", st_Reg, resetXML: false);
+                            ReportHelper.AddXMLTag(ref strAction, "distance", dDistance.ToString("0.000"), resetXML: false);
+                            ReportHelper.AddXMLTag(ref strAction, "fuel_beg", fuelBegin.ToString("0.00"), resetXML: false);
+                            ReportHelper.AddXMLTag(ref strAction, "fuel_end", dFuelEnd.ToString("0.00"), resetXML: false);
+                            ReportHelper.AddXMLTag(ref strAction, "refuel", fRefuel.ToString("0.00"), resetXML: false);
+                            ReportHelper.AddXMLTag(ref strAction, "drain", fDrain.ToString("0.00"), resetXML: false);
+                            ReportHelper.AddXMLTag(ref strAction, "consumption", dConsumption.ToString("0.00"), resetXML: false);
+                            ReportHelper.AddXMLTag(ref strAction, "calibration", st_tmpCalibration, resetXML: false);
+                            ReportHelper.AddXMLTag(ref strAction, "periodReport", ReportDataLoader.FormatLocalTimePeriod(dtDateFrom, dtDateTo), resetXML: false);
+                            ReportHelper.AddXMLTag(ref strAction, "devicesCount", "1", resetXML: false);
+                            ReportHelper.AddXMLTag(ref strAction, "Location", st_Note, resetXML: false);
+                            ReportHelper.AddXMLTag(ref strAction, "CostCenter", st_tmpCostCenter, resetXML: false);
                             // All the tags built so far become the content of one "action"
                             // element. This must run after the other tags.
-                            ReportHelper.AddXMLTag(ref text3, "action", text3, resetXML: true);
+                            ReportHelper.AddXMLTag(ref strAction, "action", strAction, resetXML: true);
                             xmlDocumentFragment = xmlDoc.CreateDocumentFragment();
-                            // Assigning InnerXml parses the text, so text3 must be well-formed XML
+                            // Assigning InnerXml parses the text, so strAction must be well-formed XML
                             // at this point.
-                            xmlDocumentFragment.InnerXml = text3;
+                            xmlDocumentFragment.InnerXml = strAction;
                             xmlElement.AppendChild(xmlDocumentFragment);
                             // The end time, level, mileage and cost centre carry over as the next
                             // row's starting values.
-                            dtDateFrom2 = ReportDataLoader.ConvertFromUnixTimestamp(actionBase.TimeEnd).ToLocalTime();
-                            num3 = 0;
-                            num = num7;
-                            fuelBegin = num5;
+                            dtRowFrom = ReportDataLoader.ConvertFromUnixTimestamp(actionBase.TimeEnd).ToLocalTime();
+                            fRefuel = 0;
+                            dMileageBegin = dMileageEnd;
+                            fuelBegin = dFuelEnd;
                             st_tmpCostCenter = st_tmpChangeCostCenter;
                         }
                     }
                 }
             }
 
-            documentElement.AppendChild(newChild);
+            documentElement.AppendChild(xmlDevices);
             documentElement.AppendChild(xmlElement);
-            xmlDoc.Save(text2);
-            if (File.Exists(text2))
+            xmlDoc.Save(strFilePath);
+            if (File.Exists(strFilePath))
             {
                 // Registering the same file name again keeps a single entry in objReports.
-                objReports[text] = text2;
+                objReports[strFileName] = strFilePath;
             }
         }
         catch (Exception ex)
