@@ -235,15 +235,15 @@ internal class ReportMethods
 		{
 			System.Xml.XmlDocument xmlDocument = new System.Xml.XmlDocument();
 			System.Xml.XmlElement xmlElement = xmlDocument.CreateElement("actions");
-			System.Xml.XmlElement xmlElement2 = xmlDocument.CreateElement("devices");
+			System.Xml.XmlElement xmlDevices = xmlDocument.CreateElement("devices");
 			// Collects the driver group tables and the action rows. It is attached to the root
 			// only after all rows are written.
-			System.Xml.XmlElement xmlElement3 = xmlDocument.CreateElement("actions");
+			System.Xml.XmlElement xmlActions = xmlDocument.CreateElement("actions");
 			System.Xml.XmlDocumentFragment xmlDocumentFragment = null;
 			// Placeholder driver used until the first manual driver change.
-			string text = "unknown";
+			string strDriver = "unknown";
 			// True when the next moving interval starts a new stretch and may set the begin time.
-			bool flag = true;
+			bool bNewStretch = true;
 			string strFileName = "DrivingTimeRpt_" + strNameStamp + ".xml";
 			string strRptPath = modConstants.RPT_FOLDER + strFileName;
 			// Replaces xmlElement with the root of the loaded or new document.
@@ -252,7 +252,7 @@ internal class ReportMethods
 			// CheckForDriver as result 2.
 			if (!System.IO.File.Exists(strRptPath))
 			{
-				AddDriver(ref xmlDocument, xmlElement3, text);
+				AddDriver(ref xmlDocument, xmlActions, strDriver);
 			}
 			DataAnalysatorTestN.STDevice sTDevice = (DataAnalysatorTestN.STDevice)objDeviceReport;
 			if (sTDevice == null)
@@ -275,7 +275,7 @@ internal class ReportMethods
 			{
 				objRptDataLoader.LoadSensorInfo();
 				DataAnalysatorTestN.ReportResult actionList = objRptDataLoader.GetActionList(sTDevice.BoxID);
-				AddDevice(sTDevice.BoxID, xmlDocument, xmlElement2);
+				AddDevice(sTDevice.BoxID, xmlDocument, xmlDevices);
 				System.Collections.Generic.List<ReportsDetailsInfo> lstGroupDriverInfo = new System.Collections.Generic.List<ReportsDetailsInfo>();
 				ReportsDetailsInfo rptInfo = new ReportsDetailsInfo();
 				rptInfo.nHID = sTDevice.HID;
@@ -290,7 +290,7 @@ internal class ReportMethods
 					}
 				}
 				rptInfo.strDayPeriod = STmodConstants.ReportHelper.GetFormattedDayPeriod(nBeginDeltaTime, nEndDeltaTime);
-				rptInfo.strDriver = text;
+				rptInfo.strDriver = strDriver;
 				// Starts as STANDING, so time and distance count only after a TAG action sets
 				// MOVING.
 				DataAnalysatorTestN.ReportDataLoader.ETimeStatus eTimeStatus = DataAnalysatorTestN.ReportDataLoader.ETimeStatus.STANDING;
@@ -314,7 +314,7 @@ internal class ReportMethods
 							{
 								DataAnalysatorTestN.ActionDriverChange actionDriverChange = (DataAnalysatorTestN.ActionDriverChange)action;
 								// The current row is closed before switching driver. A row not
-								// already inserted is copied in, and flag makes the next moving
+								// already inserted is copied in, and bNewStretch makes the next moving
 								// interval set the begin time.
 								if (!AreDetailsEmpty(rptInfo))
 								{
@@ -322,24 +322,24 @@ internal class ReportMethods
 									{
 										AddDetails(rptInfo, lstGroupDriverInfo, dtDateFrom, dtDateTo);
 									}
-									flag = true;
+									bNewStretch = true;
 								}
-								text = GetDriverName(actionDriverChange);
+								strDriver = GetDriverName(actionDriverChange);
 								// For case 1, rptInfo becomes the stored list object itself, so
 								// further moving time adds to that entry directly.
-								int num = CheckForDriver(ref xmlDocument, ref lstGroupDriverInfo, text);
-								switch (num)
+								int nDriverFound = CheckForDriver(ref xmlDocument, ref lstGroupDriverInfo, strDriver);
+								switch (nDriverFound)
 								{
 									case 0:
-										AddDriver(ref xmlDocument, xmlElement3, text);
-										ResetDetails(ref rptInfo, text);
+										AddDriver(ref xmlDocument, xmlActions, strDriver);
+										ResetDetails(ref rptInfo, strDriver);
 										break;
 									case 1:
 										{
-											ResetDetails(ref rptInfo, text);
+											ResetDetails(ref rptInfo, strDriver);
 											foreach (ReportsDetailsInfo item in lstGroupDriverInfo)
 											{
-												if (item.strDriver == text)
+												if (item.strDriver == strDriver)
 												{
 													rptInfo = item;
 													break;
@@ -348,7 +348,7 @@ internal class ReportMethods
 											break;
 										}
 									case 2:
-										ResetDetails(ref rptInfo, text);
+										ResetDetails(ref rptInfo, strDriver);
 										break;
 								}
 								break;
@@ -356,26 +356,24 @@ internal class ReportMethods
 						case DataAnalysatorTestN.ActionBase.etActionType.ALogInterval:
 							{
 								// TimeBegin and TimeEnd are Unix seconds, shown in local time.
-								System.DateTime d = DataAnalysatorTestN.ReportDataLoader.ConvertFromUnixTimestamp(action.TimeBegin);
-								System.DateTime dateTime = d.ToLocalTime();
-								System.DateTime dateTime2 = DataAnalysatorTestN.ReportDataLoader.ConvertFromUnixTimestamp(action.TimeEnd).ToLocalTime();
+								System.DateTime dtBegin = DataAnalysatorTestN.ReportDataLoader.ConvertFromUnixTimestamp(action.TimeBegin).ToLocalTime();
+								System.DateTime dtEnd = DataAnalysatorTestN.ReportDataLoader.ConvertFromUnixTimestamp(action.TimeEnd).ToLocalTime();
 								if (eTimeStatus == DataAnalysatorTestN.ReportDataLoader.ETimeStatus.MOVING)
 								{
-									if (flag)
+									if (bNewStretch)
 									{
 										// The begin time is set once per row, while the end time
 										// moves forward with every moving interval.
 										if (rptInfo.strBegTime.Length == 0)
 										{
-											rptInfo.strBegTime = dateTime.ToString();
+											rptInfo.strBegTime = dtBegin.ToString();
 										}
-										flag = false;
+										bNewStretch = false;
 									}
-									rptInfo.strEndTime = dateTime2.ToString();
+									rptInfo.strEndTime = dtEnd.ToString();
 									// Seconds moving. For example, TimeBegin 1000 and TimeEnd 1600
 									// add 600.
-									int num2 = action.TimeEnd - action.TimeBegin;
-									rptInfo.nPeriod += num2;
+									rptInfo.nPeriod += action.TimeEnd - action.TimeBegin;
 								}
 								break;
 							}
@@ -415,10 +413,10 @@ internal class ReportMethods
 					// Overwrites each row's period with one fixed format before writing.
 					item2.strRptPeriod = dtDateFrom.ToString("dd.MM.yyyy HH:mm:ss") + " - " + dtDateTo.ToString("dd.MM.yyyy HH:mm:ss");
 					WriteFragment(item2, ref xmlDocumentFragment);
-					xmlElement3.AppendChild(xmlDocumentFragment);
+					xmlActions.AppendChild(xmlDocumentFragment);
 				}
-				xmlElement.AppendChild(xmlElement2);
-				xmlElement.AppendChild(xmlElement3);
+				xmlElement.AppendChild(xmlDevices);
+				xmlElement.AppendChild(xmlActions);
 				// Overwrites any existing file at this path.
 				xmlDocument.Save(strRptPath);
 				if (System.IO.File.Exists(strRptPath))
