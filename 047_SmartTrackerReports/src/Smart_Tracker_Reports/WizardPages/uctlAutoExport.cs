@@ -425,7 +425,6 @@ namespace Smart_Tracker_Reports.WizardPages
         {
 
             bool b_csv_export_include_R = true;
-            bool b_csv_export_include_L = true;
 
             List<string> _reportTypeList_ = m_container.GetArraySubNodes("rep_page");
 
