@@ -1,7 +1,7 @@
 // Stand-in for the native tracking engine (QuanoRex.dll, a COM server that Mono can't host): the other engine objects.
 // The first ones do their work (property holders the program fills, SMTP mail, cost centres, the work calendar, fleet
 // notifications, conflicting refuels, region services and earlier months from the data file); the managers after
-// them are not stood in for yet: they take the place of 032's wrapper classes, and each of their members throws
+// them are not stood in for yet: they take the place of ObvaZo's wrapper classes, and each of their members throws
 // NotImplementedException. The public-transport objects are in PTransport.cs.
 namespace ObvaZo
 {

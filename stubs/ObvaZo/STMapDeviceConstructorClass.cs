@@ -424,7 +424,7 @@ namespace ObvaZo
         internal readonly HashSet<Tuple<int, int>> SpecialRegions = new HashSet<Tuple<int, int>>();
 
         /// <summary>
-        /// SplitParams.addWorkDayTags, which the engine's interface (032) has no call for: only the stand-in takes it,
+        /// SplitParams.addWorkDayTags, which the engine's interface (ObvaZo) has no call for: only the stand-in takes it,
         /// from ReportDataLoader, and raises the stored work-day tags to the analyses that ask for them.
         /// </summary>
         public bool WorkDayTags;

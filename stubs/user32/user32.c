@@ -4,7 +4,7 @@
  * that Graphics.FromHdc accepts: a libgdiplus graphics on a small off-screen bitmap, made once and
  * kept, so the code's own non-client painting runs and draws nowhere. Mapped with Mono's dllmap
  * (user32.dll.config, shipped as SmartTrackerReports.exe.config and MideTo.dll.config); built with
- * gcc by 052_MideTo's project. */
+ * gcc by MideTo's project. */
 #include <dlfcn.h>
 #include <stdint.h>
 

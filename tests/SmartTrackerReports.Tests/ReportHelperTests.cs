@@ -10,7 +10,7 @@ using Xunit;
 namespace SmartTrackerReports.Tests
 {
     /// <summary>
-    /// The ReportHelper (048) rules the report plug-ins rest on.
+    /// The ReportHelper (STmodConstants) rules the report plug-ins rest on.
     /// </summary>
     public class ReportXmlTests
     {
