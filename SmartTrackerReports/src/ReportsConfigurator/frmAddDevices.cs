@@ -582,9 +582,6 @@ namespace ReportsConfigurator
             treeViewDevices.HideSelection = false;
             treeViewDevices.SelectedNode = (TreeNode)arrFound[nPreviousFoundIndex];
             nPreviousFoundIndex++;
-
-            strPreviousSearch = strFind;
-
         }
 
         private void RecursiveFind(TreeNode treeNode, string strFind)

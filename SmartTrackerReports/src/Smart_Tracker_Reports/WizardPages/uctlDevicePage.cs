@@ -887,8 +887,6 @@ namespace Smart_Tracker_Reports.WizardPages
             this.trvDevices.SelectedNode = (TreeNode)this.arrFound[this.nPreviousFoundIndex];
             
             this.nPreviousFoundIndex++;
-
-            this.strPreviousSearch = strCurrentSearch;
         }
 
         private void RecursiveFind(TreeNode treeNode, string strFind)

@@ -640,7 +640,6 @@ namespace Smart_Tracker_Reports.WizardPages
             trvRegion.HideSelection = false;
             trvRegion.SelectedNode = (TreeNode)arrFound[nPreviousFoundIndex];
             nPreviousFoundIndex++;
-            strPreviousSearch = strFind;
         }
 
         /// <summary>
