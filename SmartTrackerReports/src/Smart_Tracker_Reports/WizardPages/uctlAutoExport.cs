@@ -352,32 +352,6 @@ namespace Smart_Tracker_Reports.WizardPages
                     }
                 }
             }
-
-            if (b_tab_del_include)
-            {
-                // add the option
-                foreach (ComboBoxItem cbTemp in comboSaveType.Items)
-                {
-                    if (cbTemp.type == STmodConstants.ICOMExportFormatType.eIcomTabDelimited)
-                        return;
-                }
-
-                comboSaveType.Items.Add(new ComboBoxItem("Tab delimited text (*.txt)",
-                                            STmodConstants.ICOMExportFormatType.eIcomTabDelimited));
-            }
-            else
-            {
-                // remove the option
-                foreach (ComboBoxItem cbTemp in comboSaveType.Items)
-                {
-                    if (cbTemp.type == STmodConstants.ICOMExportFormatType.eIcomTabDelimited)
-                    {
-                        comboSaveType.Items.Remove(cbTemp);
-                        comboSaveType.SelectedIndex = 0;
-                        return;
-                    }
-                }
-            }
         }
 
         /// <summary>
@@ -436,33 +410,6 @@ namespace Smart_Tracker_Reports.WizardPages
                     break;
                 }
             }
-
-            if (b_csv_export_include_R)
-            {
-                // add the option
-                foreach (ComboBoxItem cbTemp in comboSaveType.Items)
-                {
-                    if (cbTemp.type == STmodConstants.ICOMExportFormatType.eIcomCSV)
-                        return;
-                }
-
-                comboSaveType.Items.Add(new ComboBoxItem("Comma-separated values(*.csv)",
-                                            STmodConstants.ICOMExportFormatType.eIcomCSV));
-            }
-            else
-            {
-                // remove the option
-                foreach (ComboBoxItem cbTemp in comboSaveType.Items)
-                {
-                    if (cbTemp.type == STmodConstants.ICOMExportFormatType.eIcomCSV)
-                    {
-                        comboSaveType.Items.Remove(cbTemp);
-                        comboSaveType.SelectedIndex = 0;
-                        return;
-                    }
-                }
-            }
-
 
             if (b_csv_export_include_R)
             {
