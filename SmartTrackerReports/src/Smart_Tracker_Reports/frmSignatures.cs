@@ -62,6 +62,14 @@ namespace Smart_Tracker_Reports
             // With no installed reports the list view is left untouched, not cleared.
             if (objReports.Count == 0)
                 return;
+            // The ticks of the list now shown go to the cache of the mode it was filled for before
+            // the list is refilled.
+            List<bool> arrShown = bShownDriver ? arrReportsDriver : arrReportsPrivate;
+            if (arrShown != null)
+            {
+                for (int i = 0; i < listViewReports.Items.Count; i++)
+                    arrShown[i] = listViewReports.Items[i].Checked;
+            }
             listViewReports.Items.Clear();
             bShownDriver = bDriver;
             bool hasPlaten = false;
@@ -273,7 +281,6 @@ namespace Smart_Tracker_Reports
                     }
                 }
             }
-            bDrvNameReps = radioButtonDriver.Checked;
 
             if (bDrvNameReps)
             {
@@ -316,14 +323,6 @@ namespace Smart_Tracker_Reports
             textPosition.Enabled = false;
             textName.Enabled = false;
 
-            // Stores the ticks of the list now shown, in the cache of the mode it was filled for,
-            // before the list is refilled.
-            List<bool> arrShown = bShownDriver ? arrReportsDriver : arrReportsPrivate;
-            if (arrShown != null)
-            {
-                for (int i = 0; i < listViewReports.Items.Count; i++)
-                    arrShown[i] = listViewReports.Items[i].Checked;
-            }
             fillReports(true);
         }
 
@@ -332,12 +331,6 @@ namespace Smart_Tracker_Reports
             textPosition.Enabled = true;
             textName.Enabled = true;
 
-            List<bool> arrShown = bShownDriver ? arrReportsDriver : arrReportsPrivate;
-            if (arrShown != null)
-            {
-                for (int i = 0; i < listViewReports.Items.Count; i++)
-                    arrShown[i] = listViewReports.Items[i].Checked;
-            }
             fillReports(false);
         }
     }
