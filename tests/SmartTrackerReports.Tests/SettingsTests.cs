@@ -78,7 +78,7 @@ namespace SmartTrackerReports.Tests
         }
 
         /// <summary>Runs the action, answering every message box it shows; returns how many it showed.</summary>
-        private static int Answer(Action action)
+        internal static int Answer(Action action)
         {
             int nShown = 0;
             using (System.Windows.Forms.Timer timer = new System.Windows.Forms.Timer { Interval = 50 })
@@ -139,10 +139,14 @@ namespace SmartTrackerReports.Tests
                 Find<ComboBox>(frm, "comboBox1").SelectedIndex = 2;      // name
                 Find<ComboBox>(frm, "comboBox2").SelectedIndex = 1;      // registration number
                 Find<ComboBox>(frm, "comboDelimiter").SelectedIndex = 4; // ","
+                Find<TextBox>(frm, "textBoxPassword").Text = "smtp secret";
                 Assert.Equal(0, Answer(() => Find<Button>(frm, "btnOK").PerformClick()));
                 Assert.Equal(DialogResult.OK, frm.DialogResult);
             }
             Assert.Equal("%n,%c,", ReportHelper.Mask);
+            // The e-mail password is not kept as text in the registry.
+            using (RegistryKey key = Registry.CurrentUser.OpenSubKey(RegistryKeys[0]))
+                Assert.NotEqual("smtp secret", key.GetValue("strPassword"));
 
             // The next opening shows what was saved; no recipients were saved, so diagnostics may be sent.
             using (frmCommonSettings frm = Open())
@@ -151,6 +155,7 @@ namespace SmartTrackerReports.Tests
                 Assert.False(Find<CheckBox>(frm, "checkUseSTPresentation").Checked);
                 Assert.Equal(new[] { 2, 1, 0, 4 }, new[] { "comboBox1", "comboBox2", "comboBox3", "comboDelimiter" }.Select(n => Find<ComboBox>(frm, n).SelectedIndex));
                 Assert.Empty(Find<ListView>(frm, "listViewEMails").Items);
+                Assert.Equal("smtp secret", Find<TextBox>(frm, "textBoxPassword").Text);
                 Find<CheckBox>(frm, "checkBoxSendInfo").Checked = true;
                 Assert.Equal(0, Answer(() => Find<Button>(frm, "btnOK").PerformClick()));
                 Assert.Equal(DialogResult.OK, frm.DialogResult);

@@ -3,6 +3,8 @@ using System.Collections.Generic;
 using Microsoft.Win32;
 using System.Net;
 using System.Net.Sockets;
+using System.Security.Cryptography;
+using System.Text;
 using System.Text.RegularExpressions;
 
 namespace RentaTro
@@ -363,8 +365,8 @@ namespace RentaTro
 
 				skey.SetValue("strSMTPServer", m_strSMTPServer);
 				skey.SetValue("strEMailAddress", m_strEMailAddress);
-				// Written to the registry as given, without any transformation.
-				skey.SetValue("strPassword", m_strPassword);
+				// Encrypted for the current Windows user, so other users can't read it.
+				skey.SetValue("strPassword", ProtectedData.Protect(Encoding.UTF8.GetBytes(m_strPassword), null, DataProtectionScope.CurrentUser));
 				skey.SetValue("bUseAuthentication", m_bUseAuthentication.ToString());
                 skey.SetValue("bSendDiagnostic", m_bSendDiagnostic.ToString());
 				string strResult = "";
@@ -396,7 +398,8 @@ namespace RentaTro
 				}
 				if ((objResult = skey.GetValue("strPassword")) != null)
 				{
-					m_strPassword = objResult.ToString();
+					// A password saved before it was encrypted is still plain text.
+					m_strPassword = objResult is byte[] ? Encoding.UTF8.GetString(ProtectedData.Unprotect((byte[])objResult, null, DataProtectionScope.CurrentUser)) : objResult.ToString();
 				}
 				if ((objResult = skey.GetValue("bUseAuthentication")) != null)
 				{
@@ -454,11 +457,12 @@ namespace RentaTro
 					IPHostEntry IPhst = Dns.GetHostEntry(hostname);
 					// Only the first resolved address is tried, on port 25.
 					IPEndPoint endPt = new IPEndPoint(IPhst.AddressList[0], 25);
-					// The socket is never closed here; each successful call leaves a connection
-					// open.
-					Socket s = new Socket(endPt.AddressFamily, SocketType.Stream, ProtocolType.Tcp);
-					s.Connect(endPt);
-					return true;
+					// The socket is closed on leaving, whether the connection succeeds or fails.
+					using (Socket s = new Socket(endPt.AddressFamily, SocketType.Stream, ProtocolType.Tcp))
+					{
+						s.Connect(endPt);
+						return true;
+					}
 				}
 				catch (Exception)
 				{
