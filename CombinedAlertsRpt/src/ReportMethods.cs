@@ -223,7 +223,8 @@ namespace CombinedAlertsRpt
                                 tltEl.period = period;
                                 tltEl.strDevice = STmodConstants.ReportHelper.FormatDeviceMask(dev.BoxID);
 
-                                // Alerts still open at engine stop are written as unfinished rows.
+                                // Alerts still open at engine stop are written as unfinished rows,
+                                // then closed, so they are neither written again nor paired later.
                                 // Start and end time are both the start time, the end location is
                                 // empty and the end text is a resource string. Hashtable order is
                                 // unspecified, so these rows are not in time order.
@@ -249,6 +250,7 @@ namespace CombinedAlertsRpt
                                     actionEl.strLocationStrat = objRptDataLoader.GetAddressByLonLat(br.Longitude, br.Latitude);
                                     SaveAction(objXml, DocRoot, actionEl);
                                 }
+                                alertsTable.Clear();
 
                                 SetTotalPeriod(period, action.TimeEnd, ref tltEl);
                                 SaveTotal(objXml, DocRoot, tltEl);
