@@ -25,9 +25,8 @@ namespace AutoparkDoneEventsRpt
         }
 
         /// <summary>
-        /// Row N copies only column "p" + N, counting from 1: the first row fills p1 and the second
-        /// fills p2. dsDestination needs a table named like dt with columns p1 to pN. Each new row
-        /// gets one value set.
+        /// Each row of dt copies all of its columns, p1 to pN, into a new row of the table of the
+        /// same name in dsDestination, which must already exist with those columns.
         /// </summary>
         public static void FillGenericReportParams(ref System.Data.DataTable dt, ref System.Data.DataSet dsDestination)
         {
@@ -38,7 +37,8 @@ namespace AutoparkDoneEventsRpt
                 Index++;
                 DataRow DestinationRow;
                 DestinationRow = dsDestination.Tables[dt.TableName].NewRow();
-                DestinationRow["p" + Index.ToString()] = dtRow["p" + Index.ToString()];
+                foreach (DataColumn dc in dt.Columns)
+                    DestinationRow[dc.ColumnName] = dtRow[dc];
                 dsDestination.Tables[dt.TableName].Rows.Add(DestinationRow);
             }
         }

@@ -53,16 +53,16 @@ public class CommonMethods
         DataRow dr;
         //the report paramters are p1..pn
         long lCounter = 0;
-        // Row n of the source copies only column pN into a new destination row, so three source
-        // rows give rows holding only p1, p2 and p3 in turn. The destination table must share the
-        // source table's name and have columns p1 through pn.
+        // Each source row copies all of its columns, p1 to pN, into a new row; the destination
+        // needs a table with dt's name and those columns.
         foreach ( DataRow drSource in dt.Rows )
         {
             lCounter += 1;
 
             dr = dsDestination.Tables[dt.TableName].NewRow();
 
-            dr["p" + lCounter.ToString()] = drSource["p" + lCounter.ToString()];
+            foreach (DataColumn dc in dt.Columns)
+                dr[dc.ColumnName] = drSource[dc];
             dsDestination.Tables[dt.TableName].Rows.Add(dr);
 
         }

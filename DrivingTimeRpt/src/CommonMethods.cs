@@ -38,8 +38,8 @@ public class CommonMethods
 	}
 
 	/// <summary>
-	/// Row n copies only column "p" + n, e.g. three rows fill p1, p2 and p3, each in its own new
-	/// row. The destination needs a table of the same name with those columns.
+	/// Each row of dt copies all of its columns, p1 to pN, into a new row of the table of the same
+	/// name in dsDestination, which must already exist with those columns.
 	/// </summary>
 	public static void FillGenericReportParams(ref DataTable dt, ref DataSet dsDestination)
 	{
@@ -49,7 +49,8 @@ public class CommonMethods
 		{
 			num++;
 			dataRow = dsDestination.Tables[dt.TableName].NewRow();
-			dataRow["p" + num.ToString()] = row["p" + num.ToString()];
+			foreach (DataColumn dc in dt.Columns)
+				dataRow[dc.ColumnName] = row[dc];
 			dsDestination.Tables[dt.TableName].Rows.Add(dataRow);
 		}
 	}

@@ -47,11 +47,10 @@ public class CommonMethods
         {
             count++;
             dr = dsDestination.Tables[dt.TableName].NewRow();
-            // The nth source row supplies only column "p" + n, so each added row has one parameter
-            // set and the rest left at their defaults. For example, three rows give p1, p2 and p3
-            // on three separate rows. The destination must have a table with dt's name and those
-            // columns.
-            dr["p" + count.ToString()] = dr2["p" + count.ToString()];
+            // Each source row copies all of its columns, p1 to pN, into a new row; the destination
+            // needs a table with dt's name and those columns.
+            foreach (DataColumn dc in dt.Columns)
+                dr[dc.ColumnName] = dr2[dc];
             dsDestination.Tables[dt.TableName].Rows.Add(dr);
         }
     }

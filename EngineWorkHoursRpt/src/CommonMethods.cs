@@ -44,9 +44,8 @@ public class CommonMethods
         return objCultureInfo;
     }
     /// <summary>
-    /// Copies one parameter per row: row N of dt fills only column "pN" in the table of the same
-    /// name in dsDestination, so the rows of dt must be ordered p1, p2, ... and that table must
-    /// already exist with those columns.
+    /// Each row of dt copies all of its columns, p1 to pN, into a new row of the table of the same
+    /// name in dsDestination, which must already exist with those columns.
     /// </summary>
     public static void FillGenericReportParams(ref System.Data.DataTable dt, ref System.Data.DataSet dsDestination)
     {
@@ -56,7 +55,8 @@ public class CommonMethods
         {
             I++;
             oRow = dsDestination.Tables[dt.TableName].NewRow();
-            oRow["p" + I.ToString()] = objRow["p" + I.ToString()];
+            foreach (System.Data.DataColumn dc in dt.Columns)
+                oRow[dc.ColumnName] = objRow[dc];
             dsDestination.Tables[dt.TableName].Rows.Add(oRow);
         }
 

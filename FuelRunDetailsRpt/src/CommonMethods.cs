@@ -35,9 +35,10 @@ public class CommonMethods
 
 				row1 = dsDestination.Tables[dt.TableName].NewRow();
 
-				// Row N copies only column pN, and its other columns keep their defaults. The
-				// destination table needs dt's name and columns p1..pN.
-				row1["p" + RowCounter.ToString()] = rw["p" + RowCounter.ToString()];
+				// Each source row copies all of its columns, p1 to pN, into a new row; the
+				// destination needs a table with dt's name and those columns.
+				foreach (DataColumn dc in dt.Columns)
+					row1[dc.ColumnName] = rw[dc];
 
 				dsDestination.Tables[dt.TableName].Rows.Add(row1);
 			}

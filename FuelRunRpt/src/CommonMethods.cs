@@ -26,9 +26,10 @@ public class CommonMethods
 		{
 			intCount += 1;
 			dr = dsDestination.Tables[dt.TableName].NewRow();
-			// Row N receives only column "pN" from source row N, so every other column in it stays
-			// unset. For three source rows this gives three rows, filled at p1, p2 and p3 in turn.
-			dr["p" + intCount] = dr1["p" + intCount];
+			// Each source row copies all of its columns, p1 to pN, into a new row; the destination
+			// needs a table with dt's name and those columns.
+			foreach (DataColumn dc in dt.Columns)
+				dr[dc.ColumnName] = dr1[dc];
 			dsDestination.Tables[dt.TableName].Rows.Add(dr);
 		}
 	}

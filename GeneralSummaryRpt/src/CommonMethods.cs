@@ -45,14 +45,14 @@ public class CommonMethods
         System.Data.DataRow trow;
         long count = 0;
 
-        // The Nth source row copies only column "pN" into a new row, so row 1 carries p1, row 2
-        // carries p2 and so on. The destination must hold a table with the same name and columns
-        // p1..pN, or the lookups throw.
+        // Each source row copies all of its columns, p1 to pN, into a new row; the destination
+        // needs a table with dt's name and those columns.
         foreach (System.Data.DataRow drow in dt.Rows)
         {
             count++;
             trow = dsDestination.Tables[dt.TableName].NewRow();
-            trow["p" + count.ToString()] = drow["p" + count.ToString()];
+            foreach (System.Data.DataColumn dc in dt.Columns)
+                trow[dc.ColumnName] = drow[dc];
             dsDestination.Tables[dt.TableName].Rows.Add(trow);
         }
     }

@@ -39,10 +39,10 @@ namespace MG_STARTUP
                 lcv += 1;
                 strColumnNo = lcv.ToString();
                 dr = dsDestination.Tables[dt.TableName].NewRow();
-                // Row n of dt fills only column "p"+n of its new row, so the first row sets p1,
-                // the second p2, and so on. Both tables need columns p1..pN for N rows, and the
-                // destination table must share dt's name.
-                dr["p" + strColumnNo] = row["p" + strColumnNo];
+                // Each source row copies all of its columns, p1 to pN, into a new row; the
+                // destination needs a table with dt's name and those columns.
+                foreach (DataColumn dc in dt.Columns)
+                    dr[dc.ColumnName] = row[dc];
                 dsDestination.Tables[dt.TableName].Rows.Add(dr);
                 dr = null;
             }

@@ -74,15 +74,14 @@ public class CommonMethods
     {
         DataRow dr_ord;
         long i = 0;
-        // Copies only column p1 from row 1, p2 from row 2 and so on; other columns stay empty in
-        // the new rows.
+        // Each source row copies all of its columns, p1 to pN, into a new row; the destination
+        // needs a table with dt's name and those columns.
         foreach (DataRow dr in dt.Rows)
         {
             i++;
-            // The destination set needs a table with the same name, with columns p1 to pN for N
-            // source rows.
             dr_ord = dsDestination.Tables[dt.TableName].NewRow();
-            dr_ord["p" + i.ToString()] = dr["p" + i.ToString()];
+            foreach (DataColumn dc in dt.Columns)
+                dr_ord[dc.ColumnName] = dr[dc];
             dsDestination.Tables[dt.TableName].Rows.Add(dr_ord);
         }
     }

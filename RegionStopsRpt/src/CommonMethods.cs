@@ -61,8 +61,8 @@ public class CommonMethods
     }
 
     /// <summary>
-    /// Copies one column per row: row 1 gets p1, row 2 gets p2, and so on. Both tables must share
-    /// the name of dt and have enough pN columns, or the indexer throws.
+    /// Each row of dt copies all of its columns, p1 to pN, into a new row of the table of the same
+    /// name in dsDestination, which must already exist with those columns.
     /// </summary>
     public static void FillGenericReportParams(ref DataTable dt, ref DataSet dsDestination)
     {
@@ -74,7 +74,8 @@ public class CommonMethods
         {
             i++;
             dr = dsDestination.Tables[dt.TableName].NewRow();
-            dr["p" + i.ToString()] = drs["p" + i.ToString()];
+            foreach (DataColumn dc in dt.Columns)
+                dr[dc.ColumnName] = drs[dc];
 
             dsDestination.Tables[dt.TableName].Rows.Add(dr);
         }

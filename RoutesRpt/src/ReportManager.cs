@@ -46,9 +46,8 @@ namespace RoutesRpt
         }
 
         /// <summary>
-        /// Row n copies only column "p" + n. For 3 source rows, the destination gets 3 rows holding
-        /// p1, p2 and p3, one per row. The destination must have a table with dt's name that has
-        /// those columns.
+        /// Each row of dt copies all of its columns, p1 to pN, into a new row of the table of the
+        /// same name in dsDestination, which must already exist with those columns.
         /// </summary>
         public static void FillGenericReportParams(ref DataTable dt, ref DataSet dsDestination)
         {
@@ -59,7 +58,8 @@ namespace RoutesRpt
             {
                 lCounter += 1;
                 objRow = dsDestination.Tables[dt.TableName].NewRow();
-                objRow["p" + lCounter.ToString()] = objRowSource["p" + lCounter.ToString()];
+                foreach (DataColumn dc in dt.Columns)
+                    objRow[dc.ColumnName] = objRowSource[dc];
                 dsDestination.Tables[dt.TableName].Rows.Add(objRow);
             }
         }

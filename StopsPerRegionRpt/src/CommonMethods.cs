@@ -34,9 +34,10 @@ public class CommonMethods
         {
             lCounter += 1;
             insRow = dsDestination.Tables[dt.TableName].NewRow();
-            // Row n copies only column "p" + n: row 1 fills p1, row 2 fills p2, and so on. Both
-            // tables need matching names and these columns.
-            insRow["p" + lCounter.ToString()] = row["p" + lCounter.ToString()];
+            // Each source row copies all of its columns, p1 to pN, into a new row; the destination
+            // needs a table with dt's name and those columns.
+            foreach (DataColumn dc in dt.Columns)
+                insRow[dc.ColumnName] = row[dc];
 
             dsDestination.Tables[dt.TableName].Rows.Add(insRow);
         }
