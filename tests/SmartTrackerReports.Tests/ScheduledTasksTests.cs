@@ -235,6 +235,33 @@ namespace SmartTrackerReports.Tests
         }
 
         [Fact]
+        public void TaskWizardPutsATaskOnNoPeriodWhenTheFuelTypeIsChosen()
+        {
+            SettingsTests.OnOwnThread(ChooseFuel);
+        }
+
+        private static void ChooseFuel()
+        {
+            ReportsTask task = NewTask(Path.GetTempPath(), "Fuel", Path.GetTempPath(), "101");
+            task.XmlWizard.AddValue(task.XmlWizard.GetCleanPageTag("split_page"), "split", "2");  // a week
+            task.Task_wizard = "0";
+            using (ReportsConfigurator.frmTaskWizard wizard = new ReportsConfigurator.frmTaskWizard(null, true) { reports = new ReportsList(), m_reportsTask = task })
+            {
+                wizard.AddPages();
+                var page = wizard.Controls.OfType<ReportsConfigurator.AddTaskWizardPages.uctrlCommonPage>().Single();
+                System.Windows.Forms.ComboBox type = ReportListsTests.Field<System.Windows.Forms.ComboBox>(page, "comboReportsType");
+                System.Windows.Forms.ComboBox period = ReportListsTests.Field<System.Windows.Forms.ComboBox>(page, "comboPeriod");
+                Assert.Equal(2, period.SelectedIndex);
+                // The user picks the fuel reports (the second type).
+                type.SelectedIndex = 1;
+                page.GetType().GetMethod("comboReportsType_SelectionChangeCommitted", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance)
+                    .Invoke(page, new object[] { type, EventArgs.Empty });
+                Assert.Equal(0, period.SelectedIndex);
+                Assert.False(period.Enabled);
+            }
+        }
+
+        [Fact]
         public void PreparationSplitsTheGroupsDevicesIntoSubTasksOfAHundredAndAnInterruptedRunIsRestoredFromTheBackup()
         {
             string strConf = NewFolder();

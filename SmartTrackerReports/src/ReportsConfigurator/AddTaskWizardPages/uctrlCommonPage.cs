@@ -388,10 +388,13 @@ namespace ReportsConfigurator.AddTaskWizardPages
                 ComboItem item = (ComboItem)comboReportsType.SelectedItem;
                 m_rptType = (UDT.ReportType)item.nItemData;
 
-                // This only enables or disables the period combo and leaves the current period
-                // selection as it is.
+                // Fuel tasks always run with no repeat period, as when a stored task is loaded:
+                // the period is set to eNone and the combo is locked.
                 if (m_rptType == UDT.ReportType.EFuelRpt)
+                {
+                    comboPeriod.SelectedIndex = (int)EResplitType.eNone;
                     comboPeriod.Enabled = false;
+                }
                 else
                     comboPeriod.Enabled = true;
             }
