@@ -232,5 +232,45 @@ namespace SmartTrackerReports.Tests
                 Assert.All(system, item => Assert.Equal("", item.SubItems[4].Text));
             }
         }
+
+        [Fact]
+        public void CompareFuelRefuelsPageBuildsBothMonthsForEveryVehicleAgainAndCountsOnlyLoadedVehicles()
+        {
+            SettingsTests.OnOwnThread(RebuildBothMonths);
+        }
+
+        private static void RebuildBothMonths()
+        {
+            // March 2024, the sample's month, against April, which holds nothing; Truck 1 and Van 1.
+            XmlRepManager xml;
+            ReportDataLoader loader = Connect(out xml, new DateTime(2024, 3, 1), new DateTime(2024, 4, 1));
+            System.Xml.XmlNode dev = xml.GetCleanPageTag("dev_page");
+            foreach (string strDev in new[] { "101", "201" })
+                xml.AddValue(dev, "device", strDev);
+            uctlRefuelsPage page = new uctlRefuelsPage();
+            using (Form frm = Show(page, xml, loader, UDT.ReportType.ECompareFuelExpencse))
+            {
+                page.SetLoader(loader);
+                page.EnterForm();
+                ListView lvRefuels = ReportListsTests.Field<ListView>(page, "listViewRefuels");
+                Func<string[]> rows = () => lvRefuels.Items.Cast<ListViewItem>()
+                    .Select(item => ((RefuelAnalyser)item.Tag).DeviceID + " " + ((RefuelAnalyser)item.Tag).TimeRealUtc).ToArray();
+                string[] march = rows();
+                Assert.Contains(march, row => row.StartsWith("101 "));
+                Assert.Contains(march, row => row.StartsWith("201 "));
+                MethodInfo fill = page.GetType().GetMethod("FillReloadGridView", BindingFlags.NonPublic | BindingFlags.Instance);
+                // A refresh (the refresh button, a check box), then a change of Truck 1 alone (a connection).
+                fill.Invoke(page, new object[] { true, null });
+                Assert.Equal(march, rows());
+                fill.Invoke(page, new object[] { true, "101" });
+                Assert.Equal(march, rows());
+
+                // A chosen vehicle that no analysis loaded has nothing to count in the summary.
+                xml.AddValue(dev, "device", "999");
+                STReportIntrfc.ENextValidationType result = STReportIntrfc.ENextValidationType.VALIDATION_STAY;
+                Assert.Equal(1, SettingsTests.Answer(() => result = page.CheckValidation()));
+                Assert.Equal(STReportIntrfc.ENextValidationType.VALIDATION_OK, result);
+            }
+        }
     }
 }

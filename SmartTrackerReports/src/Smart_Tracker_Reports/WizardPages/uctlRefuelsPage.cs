@@ -105,6 +105,9 @@ namespace Smart_Tracker_Reports.WizardPages
                 //да се приложи първо изтриване на сгрешени зареждания
                 m_loader.ApplyIgnoredRefuels(nDeviceId);
                 ReportResult activityList = m_loader.GetActionList(nDeviceId);
+                // A device with no loaded action list has no refuels to count.
+                if (activityList == null)
+                    continue;
                 bool bIgnoredFound = false;
                 bool bNotNecessaryFound = false;
                 bool bNecessaryFound = false;
@@ -352,8 +355,8 @@ namespace Smart_Tracker_Reports.WizardPages
         }
 
         /// <summary>
-        /// Rebuilds the refuel rows in place. bRefresh skips the loading step and reuses loaded
-        /// data. A non-null strDevice narrows the loading and row building to that one device.
+        /// Rebuilds the refuel rows in place. Outside Km1, bRefresh skips the loading step and
+        /// reuses loaded data, and a non-null strDevice narrows the loading to that one device.
         /// </summary>
         private void FillReloadGridView(bool bRefresh, string strDevice)
         {
@@ -378,16 +381,15 @@ namespace Smart_Tracker_Reports.WizardPages
             int nStartIndex = 0;
             
             // Each Km1 month is loaded, turned into rows and given its expense figures before the
-            // next month is loaded.
+            // next month is loaded. The loader holds one month at a time, so a refresh loads both
+            // months again, and for every device, as each device's rows are built again.
             if (m_repType == ReportType.ECompareFuelExpencse)
             {
+                devs = m_container.GetArraySubNodes("dev_page");
                 FuelExpenseManager expManager = m_loader.CreateExpenseManager();
                 expManager.Initialize(devs);
                 DateTime firstBegin = DateTime.Parse(m_container.GetValueFromNode("times_page", "begin"));
-                if (!bRefresh)
-                {
-                    LoadingThread.RunLoading(devs, firstBegin, firstBegin.AddMonths(1), m_loader);
-                } 
+                LoadingThread.RunLoading(devs, firstBegin, firstBegin.AddMonths(1), m_loader);
                 foreach (string strDev in devs)
                 {
                     string strActDev = strDev;
@@ -402,10 +404,7 @@ namespace Smart_Tracker_Reports.WizardPages
                 }
 
                 DateTime secondBegin = DateTime.Parse(m_container.GetValueFromNode("times_page", "end"));
-                if (!bRefresh)
-                {
-                    LoadingThread.RunLoading(devs, secondBegin, secondBegin.AddMonths(1), m_loader);
-                }
+                LoadingThread.RunLoading(devs, secondBegin, secondBegin.AddMonths(1), m_loader);
                 foreach (string strDev in devs)
                 {
                     string strActDev = strDev;
@@ -444,8 +443,7 @@ namespace Smart_Tracker_Reports.WizardPages
             }
 
             // Rows left over from a longer earlier build are removed. For example, 10 old rows and
-            // 7 new entries leave nStartIndex at 7, so rows 7 to 9 go. With one device in Km1,
-            // only that device's rows remain.
+            // 7 new entries leave nStartIndex at 7, so rows 7 to 9 go.
             while (nStartIndex < listViewRefuels.Items.Count)
                 listViewRefuels.Items.RemoveAt(listViewRefuels.Items.Count - 1);
 
@@ -588,7 +586,7 @@ namespace Smart_Tracker_Reports.WizardPages
                     }
                 }
                 
-                // Only this device is reloaded. In Km1 that leaves only its rows in the list.
+                // Only this device is reloaded, outside Km1; every device's rows are built again.
                 FillReloadGridView(true, refuel.DeviceID.ToString());	// само сменения уред се преизчислява
             }
         }
