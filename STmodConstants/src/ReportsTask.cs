@@ -576,7 +576,7 @@ namespace STmodConstants
                         newXmlWizard2.AddValue(ndWizardPage, "device", arrDevices[i * DevicesCount + h]);
                 }
 
-                // A failed write for one block is ignored and the other blocks are still written.
+                // A failed write for one block is passed on to the caller.
                 try
                 {
                     newXmlWizard2.Save(strWizardFile);
@@ -584,6 +584,7 @@ namespace STmodConstants
                 }
                 catch (Exception)
                 {
+                    throw;
                 }
             }
         }

@@ -304,6 +304,11 @@ namespace SmartTrackerReports.Tests
                 Assert.Null(tasks.Single().XmlWizard.GetArraySubNodes("times_page"));
                 Assert.Empty(Directory.GetFiles(Path.Combine(strConf, "Working")));
                 Assert.Empty(Directory.GetFiles(Path.Combine(strConf, "Backup")));
+
+                // A sub-task file that can't be written (a folder stands at its path) stops the preparation.
+                task.TimeStampKey = "8";
+                Directory.CreateDirectory(Path.Combine(strConf, "Working", "_0_8_report_wizard_0_Big.xml"));
+                Assert.ThrowsAny<Exception>(() => task.PrepareTask(loader));
             }
             finally
             {
