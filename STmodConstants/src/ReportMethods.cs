@@ -217,12 +217,14 @@ namespace STmodConstants
             ReportHelper.AddXMLTag(ref strResult, "department", rptInfo.strGroup);
             ReportHelper.AddXMLTag(ref strResult, "d_kilometers_month", (rptInfo.dKilometersMonth/1000.0).ToString());
             ReportHelper.AddXMLTag(ref strResult, "d_fuel_month", rptInfo.dFuelMonth.ToString());
-            // Scales the priced refuel cost to the fuel actually used. For example, 100 bought for
-            // 200 and 80 used gives 160. With no priced refuel the price is written as 0, which
-            // avoids a division by zero.
+            // Scales the priced refuel cost to the fuel actually used, for the month and this
+            // year's total alike. For example, 100 bought for 200 and 80 used gives 160. With no
+            // priced refuel the price is written as 0, which avoids a division by zero.
             if (rptInfo.dRefuel != 0)
-                ReportHelper.AddXMLTag(ref strResult, "d_price_month",
-                                       (rptInfo.dPriceMonth*rptInfo.dFuelMonth/rptInfo.dRefuel).ToString());
+            {
+                rptInfo.dPriceMonth = rptInfo.dPriceMonth*rptInfo.dFuelMonth/rptInfo.dRefuel;
+                ReportHelper.AddXMLTag(ref strResult, "d_price_month", rptInfo.dPriceMonth.ToString());
+            }
             else
                 ReportHelper.AddXMLTag(ref strResult, "d_price_month", 0 + "");
             ReportHelper.AddXMLTag(ref strResult, "n_stop_hour_month", rptInfo.nWorkHoursMonth.ToString());
